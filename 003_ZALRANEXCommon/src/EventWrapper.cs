@@ -1,0 +1,49 @@
+using System;
+
+namespace ZALRANEX.Common
+{
+    /// <summary>
+    /// Remotable relay for frame events; subscribers attach to LocalBroadCastEvent and BroadCasting
+    /// fans the event out to them across process boundaries.
+    /// </summary>
+    public class EventWrapper : MarshalByRefObject
+    {
+        private TransactEventHandler m_TransactEventHandler;
+        public event TransactEventHandler LocalBroadCastEvent
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            add
+            {
+                // Add and remove are synchronized on the instance, so concurrent subscribe and
+                // unsubscribe calls cannot lose a delegate from the combined chain.
+                this.m_TransactEventHandler += value;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.m_TransactEventHandler -= value;
+            }
+        }
+        public void BroadCasting(object sender, FreamInfoEventArgs e)
+        {
+            // With no subscriber the delegate is null and the call throws; that exception, and any
+            // thrown by a handler, is swallowed, and one failing handler stops the handlers after
+            // it in the chain.
+            try
+            {
+                this.m_TransactEventHandler(sender, e);
+            }
+            catch (Exception)
+            {
+            }
+        }
+        /// <summary>
+        /// Returning null gives the remoted object an infinite lease, so it is not collected while
+        /// clients still hold a proxy.
+        /// </summary>
+        public override Object InitializeLifetimeService()
+        {
+            return null;
+        }
+    }
+}

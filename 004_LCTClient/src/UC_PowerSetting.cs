@@ -1,0 +1,45 @@
+using System;
+using System.Windows.Forms;
+
+namespace LCT.Client
+{
+    public partial class UC_PowerSetting : UserControl
+    {
+        #region Init
+
+        public UC_PowerSetting()
+        {
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region 电源电压设置
+        private void textBox_PowerVoltage_TextChanged(object sender, EventArgs e)
+        {
+            float voltage;
+            if (float.TryParse(textBox_PowerVoltage.Text, out voltage))
+            {
+                UC_ViewStatus._ViewPower.PowerAlarmVoltage = voltage;
+                StaticSysData.SysConfig.PowerAlarmVoltage = voltage;
+                StaticSysData.SaveInfo();
+            
+                return;
+            }
+
+            // Re-raises TextChanged, which parses "0" and saves it; an emptied field therefore
+            // stores zero at once.
+            textBox_PowerVoltage.Text = "0";
+
+        }
+
+        private void TabControlPowerSetting_VisibleChanged(object sender, EventArgs e)
+        {
+            // When the text differs, this raises TextChanged, saving the loaded value again.
+            textBox_PowerVoltage.Text = StaticSysData.SysConfig.PowerAlarmVoltage.ToString();
+        }
+
+
+        #endregion
+    }
+}
