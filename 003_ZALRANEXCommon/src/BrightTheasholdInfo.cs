@@ -1,5 +1,5 @@
 using System;
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
     [Serializable]
     public class BrightTheasholdInfo

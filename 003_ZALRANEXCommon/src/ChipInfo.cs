@@ -1,6 +1,6 @@
 using System;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
 	/// <summary>
 	/// Settings and state of one controller chip.
@@ -97,7 +97,7 @@ namespace ZALRANEX.Common
 		public int PointCountInDistribute = 1024;
 		public byte[] ScanlinePara = new byte[16];
 		public DataGroupType Datagroup = DataGroupType.group_1;
-		public OutletMode OutletMode = ZALRANEX.Common.OutletMode.LessOrEqual4_Data1;
+		public OutletMode OutletMode = LCT.Common.OutletMode.LessOrEqual4_Data1;
 		public int FieldRate = 6000;
 		public byte[] AuthorizePassword = new byte[16];
 		public ControlSystemType SystemType = ControlSystemType.CommonSystem;

@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
     /// <summary>
     /// 公共方法

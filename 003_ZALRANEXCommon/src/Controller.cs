@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZALRANEX.Common {
+namespace LCT.Common {
     /// <summary>
     /// Serializable so the value survives binary serialization. The underlying int is stored, so
     /// renumbering a member changes what existing data means.
@@ -9,7 +9,9 @@ namespace ZALRANEX.Common {
     [Serializable]
     public enum PointDetectModeType : int {
         endDetect = 0,
-        beginDetect
+        normal = endDetect,
+        beginDetect,
+        fix = beginDetect,
     }
     /// <summary>
     /// The numbers are positions in a fixed order, not directions. Appending is the only change
@@ -26,10 +28,15 @@ namespace ZALRANEX.Common {
     [Serializable]
     public enum PointScanThreasholdType : int {
         vdd033 = 0,
+        One = vdd033,
         vdd045,
+        Two = vdd045,
         vdd058,
+        Three = vdd058,
         vdd073,
-        unknown = 0xff
+        NoPointScan = vdd073,
+        unknown = 0xff,
+        UNDEFINED = unknown,
     }
 
     [Serializable]
@@ -45,7 +52,8 @@ namespace ZALRANEX.Common {
         scan_static = 0X00,
         scan_2, scan_3, scan_4, scan_5, scan_6, scan_7, scan_8, scan_9,
         scan_10, scan_11, scan_12, scan_13, scan_14, scan_15, scan_16,
-        unknown = 0xff
+        unknown = 0xff,
+        UNDEFINED = unknown,
     }
 
     [Serializable]
@@ -67,20 +75,26 @@ namespace ZALRANEX.Common {
         LessOrEqual8_Data1,
         LessOrEqual8_Data2,
         MoreThan8,
-        unknown = 0xff
+        unknown = 0xff,
+        UNDEFINED = unknown,
     }
 
     [Serializable]
     public enum OESignificantBitType : int {
         highEnable = 0,
+        Nine = highEnable,
         lowEnable = 1,
+        Eight = lowEnable,
     }
 
     [Serializable]
     public enum Reconfig : int {
         sender = 0,
+        SENDER = sender,
         assigner,
-        scanner
+        ASSIGNER = assigner,
+        scanner,
+        SCANNER = scanner,
     }
 
     [Serializable]
@@ -88,7 +102,8 @@ namespace ZALRANEX.Common {
         disable = 0,
         led3Inverse,
         led4 = 8,
-        unknown = 0xff
+        unknown = 0xff,
+        UNDEFINED = unknown,
     }
 
     [Serializable]
@@ -111,18 +126,37 @@ namespace ZALRANEX.Common {
         leftRight,
         downUp,
         upDown,
+        FlexFPC,
+        ConnectorCascade,
     }
 
     [Serializable]
     public enum WorkModeType : int {
         manual = 0,
+        MANUAL = manual,
+        CUSTOM = manual,
+        ManualMode = manual,
         auto = 1,
+        AUTO = auto,
+        TIMED = auto,
+        AutoMode = auto,
     }
 
     [Serializable]
     public enum SwitchpointStatusType : int {
         on = 0,
+        ON = on,
+        Positive = on,
+        On = on,
+        Open = on,
+        Run = on,
+        SwitchpointOpen = on,
         off = 1,
+        OFF = off,
+        Reverse = off,
+        Close = off,
+        Stop = off,
+        SwitchpointClose = off,
     }
 
     [Serializable]
@@ -135,33 +169,12 @@ namespace ZALRANEX.Common {
     }
     [Serializable]
     public enum workStatusType : int {
-        work = 0, wrong, unknown, endTag
+        work = 0, wrong, unknown, endTag,
+        NORMAL = work,
+        CRC_ERROR = wrong,
+        COMMUNICATION_ERROR = unknown,
     }
 
-    [Serializable]
-    public enum DecodeType : int {
-        decode_138 = 0,
-        decode_595 = 1,
-        decode_154 = 2,
-        decode_175 = 3,
-    }
-    [Serializable]
-    public enum ChipType : int {
-        chip_5451 = 0,
-        chip_2130jd = 1,
-        chip_2130ci = 2,
-        chip_9815 = 3,
-        chip_5958 = 4,
-        chip_2112 = 5,
-        chip_9843 = 6,
-        chip_9826_9834,
-        chip_2138,
-        chip_2148,
-        chip_2330,
-        chip_2138SM,
-        chip_2130SM,
-        chip_2138Fake,
-    }
 
     /// <summary>
     /// These numbers start at 1 and count on implicitly. The blank line does not break the

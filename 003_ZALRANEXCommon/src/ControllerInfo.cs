@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
 	/// <summary>
 	/// Screen layout and distribution board information of one controller.

@@ -1,6 +1,6 @@
 using System;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
 	/// <summary>
 	/// The numeric values are protocol codes sent to the hardware, so they must not be renumbered.
@@ -59,7 +59,13 @@ namespace ZALRANEX.Common
 	public enum AssignerConnectType : int
 	{
 		leftRight = 0,
+		Normal = leftRight,
+		CONNECTED = leftRight,
 		upDown = 1,
+		Refuse = upDown,
+		DISCONNECTED = upDown,
+		Mirror = upDown,
+		DuaGigabitCommunication = upDown,
 	}
 
 	public enum BASICCommands : int
@@ -81,12 +87,16 @@ namespace ZALRANEX.Common
 	public enum BrightAutoAdjustType : int
 	{
 		timeBright = 0,
+		AUTO_MODE_A = timeBright,
 		LightSensor = 1,
+		AUTO_MODE_B = LightSensor,
 		manual = 2,
+		COEF_ADJUST = manual,
 		/// <summary>
 		/// Across these enums, 255 marks a value that has not been read or was not recognised.
 		/// </summary>
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	public enum CORRECTIONCommands : int
@@ -110,55 +120,104 @@ namespace ZALRANEX.Common
 		chip_5050 = 6,
 		chip_TC62D722 = 7,
 		chip_MBI5167 = 8,
+		ICN2037 = 9,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	[Serializable]
 	public enum CoefEnableType : int
 	{
 		disable = 0,
+		Disable = disable,
+		DISABLE = disable,
 		enable = 1,
+		Enable = enable,
+		ENABLE = enable,
 		unknown = 255,
+		UNDEFINED = unknown,
+		UNKNOWN = unknown,
 	}
 
 	public enum CoefModeType : int
 	{
 		light = 0,
+		BRIGHT_CORRECT = light,
 		chroma = 1,
+		CHROMA_CORRECT = chroma,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	public enum CommandGroups : int
 	{
 		INVALID_ID = 0,
+		StatusGroup = INVALID_ID,
+		HANDSHARK = INVALID_ID,
 		CG_FILE = 1,
+		FILEHANDLE = CG_FILE,
 		CG_INIT = 3,
+		INITCARD = CG_INIT,
+		Query = CG_INIT,
 		CG_ADVANCE = 4,
+		ADVANCEPARA = CG_ADVANCE,
+		Set = CG_ADVANCE,
+		EXTENDCTRL = CG_ADVANCE,
 		CG_BASIC = 5,
+		BASICPARA = CG_BASIC,
+		MANUALTEST = CG_BASIC,
 		CG_CORRECTION = 6,
+		CORRECTIONDATA = CG_CORRECTION,
+		EXTENDMANUALTEST = CG_CORRECTION,
+		Special_CSC = CG_CORRECTION,
 		CG_MONITOR = 7,
+		MONITOR = CG_MONITOR,
+		Special_CSC_Scanner = CG_MONITOR,
 		CG_ADVPARA = 8,
+		ADVPARAS = CG_ADVPARA,
+		AssignFont = CG_ADVPARA,
+		Special_CSC_Shift_Clock = CG_ADVPARA,
+		Special_CSC_CasCade = CG_ADVPARA,
 		/// <summary>
 		/// Group codes are not in order. 128 addresses the power controllers and 255 the
 		/// microcontroller download.
 		/// </summary>
 		CG_MCUDOWNLOAD = 255,
+		DOWNLOADMCU = CG_MCUDOWNLOAD,
+		MCU_CSC = CG_MCUDOWNLOAD,
 		CG_PLC = 128,
+		PLCINFO = CG_PLC,
+		PLCPara = CG_PLC,
+		POWEROFF_MODEL = CG_PLC,
 	}
 
 	public enum ControlSystemType : int
 	{
 		CommonSystem = 1,
+		AssignerSystem = CommonSystem,
 		GratingSystem = 128,
+		DualClockSystem = GratingSystem,
+	}
+
+	/// <summary>
+	/// The controller kinds that ChipInfo.SystemType is compared with.
+	/// </summary>
+	public static class CustomerControllerType
+	{
+		public const ControlSystemType GRATING_CONTROLLER = ControlSystemType.GratingSystem;
 	}
 
 	[Serializable]
 	public enum CtrlMode : int
 	{
 		normalMode = 0,
+		normal = normalMode,
 		blackMode = 1,
+		black = blackMode,
 		lockMode = 2,
+		Lock = lockMode,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	[Serializable]
@@ -168,6 +227,7 @@ namespace ZALRANEX.Common
 		group_2 = 2,
 		group_3 = 3,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	[Serializable]
@@ -178,20 +238,32 @@ namespace ZALRANEX.Common
 		noCode_LowStrobe = 2,
 		noCode_Static = 3,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	[Serializable]
 	public enum EncryptWorkModeType : int
 	{
 		debug = 0,
+		InitSN = debug,
+		Normal = debug,
 		work = 1,
+		ComputerInputSN = work,
+		Encrupt = work,
 		unknown = 255,
 	}
 
 	public enum EqupType : int
 	{
 		LedController = 0,
+		CHIP = LedController,
+		LedCtrl = LedController,
+		CONTROL = LedController,
+		led = LedController,
+		Equp_McuCounts = LedController,
 		Plc = 1,
+		PLC = Plc,
+		plc = Plc,
 	}
 
 	public enum FILECommands : int
@@ -213,9 +285,23 @@ namespace ZALRANEX.Common
 	public enum FreamResults : int
 	{
 		pending = 0,
+		ResultNone = pending,
+		NONE = pending,
+		RES_None = pending,
 		ok = 1,
+		ResultOk = ok,
+		SUCCESS = ok,
+		ACKOK = ok,
+		RES_Ok = ok,
+		OK = ok,
+		SendOK = ok,
+		RESULT_PASS = ok,
 		reviseErr = 2,
+		REVISE_ERR = reviseErr,
+		REVISEERR = reviseErr,
 		lengthErr = 3,
+		READ_LEN_NOT_MATCH = lengthErr,
+		FREAM = lengthErr,
 		unknownCmd = 4,
 		unhandledCmd = 5,
 		licenseErr = 6,
@@ -223,26 +309,69 @@ namespace ZALRANEX.Common
 		handShakeErr = 8,
 		dviEncruptErr = 9,
 		recvedErrRsp = 10,
+		DSP_RETURN_ERR = recvedErrRsp,
 		timeout = 11,
+		ResultTimeout = timeout,
+		TIMEOUT = timeout,
 		fileErr = 12,
+		ResultOpenFileError = fileErr,
+		RES_CacuFileCodeFailed = fileErr,
+		CANNNOT_CREATE_FILE = fileErr,
 		mucHandShakeTimeout = 13,
+		RES_McuConnectTimeout = mucHandShakeTimeout,
 		sendMucFileFailed = 14,
+		RES_McuFileFailed = sendMucFileFailed,
 		sendMucInterruptFailed = 15,
+		RES_McuInterruptFailed = sendMucInterruptFailed,
 		mucDownEndFailed = 16,
+		RES_McuEndFailed = mucDownEndFailed,
 		noController = 17,
+		ERROR_PARAM = noController,
 		noPlc = 18,
+		PROJECT_ERROR = noPlc,
 		accreditdateErr = 19,
+		DATE_PARSE_ERR = accreditdateErr,
 		plcHandshakeErr = 20,
+		COMMUNICATION_ERROR = plcHandshakeErr,
 		dataErr = 21,
+		COMMAND_VALUE_ERR = dataErr,
+		UNFINDSWITCHPOINT = dataErr,
+		/// <summary>
+		/// Device acks other than 01 01: 01 02 through 01 09 in this order, then any other pair.
+		/// </summary>
+		ResultHeadAckError = 22,
+		ResultDataAckError = 23,
+		ResultDataLossAckError = 24,
+		ResultGroupError = 25,
+		ResultCmdError = 26,
+		ResultAddrError = 27,
+		ResultWriteACKError = 28,
+		ResultReadValue = 29,
+		ResultUnknow = 30,
 	}
 
 	public enum FreamStates : int
 	{
 		pending = 0,
+		FreamNone = pending,
 		commond = 1,
+		FreamClear = commond,
+		FREAM = commond,
+		NeedGenerateAndSend = commond,
+		TARGADRR_NONE = commond,
+		Waiting = commond,
+		State_TRAN_COMMAND = commond,
+		SYNC = commond,
 		fileFream = 2,
+		FreamFile = fileFream,
+		FILE = fileFream,
+		State_SEND_FILE = fileFream,
 		fileData = 3,
+		FreamFileData = fileData,
+		FILEDATA = fileData,
 		downloadMcu = 4,
+		DOWNLOADMCUPROGRAM = downloadMcu,
+		State_DOWNLOAD_MCUPROGRAM = downloadMcu,
 	}
 
 	[Serializable]
@@ -261,6 +390,7 @@ namespace ZALRANEX.Common
 		Gray15 = 7,
 		Gray16 = 8,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	[Serializable]
@@ -273,12 +403,15 @@ namespace ZALRANEX.Common
 		CoherentSystem = 33,
 		Mismatch = 0,
 		unknown = 255,
+		UNDEFINED = unknown,
 	}
 
 	[Serializable]
 	public enum HorizontalTransType : int
 	{
 		horizontal = 0,
+		No = horizontal,
 		vertical = 1,
+		Yes = vertical,
 	}
 }

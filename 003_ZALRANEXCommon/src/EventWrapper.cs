@@ -1,6 +1,6 @@
 using System;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
     /// <summary>
     /// Remotable relay for frame events; subscribers attach to LocalBroadCastEvent and BroadCasting

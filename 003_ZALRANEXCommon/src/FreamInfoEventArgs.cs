@@ -1,5 +1,5 @@
 using System;
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
     /// <summary>
     /// Serializable so the args can be marshalled by value through the remoting relay.

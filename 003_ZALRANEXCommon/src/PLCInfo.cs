@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
 	/// <summary>
 	/// One on/off switch point of a power controller.

@@ -1,6 +1,6 @@
 using System;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
 	[Serializable]
 	public class RemotingConfig

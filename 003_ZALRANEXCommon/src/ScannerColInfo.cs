@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
     /// <summary>
     /// One column of scanner boards, with RowCount fixed at construction and one ScannerInfo per

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-namespace ZALRANEX.Common
+namespace LCT.Common
 {
     [Serializable]
     public class SensorComponent 

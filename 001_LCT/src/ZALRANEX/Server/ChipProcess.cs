@@ -1,8 +1,8 @@
 using System;
-using ZALRANEX.Common;
+using LCT.Common;
 using System.IO;
 
-namespace ZALRANEX.Server
+namespace LCT.Server
 {
     /// <summary>
     /// Decodes controller-card replies one byte per call. _nStep counts the bytes already taken

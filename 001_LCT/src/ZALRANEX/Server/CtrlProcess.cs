@@ -5,15 +5,15 @@ using System.IO;
 using Nova;
 using Nova.Control.Timer;
 
-using ZALRANEX.Common;
-using ZALRANEX.Server;
+using LCT.Common;
+using LCT.Server;
 using Nova.Diagnostics.TextSaver;
 using System.Linq;
 using System.Globalization;
 using Nova.Exceptions;
 using Nova.Collections;
 
-namespace ZALRANEX.Server
+namespace LCT.Server
 {
     #region CtrlProcess
     /// <summary>
