@@ -248,6 +248,90 @@ namespace LCT.Common {
     }
 
     /// <summary>
+    /// Command codes of the INIT group (8 through 17) and of the ADVANCE group (1 through 18), as
+    /// in INITCommands and ADVCommands; the two groups reuse the same numbers.
+    /// </summary>
+    public enum LedCmd : int {
+        ctl_read_scannerColStatus_assigner = 8,
+        ctl_read_scannerColTemperature_assigner = 9,
+        ctl_read_assignerBrightness = 10,
+        ctl_rw_encryptRandomCode = 11,
+        ctl_write_validCode = 12,
+        ctl_rw_encryptWorkMode = 13,
+        ctl_read_pointStatusOfScanner_assigner = 14,
+        ctl_read_hardWareIdentificationType = 16,
+        ctl_read_fieldFrame = 17,
+
+        ctl_rw_ctl = 1,
+        ctl_rw_enableCoefs = 2,
+        ctl_selfTest = 5,
+        ctl_saveParasFlash = 7,
+        ctl_rw_assignerConnect = 8,
+        ctl_rw_brightTheashold = 9,
+        ctl_rw_maxWidth = 11,
+        ctl_return_initLedSetting = 12,
+        ctl_rw_pointDetectMode = 13,
+        ctl_read_assignerTemperature = 14,
+        ctl_rw_virtualMode = 15,
+        ctl_rw_coefsMode = 16,
+        ctl_rw_currentGrayScale = 17,
+        ctl_rw_authorizePassword = 18,
+    }
+
+    /// <summary>
+    /// Command codes of the CORRECTION group (2 through 5), the MONITOR group (1 through 8), the
+    /// ADVPARA group (1 and 2) and the MCU download group (1 through 5), as in CORRECTIONCommands,
+    /// MONITORCommands, AdvParaCommands and McuDownLoadCommands. A read and its write share a code.
+    /// </summary>
+    public enum CommandDescriptions : int {
+        Special_UndoCoefs = 2,
+        Special_SaveCoefsAsCustom = 3,
+        Special_ReturnInitCoefs = 4,
+        Special_SaveCoefsAsInit = 5,
+
+        Special_ReadValidFunctions = 1,
+        Special_ReadColSensors = 2,
+        Special_ReadColHumity = 3,
+        Special_ReadColPointScan = 4,
+        Special_ReadColHortrans = 5,
+        Special_ReadOESignificantBit = 6,
+        Special_WriteOESignificantBit = 6,
+        Special_ReadMatchMode = 7,
+        Special_WriteMatchMode = 7,
+        Special_ReadScannerAlignment = 8,
+        Special_WriteScannerAlignment = 8,
+
+        Special_CSC_Shift_Clock = 1,
+        Special_CSC_CasCade = 2,
+
+        MCU_Reset = 1,
+        MCU_HandShake = 2,
+        MCU_FileMcu = 3,
+        MCU_FileInterrupt = 4,
+        MCU_FileEnd = 5,
+    }
+
+    /// <summary>
+    /// Command codes of the PLC group, as in PLCCommands. Code 1, one switch point, is written as
+    /// a number by its callers.
+    /// </summary>
+    public enum POWEROFF_MODEL_CMDS : int {
+        CMD_GET_VALID_SWITCHPOINT = 2,
+        CMD_CONTROL_SWITCHPOINT = 3,
+        CMD_SET_PLC_WORK_MODE = 4,
+        CMD_SET_SWITCHPOINT_WORK_TIME = 5,
+        CMD_SET_PLC_TIME = 6,
+    }
+
+    /// <summary>
+    /// Assigner status byte stored in place of a reply that failed; 0 is the device's own code for
+    /// a faulty assigner (255 is working).
+    /// </summary>
+    public enum AssignerStatus : int {
+        BaudDetect = 0,
+    }
+
+    /// <summary>
     /// This delegate signature is shared by BeginTransact and CompleteTransact.
     /// </summary>
     public delegate void TransactEventHandler(object sender, FreamInfoEventArgs e);

@@ -15,7 +15,7 @@ namespace LCT.Server
     {
         /// <summary>
         /// Queues a write that turns every switch point of the PLC at this index on or off. Data
-        /// byte 0 is 0x01 for ON and 0x00 for OFF. The frame is only added to the shared queue here
+        /// byte 0 is 0x00 for ON and 0x01 for OFF. The frame is only added to the shared queue here
         /// and is sent later, so the method returns before the PLC answers.
         /// </summary>
         public void SetAllSwitchpointStatus(byte index, SwitchpointStatusType switchpointStatus)
@@ -33,10 +33,10 @@ namespace LCT.Server
             switch (switchpointStatus)
             { 
                 case SwitchpointStatusType.ON :
-                    freamPack.data[0] = 0x01;
+                    freamPack.data[0] = 0x00;
                     break;
                 case SwitchpointStatusType.OFF :
-                    freamPack.data[0] = 0x00;
+                    freamPack.data[0] = 0x01;
                     break;
             }
 
@@ -573,9 +573,8 @@ namespace LCT.Server
         }
 
         /// <summary>
-        /// Calls each complete-transaction subscriber one after another. Its failures update the
-        /// same begin-side tracking fields as OnBeginTransact, and removal acts on the begin list
-        /// c.
+        /// Calls each complete-transaction subscriber one after another. Its failures are tracked
+        /// in the complete-side fields, the same way as OnBeginTransact, and removal acts on d.
         /// </summary>
         private void OnCompleteTransact(object sender, FreamInfoEventArgs e)
         {
@@ -598,10 +597,10 @@ namespace LCT.Server
                         handler = (TransactEventHandler)del;
                         handler(sender, e);
 
-                        if (_errBeginTransactIndex == index)
+                        if (_errCompleteTransactIndex == index)
                         {
-                            _errBeginTransactIndex = 0;
-                            _errBeginTransactCount = 0;
+                            _errCompleteTransactIndex = 0;
+                            _errCompleteTransactCount = 0;
                         }
 
                         if (IsIgnoreTransact(e.Result, e.FreamInfo))
@@ -614,56 +613,56 @@ namespace LCT.Server
                     catch (Exception ex)
                     {
                         //第几个订阅者
-                        if (_errBeginTransactIndex == 0)
+                        if (_errCompleteTransactIndex == 0)
                         {
-                            _errBeginTransactIndex = index;
-                            _errBeginTransactCount = 1;
-                            _beginEventCounter = 0;
-                            _beginEventTime = 1;
+                            _errCompleteTransactIndex = index;
+                            _errCompleteTransactCount = 1;
+                            _completeEventCounter = 0;
+                            _completeEventTime = 1;
                         }
-                        else if (_errBeginTransactIndex == index)
+                        else if (_errCompleteTransactIndex == index)
                         { 
                             //错误次数计数
-                            _errBeginTransactCount++;
-                            _beginEventCounter = 0;
-                            _beginEventTime++;
+                            _errCompleteTransactCount++;
+                            _completeEventCounter = 0;
+                            _completeEventTime++;
                         }
                         else
                         {
-                            _beginEventCounter++;
-                            if (_beginEventCounter >= _beginTransEventCount)
+                            _completeEventCounter++;
+                            if (_completeEventCounter >= _completeTransEventCount)
                             {
-                                _beginEventTime++;
+                                _completeEventTime++;
                             }
 
-                            if (_beginEventTime >= 5)
+                            if (_completeEventTime >= 5)
                             {
-                                _errBeginTransactIndex = 0;
-                                _errBeginTransactCount = 0;
+                                _errCompleteTransactIndex = 0;
+                                _errCompleteTransactCount = 0;
                             }
 
-                            Trace.WriteLine(">>>>>>>>>>OnBeginTransact: 事件订阅者查询轮次" + _beginEventTime);
+                            Trace.WriteLine(">>>>>>>>>>OnCompleteTransact: 事件订阅者查询轮次" + _completeEventTime);
 
                             break;
                         }
 
-                        Trace.WriteLine(">>>>>>>>>>OnBeginTransact: 事件订阅者"+index+"发生错误,错误次数：" + _errBeginTransactCount);
-                        Trace.WriteLine(">>>>>>>>>>OnBeginTransact错误信息：" + ex.Message);
+                        Trace.WriteLine(">>>>>>>>>>OnCompleteTransact: 事件订阅者"+index+"发生错误,错误次数：" + _errCompleteTransactCount);
+                        Trace.WriteLine(">>>>>>>>>>OnCompleteTransact错误信息：" + ex.Message);
 
                         //错误次数超过5次，移除事件
-                        if (_errBeginTransactCount >= 5)
+                        if (_errCompleteTransactCount >= 5)
                         {
                             if (index != 1)
                             {
-                                lock (_beginTransEventCountMutex)
+                                lock (_completeTransEventCountMutex)
                                 {
-                                    _beginTransEventCount--;
-                                    c -= handler;
+                                    _completeTransEventCount--;
+                                    d -= handler;
                                 }
-                                Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnBeginTransact");
+                                Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnCompleteTransact");
                             }
-                            _errBeginTransactIndex = 0;
-                            _errBeginTransactCount = 0;
+                            _errCompleteTransactIndex = 0;
+                            _errCompleteTransactCount = 0;
                         }
                     }
                     index++;

@@ -1854,7 +1854,7 @@ namespace LCT.Server
                     if (this.ParseAck(_ack) == FreamResults.SUCCESS)
                     {
                         ChipInfo info = _ledInfo.ChipInfoList[_fream.addr];
-                        object width = Enum.Parse(typeof(MaxWidthType), _fream.data[0].ToString());
+                        object width = Enum.Parse(typeof(MaxWidthType), _fream.data[8].ToString());
                         if (Enum.IsDefined(typeof(MaxWidthType), width))
                         {
                             info.MaxWidth = (MaxWidthType)width;

@@ -7,11 +7,8 @@ using Nova.Control.Timer;
 
 using LCT.Common;
 using LCT.Server;
-using Nova.Diagnostics.TextSaver;
 using System.Linq;
 using System.Globalization;
-using Nova.Exceptions;
-using Nova.Collections;
 
 namespace LCT.Server
 {
