@@ -196,6 +196,7 @@ namespace LCT.Common
 		CommonSystem = 1,
 		AssignerSystem = CommonSystem,
 		GratingSystem = 128,
+		Grating = GratingSystem,
 		DualClockSystem = GratingSystem,
 	}
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using Nova.Control.Grid;
 using SyveTra.Parse;
-using Nova.CordinatesTransform;
 
 namespace LCT.Client
 {

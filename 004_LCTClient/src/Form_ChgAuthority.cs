@@ -1,6 +1,5 @@
 using Nova.Control;
 using Nova.Diagnostics;
-using SyveTra.GigabitSystem.Common;
 using Nova.Resource.Language;
 using Nova.Windows.Forms;
 using System;

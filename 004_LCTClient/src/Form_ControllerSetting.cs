@@ -160,6 +160,12 @@ namespace LCT.Client
                 row = (int)numericUpDown_Last8StartRow.Value;
             }
 
+            // 控制器映射区域
+            _CurChipInfo.controllerInfo.xpos = (int)numericUpDown_CtrX.Value;
+            _CurChipInfo.controllerInfo.ypos = (int)numericUpDown_CtrY.Value;
+            _CurChipInfo.controllerInfo.width = (int)numericUpDown_CtrW.Value;
+            _CurChipInfo.controllerInfo.height = (int)numericUpDown_CtrH.Value;
+
             // 设置每个分配器带载板行列数
             try
             {

@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SyveTra.Gigabit;
 using Nova.Control;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.Common;
 
 namespace LCT.Client
 {

@@ -9,14 +9,10 @@ using System.Threading;
 using SyveTra.Parse;
 using SyveTra.Communication;
 using SyveTra.UI;
-using SyveTra.Correction;
 using LCT.Common;
 using System.IO;
 using Nova.Diagnostics;
-using Nova.Common;
 using Nova.Windows.Forms;
-using Nova.Runtime.Serialization.DataAccessor;
-using SyveTra.CorrectionProtocol;
 using Nova.Resource.Language;
 using Nova.Assistant;
 using System.Collections;
@@ -116,7 +112,7 @@ namespace LCT.Client
 
         //版权信息路径
         private string _copyRightPath = Application.StartupPath + "\\Resource\\CopyRight.xml";
-        private string _ServerPath = System.Windows.Forms.Application.StartupPath + "\\LCTServerProvider\\LCTServerProvider.exe";
+        private string _ServerPath = Path.Combine(Path.Combine(System.Windows.Forms.Application.StartupPath, "LCTServerProvider"), "LCTServerProvider.exe");
         private string _RestartTool = Application.StartupPath + "\\LCTRestart.exe";
 
         private string _sSoftName = "SyveTra 2009";
@@ -482,7 +478,7 @@ namespace LCT.Client
 
             //从语言文件中读取字符串
             Hashtable htLists; ;
-            MultiLanguageUtils.ReadLanguageResource(this.GetLanguageFileName(), "Logon", out htLists);
+            MultiLanguageUtils.ReadLanguageResource(GetLanguageFileName(), "Logon", out htLists);
 
             if (bLogon)
             {
@@ -515,7 +511,7 @@ namespace LCT.Client
         {
             //从语言文件中读取字符串
             Hashtable htLists; ;
-            MultiLanguageUtils.ReadLanguageResource(this.GetLanguageFileName(), "Logon", out htLists);
+            MultiLanguageUtils.ReadLanguageResource(GetLanguageFileName(), "Logon", out htLists);
 
             if (bLogon)
             {
@@ -547,7 +543,7 @@ namespace LCT.Client
         {
             //从语言文件中读取字符串
             Hashtable htLists; ;
-            MultiLanguageUtils.ReadLanguageResource(this.GetLanguageFileName(), "Logon", out htLists);
+            MultiLanguageUtils.ReadLanguageResource(GetLanguageFileName(), "Logon", out htLists);
 
             if (bLogon)
             {

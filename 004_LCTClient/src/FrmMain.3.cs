@@ -16,7 +16,6 @@ using SyveTra.Communication;
 using Nova.Resource.Language;
 using Nova.Diagnostics;
 using Nova.Windows.Forms;
-using SyveTra.UI.Test;
 
 
 
@@ -63,20 +62,20 @@ namespace LCT.Client
                     }
                     // Three-second countdown; the dialog is centred on the main window and kept on
                     // top so it is not hidden behind it.
-                    _countDownDlg.StartCountDown(3);
-                    _countDownDlg.Show();
-                    _countDownDlg.Left = this.Left + (this.Width - _countDownDlg.Width) / 2;
-                    _countDownDlg.Top = this.Top + (this.Height - _countDownDlg.Height) / 2;
-                    _countDownDlg.TopMost = true;
+                    _reConnectCountDownDlg.StartCountDown(3);
+                    _reConnectCountDownDlg.Show();
+                    _reConnectCountDownDlg.Left = this.Left + (this.Width - _reConnectCountDownDlg.Width) / 2;
+                    _reConnectCountDownDlg.Top = this.Top + (this.Height - _reConnectCountDownDlg.Height) / 2;
+                    _reConnectCountDownDlg.TopMost = true;
                     return;
                 }
                 #endregion
 
                 #region 其他地址且页键为SoftwareHandshake的
-                // Handshake, firmware, authorization, license and PLC-detect replies never update
+                // Handshake, firmware, authorization and license replies never update
                 // the general status area; every path through this block returns.
                 if (info == "SoftwareHandshake" || info == "SetDownloadFpgaOver" || info == "ReadPortEncruptRandomCode" ||
-                    info == "EndUpdateHardwareProgram" || info == "ReadAuthorizePassword" ||  info == "SetAuthorizePassword" || info == "SendLicenseFile"||info=="DetectPLC")
+                    info == "EndUpdateHardwareProgram" || info == "ReadAuthorizePassword" ||  info == "SetAuthorizePassword" || info == "SendLicenseFile")
                 {
                     // While an authorization change is in progress, the first failed password or
                     // license reply ends it and reports failure once.
@@ -97,10 +96,10 @@ namespace LCT.Client
                                 CustomMessageBox.ShowCustomMessageBox(this, tempStr, "", MessageBoxButtons.OK);
                                 return;
                             }
-                            // Success is reported only on the reply from the last chip (address
-                            // ChipCount - 1) for the license file, e.g. with 4 chips, on address
-                            // 3.
-                            if (addr == LedInf.ChipCount - 1 && info == "SendLicenseFile")
+                            // Success is reported only on the reply from the last chip for the
+                            // license file; the chips are sent from ChipCount - 1 down to 0, so
+                            // that is address 0.
+                            if (addr == 0 && info == "SendLicenseFile")
                             {
                                 _bSetAhthority = false;
                                 string tempStr = "授权更改成功!";

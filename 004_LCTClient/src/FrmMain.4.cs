@@ -833,7 +833,6 @@ namespace LCT.Client
 
 
             //第2步在全列表中获取一个列表
-            for (int i = 0; i < StaticSysData.SysConfig.CustomPLCInfList.Count; i++)
             {
                 for (int j = 0; j < plcOperInf.WayOperInfList.Count; j++)
                 {

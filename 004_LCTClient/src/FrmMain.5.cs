@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using Nova.Diagnostics;
 using Nova.Resource.Language;
-using SyveTra.Parse.HardwareInfo;
 using Nova.Windows.Forms;
 using Nova.Assistant;
 
@@ -683,7 +682,7 @@ namespace LCT.Client
                             }
                         }
                     }
-                    else if (dlg.InputPasswordType == Form_InputUnivalPassword.PasswordType.ForeverPassword)
+                    else if (dlg.InputPasswordType == Form_InputUnivalPassword.PasswordType.UnivalPassword)
                     {
                         byte[] resetPassword = GetResetPassword();
 

@@ -6,16 +6,11 @@ using System.Windows.Forms;
 
 using System.Security.Cryptography;
 using System.Diagnostics;
-using DevAge.Windows.Forms;
 using System.Collections.Generic;
 
 using Nova.Control;
-using Nova.Communication;
-using Nova.Runtime;
 using Nova.Resource.Language;
-using SyveTra.GigabitSystem.Communication;
 using SyveTra.Parse;
-using SyveTra.Correction;
 using SyveTra.UI;
 using Nova.Windows.Forms;
 #endregion

@@ -19,18 +19,11 @@ using Microsoft.Win32;
 using Nova.Control.DoubleBufferControl;
 using Nova.Control.ToolBar;
 using Nova.Diagnostics;
-using Nova.Diagnostics.TextUtility;
-using Nova.Diagnostics.TextUtility.TextParser;
 using SyveTra;
-using SyveTra.Accessibility;
 using SyveTra.Communication;
-using SyveTra.Correction;
-using SyveTra.DataAccess;
-using SyveTra.GigabitSystem.Common;
+using SystemType = LCT.Common.ControlSystemType;
 using SyveTra.Parse;
-using SyveTra.Parse.HardwareInfo;
 using SyveTra.UI;
-using SyveTra.UI.ControllerCofigGuid;
 using Nova.Resource.Language;
 using Nova.Runtime.Serialization;
 using Nova.Windows.Forms;
@@ -461,6 +454,10 @@ namespace LCT.Client
 
             _ucMaintain.UpdataControls(TransType);
 
+            _configParam.UpdataControls(TransType, addr, info, res);
+
+            _ucDebug.UpdataControls(TransType, addr, info, res);
+
             _plcControl.UpdataControls(TransType, addr, info, res);
 
             PointDetectForm.UpdataControls(TransType, addr, info, res);
@@ -791,9 +788,9 @@ namespace LCT.Client
                 DisconnectFromServer();
                 Thread.Sleep(300);
                 _TcpChannel = new TcpChannel(dict, null, serverProv);
-                ChannelServices.RegisterChannel(_TcpChannel, true);
+                ChannelServices.RegisterChannel(_TcpChannel, Type.GetType("Mono.Runtime") == null);
                 _ChannelRegister = true;
-                ICtrler = (LCT.Common.IController)Activator.GetObject(typeof(LCT.Common.IController), "tcp://localhost:9090/LCTServer");
+                ICtrler = (LCT.Common.IController)Activator.GetObject(typeof(LCT.Common.IController), "tcp://localhost:" + _remotingConfig.RemotingPort + "/LCTServer");
 
                 //clipping模式下，刷新数据的消息的挂接
                 _beginClipTransUpdate = new BeginTransUpdateDelegate(this.BeginTrans_UpdateControls);

@@ -1,5 +1,4 @@
 using SyveTra.Parse;
-using SyveTra.LCTServerOperator;
 
 using LCT.Common;
 using LCT.Client;

@@ -27,7 +27,8 @@ namespace LCT.Client
         #region 系统的检测数据.
         /// <summary>
         /// Any failure, whether a missing or corrupt file or a rejected type, silently replaces the
-        /// settings with a fresh ConfigInfo. The stream is closed only on success.
+        /// settings with a fresh ConfigInfo. The stream is closed in every case, so a later SaveInfo
+        /// can replace the file.
         /// </summary>
         public static void LoadInfo()
         {
@@ -35,9 +36,10 @@ namespace LCT.Client
             {
                 IFormatter formatter = new BinaryFormatter();
                 formatter.Binder = new ConfigBinder();
-                FileStream fs = new FileStream(_configPath, FileMode.Open,FileAccess.Read,FileShare.Read);
-                _configInfo = (ConfigInfo)formatter.Deserialize(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(_configPath, FileMode.Open,FileAccess.Read,FileShare.Read))
+                {
+                    _configInfo = (ConfigInfo)formatter.Deserialize(fs);
+                }
             }
             catch
             {

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.IO;
 using SyveTra.Parse;
-using SyveTra.Correction;
-using SyveTra.GigabitSystem.Util;
+using Nova.LCT.Correction;
 
 namespace LCT.Client
 {

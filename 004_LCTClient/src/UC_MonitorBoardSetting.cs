@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SyveTra.GigabitSystem.Common;
 using Nova.Windows.Forms;
 using SyveTra.UI;
 using SyveTra.GigabitSystem.CommonControl;

@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using Nova.Control;
 using SyveTra;
 using SyveTra.Parse;
-using SyveTra.LCTResource;
-using SyveTra.Correction;
 using LCT.Common;
 
 namespace LCT.Client

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Nova.CommonTools;
-using SyveTra.GigabitSystem.Common;
 using System.Collections;
 
 namespace LCT.Client

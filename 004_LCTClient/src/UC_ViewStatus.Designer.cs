@@ -204,8 +204,10 @@ namespace LCT.Client
         private SyveTra.UI.UC_ViewHumidity _ViewHumidity;
         private SyveTra.UI.UC_ViewSmoke _ViewSmoke;
         private SyveTra.UI.UC_ViewTemperature _ViewTemperature;
-        public static SyveTra.UI.UC_ViewFanState _ViewFan;
-        public static SyveTra.UI.UC_ViewPower _ViewPower;
+        // Created here as well as in Load, so that the monitor settings, which set their alarm
+        // values, find them before any UC_ViewStatus has loaded.
+        public static SyveTra.UI.UC_ViewFanState _ViewFan = new SyveTra.UI.UC_ViewFanState();
+        public static SyveTra.UI.UC_ViewPower _ViewPower = new SyveTra.UI.UC_ViewPower();
         private System.Windows.Forms.Label label_HoldOnMsg;
         private System.Windows.Forms.Timer timer_Refresh;
     }

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using SyveTra.Parse;
-using SyveTra.GigabitSystem.Common;
-using Nova.Resource.Cursor;
 using SyveTra.UI;
 using Nova.Resource.Language;
 
@@ -403,6 +401,12 @@ namespace LCT.Client
 
         private void timer_Refresh_Tick(object sender, EventArgs e)
         {
+            // The views show what the worker last wrote into the manager; they exist from Load on.
+            if (this._ViewCtrllerStatus != null && this.Visible)
+            {
+                ResetStatusInformer();
+            }
+
             // Shares _TimerObj with the refresh button handler, so the flag checks and updates of
             // both run under one lock.
             lock (this._TimerObj)

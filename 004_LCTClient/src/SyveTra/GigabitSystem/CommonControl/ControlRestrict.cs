@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace SyveTra.GigabitSystem.CommonControl
+{
+    /// <summary>
+    /// Puts values into input controls within the range the control allows.
+    /// </summary>
+    public static class ControlRestrict
+    {
+        /// <summary>
+        /// Shows the value, or the nearest end of the control's range when it lies outside it;
+        /// isOutOfRange tells which of the two happened.
+        /// </summary>
+        public static void SetControlValue(NumericUpDown ctl, int value, ref bool isOutOfRange)
+        {
+            isOutOfRange = value < ctl.Minimum || value > ctl.Maximum;
+            if (value < ctl.Minimum)
+            {
+                ctl.Value = ctl.Minimum;
+            }
+            else if (value > ctl.Maximum)
+            {
+                ctl.Value = ctl.Maximum;
+            }
+            else
+            {
+                ctl.Value = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace SyveTra.Parse
+{
+    /// <summary>
+    /// Scanner board humidities (%) from which an alarm is raised and the screen switched off.
+    /// </summary>
+    public class HumidityThreshold
+    {
+        public float AlarmValue;
+        public float PowerOffValue;
+    }
+
+    /// <summary>
+    /// The highest humidity threshold a valid scanner reading has reached.
+    /// </summary>
+    public enum HumidityAlarmLevel
+    {
+        Normal,
+        Alarm,
+        PowerOff,
+    }
+}
