@@ -209,7 +209,7 @@ namespace LCT.Client
                 // the message.
                 this.dataGridView_Message.Rows[this.dataGridView_Message.Rows.Count - 1].Cells[0].Value =
                     DateTime.Now + sTitle + " " + sMsg;
-                this.dataGridView_Message.Rows[this.dataGridView_Message.Rows.Count - 1].Height = 18;
+                this.dataGridView_Message.Rows[this.dataGridView_Message.Rows.Count - 1].Height = 22;
                 this.dataGridView_Message.Rows[this.dataGridView_Message.Rows.Count - 1].DefaultCellStyle.ForeColor = clr;
                 // Moving the current cell to the new row scrolls the grid so the latest message
                 // stays in view.
