@@ -1,0 +1,49 @@
+using System.Windows.Forms;
+using LCT.Client;
+using LCT.Common;
+using Xunit;
+
+namespace LCT.Tests
+{
+    [Collection("Client")]
+    public class ClientStartTests
+    {
+        ClientFixture _client;
+
+        public ClientStartTests(ClientFixture client)
+        {
+            _client = client;
+        }
+
+        [Fact]
+        public void StartConnectsAndLoadsTheStandInsDevices()
+        {
+            Assert.True(Ui.WaitFor(delegate { return FrmMain.ServerOperator != null && FrmMain.ServerOperator.ICtrler != null; }, 1000));
+            LedInfo led = Ui.Run(delegate { return FrmMain.LedInf; });
+            Assert.Equal(1, led.ChipCount);
+            Assert.Equal(1, led.PlcCount);
+            byte cols, rows;
+            Assert.True(led.ChipInfoList[0].controllerInfo.GetAssignerInfo(0, out cols, out rows));
+            Assert.Equal(2, cols);
+            Assert.Equal(2, rows);
+            Assert.Equal(8, led.PlcInfoList[0].SwitchpointCount);
+        }
+    }
+
+    public class ClientQuitTests
+    {
+        [Fact]
+        public void QuitAsksAndCancelKeepsTheWindow()
+        {
+            using (ClientFixture client = new ClientFixture())
+            {
+                client.Quit(DialogResult.Cancel);
+                Assert.False(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 1000));
+
+                client.Quit(DialogResult.No);
+                Assert.True(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 10000));
+                Assert.Null(FrmMain.ICtrler);
+            }
+        }
+    }
+}
