@@ -206,6 +206,18 @@ namespace LCT.Client
             wr.WriteLine(DateTime.Now.ToString() + "-" + strText);
 
             wr.Close();
+
+            // What the software did by itself goes to the maintenance record; the warning notice
+            // keeps it for the user and the status bar label offers it.
+            if (fileName == GetMaintainFileName() && strText != "")
+            {
+                string notice = DateTime.Now.ToString() + "-" + strText;
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    _WarnNoticeDlg.AddNotice(notice);
+                    toolStripStatusLabel_Warning.Visible = true;
+                });
+            }
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ namespace LCT.Client
             Form_RunProcess runProcess = new Form_RunProcess();
             runProcess.Show();
             runProcess.SetRunMessage(_sSoftName);
+            Application.DoEvents();
 
             Application.ThreadException += delegate(object s, ThreadExceptionEventArgs ev)
             {

@@ -619,6 +619,7 @@ namespace LCT.Client
             this.toolStripStatusLabel_Warning.ForeColor = System.Drawing.Color.Red;
             this.toolStripStatusLabel_Warning.Name = "toolStripStatusLabel_Warning";
             this.toolStripStatusLabel_Warning.Text = "警示公告";
+            this.toolStripStatusLabel_Warning.Visible = false;
             this.toolStripStatusLabel_Warning.Click += new System.EventHandler(this.toolStripStatusLabel_Warning_Click);
             this.toolStripStatusLabel_Warning.MouseEnter += new System.EventHandler(this.toolStripStatusLabel_Warning_MouseEnter);
             this.toolStripStatusLabel_Warning.MouseLeave += new System.EventHandler(this.toolStripStatusLabel_Warning_MouseLeave);

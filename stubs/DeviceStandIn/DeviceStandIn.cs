@@ -4,7 +4,8 @@
 // on stdout; stubs/devices runs one per line under socat. It keeps what it is sent and answers the
 // reads from that, else from the small state on its command line. It grants nothing: licence
 // number, accredit date and password are only what was sent, else their unset value.
-//   DeviceStandIn.exe led [--controllers N] [--assigners N] [--cols N] [--rows N]
+// --faulty N makes the boards of scanner column N report a fault in their status.
+//   DeviceStandIn.exe led [--controllers N] [--assigners N] [--cols N] [--rows N] [--faulty N]
 //   DeviceStandIn.exe plc [--switches N]
 using System;
 using System.Collections.Generic;
@@ -24,7 +25,8 @@ namespace DeviceStandIn
         private static int _assigners = 1;
         private static int _scannerCols = 2;
         private static int _scannerRows = 2;
-        private static int _switches = 8;
+        private static int _switches = 6;   // outputs of a PLC board: the client shows six
+        private static int _faultyCol = -1;
 
         // What the device was sent, by "addr.group.cmd.index" (index = leading request bytes that
         // pick an assigner, a net port or a switch).
@@ -101,7 +103,7 @@ namespace DeviceStandIn
         {
             if (args.Length == 0 || (args[0] != "led" && args[0] != "plc"))
             {
-                Console.Error.WriteLine("usage: DeviceStandIn.exe led|plc [--controllers N] [--assigners N] [--cols N] [--rows N] [--switches N]");
+                Console.Error.WriteLine("usage: DeviceStandIn.exe led|plc [--controllers N] [--assigners N] [--cols N] [--rows N] [--faulty N] [--switches N]");
                 return 2;
             }
             _isPlc = args[0] == "plc";
@@ -115,6 +117,7 @@ namespace DeviceStandIn
                     case "--cols": _scannerCols = value; break;
                     case "--rows": _scannerRows = value; break;
                     case "--switches": _switches = value; break;
+                    case "--faulty": _faultyCol = value; break;
                 }
             }
 
@@ -364,7 +367,7 @@ namespace DeviceStandIn
                 case 0x0308:
                     if (data.Length < 2)
                         return false;
-                    Reply(Fill(Rows(addr, data[0], data[1]), 0xFF));
+                    Reply(Fill(Rows(addr, data[0], data[1]), data[1] == _faultyCol ? 0x00 : 0xFF));
                     return true;
                 case 0x0309:
                     if (data.Length < 2)

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using LCT.Client;
 using LCT.Common;
@@ -26,7 +27,7 @@ namespace LCT.Tests
             Assert.True(led.ChipInfoList[0].controllerInfo.GetAssignerInfo(0, out cols, out rows));
             Assert.Equal(2, cols);
             Assert.Equal(2, rows);
-            Assert.Equal(8, led.PlcInfoList[0].SwitchpointCount);
+            Assert.Equal(6, led.PlcInfoList[0].SwitchpointCount);
         }
     }
 
@@ -40,9 +41,16 @@ namespace LCT.Tests
                 client.Quit(DialogResult.Cancel);
                 Assert.False(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 1000));
 
-                client.Quit(DialogResult.No);
+                // "Yes" saves the parameters to flash on the controller before the window closes.
+                int logStart = MainWindow.DeviceLog(TestLines.LedPort).Length;
+                client.Quit(DialogResult.Yes);
                 Assert.True(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 10000));
                 Assert.Null(FrmMain.ICtrler);
+                Assert.True(Ui.WaitFor(delegate
+                {
+                    string[] frames = MainWindow.DeviceLog(TestLines.LedPort);
+                    return Array.FindIndex(frames, logStart, delegate(string line) { return line.Contains(" led 0 4.7 W "); }) >= 0;
+                }, 5000));
             }
         }
     }
