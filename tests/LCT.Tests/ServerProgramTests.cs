@@ -62,7 +62,7 @@ namespace LCT.Tests
                     Assert.True(led.ChipInfoList[0].controllerInfo.GetAssignerInfo(0, out cols, out rows));
                     Assert.Equal(2, cols);
                     Assert.Equal(2, rows);
-                    Assert.Equal(8, led.PlcInfoList[0].SwitchpointCount);
+                    Assert.Equal(6, led.PlcInfoList[0].SwitchpointCount);
 
                     ctrler.BeginTransact -= new TransactEventHandler(begin.BroadCasting);
                     ctrler.CompleteTransact -= new TransactEventHandler(complete.BroadCasting);
