@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using LCT.Common;
+using Nova.Resource.Language;
 
 namespace LCT.Client
 {
@@ -12,6 +13,7 @@ namespace LCT.Client
     /// table; each table has one unsigned 16-bit little-endian entry per input level 0-255:
     /// StartY up to StartX, EndY from EndX on, and in between
     /// StartY + (EndY - StartY) * ((level - StartX) / (EndX - StartX)) ^ gamma, rounded.
+    /// FrmMain does not reload this screen's language, so it is applied on showing.
     /// </summary>
     public partial class UC_CorrectGamma : UserControl
     {
@@ -102,6 +104,7 @@ namespace LCT.Client
         {
             if (Visible)
             {
+                MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
                 ShowGammaPara();
             }
         }
