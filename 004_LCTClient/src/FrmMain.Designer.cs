@@ -346,7 +346,6 @@ namespace LCT.Client
             this.naviPanel_Monitor.childBtnCollection.Add(this.childButton_MonitorSetting);
             this.naviPanel_Monitor.AutoSize = true;
             this.naviPanel_Monitor.Dock = System.Windows.Forms.DockStyle.Top;
-            this.naviPanel_Monitor.Font = new System.Drawing.Font("SimSun", 9F);
             this.naviPanel_Monitor.Name = "naviPanel_Monitor";
             this.naviPanel_Monitor.Size = new System.Drawing.Size(150, 0);
             // 
