@@ -290,6 +290,7 @@ namespace LCT.Client
                 {
                     btnList.Add(CreateChildButton(type));
                 }
+                MultiLanguageUtils.UpdateLanguage(GetLanguageFileName(), this);
                 return;
             }
             foreach (ChildButton btn in btnList)

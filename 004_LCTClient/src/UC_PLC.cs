@@ -198,6 +198,7 @@ namespace LCT.Client
         /// </summary>
         public void ReloadLanguage()
         {
+            MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
             Hashtable ht;
             MultiLanguageUtils.ReadLanguageResource(FrmMain.GetLanguageFileName(), "TabCtrPower_Button", out ht);
             if (ht.Contains("Button_Start".ToLower()))
@@ -462,6 +463,8 @@ namespace LCT.Client
             PLCInfo plc = FrmMain.LedInf.PlcInfoList[plcIndex];
             _curPLCCustomOperInf = StaticSysData.SysConfig.CustomPLCInfList[plcIndex];
             _curPLCNoteInf = StaticSysData.SysConfig.PLCNoteInfList[plcIndex];
+            _manualPLC.CurrentPLCIndex = (byte)plcIndex;
+            _autoPLC.CurrentPLCIndex = (byte)plcIndex;
 
             for (int i = 0; i < plc.SwitchpointCount; i++)
             {
@@ -700,6 +703,7 @@ namespace LCT.Client
             _schedualPLC.Parent = panel_PLCControl;
             _schedualPLC.Dock = DockStyle.Fill;
             _schedualPLC.Visible = false;
+            MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
 
             UpdataControls(TransUpdateType.AllInfo, 0, "", FreamResults.SUCCESS);
         }

@@ -24,7 +24,7 @@ namespace DeviceStandIn
         private static int _assigners = 1;
         private static int _scannerCols = 2;
         private static int _scannerRows = 2;
-        private static int _switches = 8;
+        private static int _switches = 6;
 
         // What the device was sent, by "addr.group.cmd.index" (index = leading request bytes that
         // pick an assigner, a net port or a switch).

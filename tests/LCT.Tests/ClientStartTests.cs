@@ -26,7 +26,7 @@ namespace LCT.Tests
             Assert.True(led.ChipInfoList[0].controllerInfo.GetAssignerInfo(0, out cols, out rows));
             Assert.Equal(2, cols);
             Assert.Equal(2, rows);
-            Assert.Equal(8, led.PlcInfoList[0].SwitchpointCount);
+            Assert.Equal(6, led.PlcInfoList[0].SwitchpointCount);
         }
     }
 

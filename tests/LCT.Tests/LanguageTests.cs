@@ -1,0 +1,119 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Nova.Control.ToolBar;
+using LCT.Client;
+using Xunit;
+
+namespace LCT.Tests
+{
+    /// <summary>
+    /// Job 11, language: the Language menu lists the language files beside the program; English
+    /// and back to Chinese change the texts of the main window, its pages and its dialogs. The
+    /// program's folder here is the test runner's, so the language folder is pointed at the
+    /// build's before the window starts.
+    /// </summary>
+    public class LanguageTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void ChooseLanguage(FrmMain main, string code)
+        {
+            Ui.Run(delegate
+            {
+                foreach (ToolStripItem item in Field<ToolStripMenuItem>(main, "ToolStripMenuItem_Language").DropDownItems)
+                {
+                    if (item.Text.EndsWith("(" + code + ")"))
+                    {
+                        item.PerformClick();
+                    }
+                }
+                Assert.Equal(code, StaticSysData.SysConfig.language);
+            });
+        }
+
+        /// <summary>
+        /// Texts of the main window, the power page, a page that a logon adds, and the LED test,
+        /// log settings dialogs, and the weekdays of the schedule.
+        /// </summary>
+        static string[] Texts(FrmMain main)
+        {
+            UC_PLC plc = Ui.Run(delegate { return Field<UC_PLC>(main, "_plcControl"); });
+            string[] texts = Ui.Run(delegate
+            {
+                Field<Button>(main, "childButton_PLCControl").PerformClick();
+                NaviPanel config = Field<NaviPanel>(main, "naviPanel_Config");
+                return new[]
+                {
+                    Field<ToolStripMenuItem>(main, "toolStripMenuItem_System").Text,
+                    Field<ToolStripMenuItem>(main, "ToolStripMenuItem_advanceLogon").Text,
+                    Field<Label>(main, "label_NaviMonitor").Text,
+                    Field<Button>(main, "button_SoftInfoListClear").Text,
+                    config.childBtnCollection[0].Text,
+                    Field<Button>(plc, "button_AllStart").Text,
+                    Field<Label>(Field<UC_PLCControl_Manual>(plc, "_manualPLC"), "label_PlcWay1").Text,
+                    Field<Button>(Field<UC_PLCControl_AutoControlByTimer>(plc, "_autoPLC"), "crystalButton_ApplyAutoSet1").Text,
+                    Field<Button>(Field<UC_PLCControl_Schedual>(plc, "_schedualPLC"), "crystalButton_Edit").Text,
+                };
+            });
+            Ui.Run(delegate { Field<ToolStripMenuItem>(main, "toolStripMenuItem_Debug").PerformClick(); });
+            Form_LEDTest ledTest = Ui.WaitForForm<Form_LEDTest>(5000);
+            string ledTestTitle = Ui.Run(delegate
+            {
+                string title = ledTest.Text;
+                ledTest.Close();
+                return title;
+            });
+            Ui.Post(delegate { Field<ToolStripMenuItem>(main, "toolStripMenuItem_LogSet").PerformClick(); });
+            Form_DeleteLogFileSetting logSettings = Ui.WaitForForm<Form_DeleteLogFileSetting>(5000);
+            string logSettingsTitle = Ui.Run(delegate
+            {
+                string title = logSettings.Text;
+                logSettings.Close();
+                return title;
+            });
+            Assert.True(Ui.WaitFor(delegate { return !logSettings.Visible; }, 2000));
+            return (string.Join("|", texts) + "|" + ledTestTitle + "|" + logSettingsTitle + "|" + UC_PLCControl_Schedual.LangRes_WeekDay[(int)DayOfWeek.Monday]).Split('|');
+        }
+
+        [Fact]
+        public void EnglishAndBackChangeTheTextsOfTheWindowPagesAndDialogs()
+        {
+            FieldInfo languagePath = typeof(ConfigInfo).GetField("lANGUAGE_PATH");
+            object runnerPath = languagePath.GetValue(null);
+            languagePath.SetValue(null, System.IO.Path.Combine(ServerProcess.BinPath, "Lang") + "/");
+            try
+            {
+                using (ClientFixture client = new ClientFixture())
+                {
+                    // The advanced logon puts the system parameters in front of the configuration
+                    // panel.
+                    Ui.Run(delegate { Field<ToolStripMenuItem>(client.Main, "ToolStripMenuItem_advanceLogon").PerformClick(); });
+
+                    ChooseLanguage(client.Main, "en-US");
+                    Assert.Equal(new[]
+                    {
+                        "System", "Advanced user logoff", "Monitor", "Clear", "System parameters", "Start all", "Way 1:", "Set", "Edit",
+                        "Screen test tool", "Log settings", "Monday"
+                    }, Texts(client.Main));
+
+                    ChooseLanguage(client.Main, "zh-CN");
+                    Assert.Equal(new[]
+                    {
+                        "系统", "退出高级用户", "监控", "清空", "系统参数", "全部启动", "第一路:", "设置", "编辑",
+                        "显示屏调试工具", "日志设置", "星期一"
+                    }, Texts(client.Main));
+                }
+            }
+            finally
+            {
+                languagePath.SetValue(null, runnerPath);
+                StaticSysData.SysConfig.language = ConfigInfo.DEFAULT_lANGUAGE;
+                StaticSysData.SaveInfo();
+            }
+        }
+    }
+}
