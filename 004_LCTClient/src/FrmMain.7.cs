@@ -291,6 +291,7 @@ namespace LCT.Client
                 {
                     btnList.Add(CreateChildButton(type));
                 }
+                MultiLanguageUtils.UpdateLanguage(GetLanguageFileName(), this);
                 return;
             }
             foreach (ChildButton btn in btnList)
