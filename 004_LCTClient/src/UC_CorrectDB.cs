@@ -1532,7 +1532,7 @@ namespace LCT.Client
             if (_curSoftType == CorrectSoftType.BriraRia2_0After)
             {
                 // Cells 4..14 hold x1..x11 in the order InitDBCoefficientList adds them. Entries
-                // 0-2 take x1, x5, x9; entries 3-5 take x2, x6, x10; entries 6-8 take x4, x7, x11.
+                // 0-2 take x1, x5, x9; entries 3-5 take x2, x6, x10; entries 6-8 take x3, x7, x11.
                 // The column order there and these indexes must change together.
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[4].Value);
                 // Each value is multiplied by 4095 and truncated by the cast, so 1.0 becomes 4095
@@ -1554,7 +1554,7 @@ namespace LCT.Client
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[13].Value);
                 _CoefArray[5] = (ushort)(temp * 4095);
 
-                temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[7].Value);
+                temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[6].Value);
                 _CoefArray[6] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[10].Value);
@@ -1782,10 +1782,10 @@ namespace LCT.Client
                     for (int j = 0; j < coefZone.PixelCols; j++)
                     {
                         // Turns the screen pixel back into a database pixel by removing the offset
-                        // in whole modules. With _leftExcur 2 and 16-pixel modules, screen column
-                        // 40 is database column 8.
-                        tempPixelCol = coefZone.ledStartCol + j - _leftExcur * pixelColCountInMod;
-                        tempPixelRow = coefZone.ledStartRow + i - _topExcur * pixelRowCountInMod;
+                        // in whole modules. With screen module 2 at database module 0 and 16-pixel
+                        // modules, screen column 40 is database column 8.
+                        tempPixelCol = coefZone.ledStartCol + j - (_desStartCol - _DBStartCol) * pixelColCountInMod;
+                        tempPixelRow = coefZone.ledStartRow + i - (_desStartRow - _DBStartRow) * pixelRowCountInMod;
 
                         GetPixelPosInMod(tempPixelCol, tempPixelRow, out modColNoInScr, out modRowNoInScr, out pixelColNoInMod, out pixelRowNoInMod);
                         pixelKey = GetPixelKey(modColNoInScr, modRowNoInScr, pixelColNoInMod, pixelRowNoInMod);

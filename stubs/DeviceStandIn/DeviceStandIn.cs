@@ -38,6 +38,7 @@ namespace DeviceStandIn
         private static byte[] _file;
         private static int _fileGot;
         private static string _fileKey;
+        private static byte _fileAddr;
         #endregion
 
         #region Command table
@@ -156,7 +157,10 @@ namespace DeviceStandIn
                     {
                         byte[] data = new byte[len];
                         Array.Copy(_file, data, len);
-                        _store[_fileKey] = data;
+                        if (_fileKey == Key(_fileAddr, 0x0106, _none) && len >= 6)
+                            CopyCoefs(_fileAddr, data, data, 6, true);
+                        else
+                            _store[_fileKey] = data;
                     }
                     Log("file " + _fileKey + " " + len + " bytes" + (ok ? "" : ", bad check"));
                     _file = null;
@@ -279,6 +283,7 @@ namespace DeviceStandIn
                     _file = new byte[len + 2];
                     _fileGot = 0;
                     _fileKey = Key(addr, code, _none);
+                    _fileAddr = addr;
                     Ack();
                     return;
                 }
@@ -343,10 +348,12 @@ namespace DeviceStandIn
             {
                 case 0x0106:
                     // Coefficients: request [col, row, startCol, startRow, cols, rows], 18 bytes a
-                    // pixel, taken from the coefficient file that was sent.
+                    // pixel, taken from the board's table that the coefficient files filled.
                     if (data.Length < 6)
                         return false;
-                    ReplyTable(Fit(Stored(addr, 0x0106), data[5] * data[4] * 18, 0));
+                    byte[] zone = new byte[data[5] * data[4] * 18];
+                    CopyCoefs(addr, data, zone, 0, false);
+                    ReplyTable(zone);
                     return true;
                 case 0x0109:
                     byte[] count = Get(addr, 0x0807, _none, 2);
@@ -431,6 +438,37 @@ namespace DeviceStandIn
             if (col >= 8 && col < 8 + grid[0])
                 return Math.Max(0, grid[1] - upper);
             return 0;
+        }
+
+        /// <summary>
+        /// Each board keeps the coefficients of all its pixels, 18 bytes a pixel (zero until sent).
+        /// A coefficient file is [col, row, startCol, startRow, cols, rows], then the zone's pixels
+        /// row by row. Copies the zone that head[0..5] names between the board's table and zone
+        /// from offset on: into the table when toTable, else out of it. Pixels outside the board
+        /// or the zone's bytes are left out.
+        /// </summary>
+        private static void CopyCoefs(byte addr, byte[] head, byte[] zone, int offset, bool toTable)
+        {
+            byte[] screen = Get(addr, 0x0506, _none, 7);
+            int boardCols = screen[0] * screen[2], boardRows = screen[1] * screen[3];
+            string key = Key(addr, 0x0106, new[] { head[0], head[1] });
+            byte[] table;
+            if (!_store.TryGetValue(key, out table) || table.Length != boardCols * boardRows * 18)
+                _store[key] = table = new byte[boardCols * boardRows * 18];
+            for (int r = 0; r < head[5]; r++)
+            {
+                for (int c = 0; c < head[4]; c++)
+                {
+                    int at = offset + (r * head[4] + c) * 18;
+                    if (head[2] + c >= boardCols || head[3] + r >= boardRows || at + 18 > zone.Length)
+                        continue;
+                    int cell = ((head[3] + r) * boardCols + head[2] + c) * 18;
+                    if (toTable)
+                        Array.Copy(zone, at, table, cell, 18);
+                    else
+                        Array.Copy(table, cell, zone, at, 18);
+                }
+            }
         }
         #endregion
 
