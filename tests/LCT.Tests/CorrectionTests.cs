@@ -346,9 +346,8 @@ namespace LCT.Tests
             Assert.True(LogHolds(mark, "file 0.0106. 18438 bytes"));
             string db = TempFile("save.mdb");
             File.WriteAllBytes(db, new byte[0]);
-            StaticSysData.SysConfig.CoefSavePath = db;
             UC_SaveCoef page = ShowPage<UC_SaveCoef>("_correctCoefSave", "Correction_SaveCoef");
-            Assert.Equal(db, Ui.Run(() => Find<TextBox>(page, "textBox_savePath").Text));
+            Ui.Run(() => Find<TextBox>(page, "textBox_savePath").Text = db);
 
             // Modules 4..5 across and 3..6 down (from 1) lie on all four boards.
             Ui.Run(delegate

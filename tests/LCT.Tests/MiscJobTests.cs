@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -113,7 +114,8 @@ namespace LCT.Tests
                 return rows;
             });
             Assert.True(Ui.WaitFor(delegate { return File.Exists(saved); }, 5000));
-            Assert.Equal(shown, File.ReadAllLines(saved));
+            // Messages that come in while the dialog closes are saved after these.
+            Assert.Equal(shown, File.ReadAllLines(saved).Take(shown.Length));
             File.Delete(saved);
             Ui.Run(delegate
             {
