@@ -27,15 +27,7 @@ namespace Nova.Diagnostics
         {
             lock (_lockObj)
             {
-                if (_writer != null)
-                {
-                    return;
-                }
-                string dir = Path.GetDirectoryName(_fileName);
-                if (dir != "" && !Directory.Exists(dir))
-                {
-                    Directory.CreateDirectory(dir);
-                }
+                Directory.CreateDirectory(Path.GetDirectoryName(_fileName));
                 _writer = new StreamWriter(_fileName, _append);
                 _writer.AutoFlush = true;
             }

@@ -27,18 +27,14 @@ namespace SyveTra.Files
         /// </summary>
         private static readonly int[] COEF_INDEX_OF_X = { 0, 3, 6, -1, 1, 4, 7, -1, 2, 5, 8 };
 
-        /// <summary>
-        /// The zones of one SaveStart, and whether it has been stopped.
-        /// </summary>
-        private class SaveSession
-        {
-            public Queue<CoefZone> ZoneQueue = new Queue<CoefZone>();
-            public bool IsStopped = false;
-        }
-
         private string _dbPath;
         private object _lockObj = new object();
-        private SaveSession _session = null;
+
+        /// <summary>
+        /// The zones waiting for the running worker, null when none runs. Each SaveStart gives its
+        /// worker a queue of its own; a worker whose queue is no longer this one has been stopped.
+        /// </summary>
+        private Queue<CoefZone> _zoneQueue = null;
 
         public event CoefSaveResultEventHandler SaveCoefEvent;
 
@@ -57,15 +53,15 @@ namespace SyveTra.Files
         /// </summary>
         public void SaveStart()
         {
-            SaveSession session = new SaveSession();
+            Queue<CoefZone> zoneQueue = new Queue<CoefZone>();
             lock (_lockObj)
             {
-                StopSession();
-                _session = session;
+                _zoneQueue = zoneQueue;
+                Monitor.PulseAll(_lockObj);
             }
             Thread saveThread = new Thread(SaveProc);
             saveThread.IsBackground = true;
-            saveThread.Start(session);
+            saveThread.Start(zoneQueue);
         }
 
         /// <summary>
@@ -77,21 +73,18 @@ namespace SyveTra.Files
         {
             lock (_lockObj)
             {
-                StopSession();
+                _zoneQueue = null;
+                Monitor.PulseAll(_lockObj);
             }
         }
 
         /// <summary>
         /// Queues a copy of one zone's coefficients, pixelCols by pixelRows pixels row by row,
         /// starting at screen pixel ledStartCol, ledStartRow. False when the worker is not
-        /// running or the count of coefficients does not match the zone.
+        /// running.
         /// </summary>
         public bool SaveCoef(int ledStartCol, int ledStartRow, int pixelCols, int pixelRows, List<PointCoef> coefList)
         {
-            if (coefList.Count != pixelCols * pixelRows)
-            {
-                return false;
-            }
             CoefZone zone = new CoefZone();
             zone.ZoneInfo = new SaveCoefZoneInfo();
             zone.ZoneInfo.BegColNo = ledStartCol;
@@ -105,11 +98,11 @@ namespace SyveTra.Files
             }
             lock (_lockObj)
             {
-                if (_session == null)
+                if (_zoneQueue == null)
                 {
                     return false;
                 }
-                _session.ZoneQueue.Enqueue(zone);
+                _zoneQueue.Enqueue(zone);
                 Monitor.PulseAll(_lockObj);
             }
             return true;
@@ -176,33 +169,23 @@ namespace SyveTra.Files
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + _dbPath + ";Jet OLEDB:Database password=<DB_PASSWORD>";
         }
 
-        private void StopSession()
+        private void SaveProc(object zoneQueueObj)
         {
-            if (_session != null)
-            {
-                _session.IsStopped = true;
-                _session = null;
-                Monitor.PulseAll(_lockObj);
-            }
-        }
-
-        private void SaveProc(object sessionObj)
-        {
-            SaveSession session = (SaveSession)sessionObj;
+            Queue<CoefZone> zoneQueue = (Queue<CoefZone>)zoneQueueObj;
             while (true)
             {
                 CoefZone zone;
                 lock (_lockObj)
                 {
-                    while (!session.IsStopped && session.ZoneQueue.Count == 0)
+                    while (_zoneQueue == zoneQueue && zoneQueue.Count == 0)
                     {
                         Monitor.Wait(_lockObj);
                     }
-                    if (session.IsStopped)
+                    if (_zoneQueue != zoneQueue)
                     {
                         return;
                     }
-                    zone = session.ZoneQueue.Dequeue();
+                    zone = zoneQueue.Dequeue();
                 }
 
                 bool bSuc = WriteZone(zone);

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 namespace SyveTra.Parse
 {
     /// <summary>
-    /// Places the controllers' scanner boards on the screen. The screen's top-left corner is the
-    /// least xpos and ypos of the controllers; a controller's board grid starts at the board its
-    /// own corner falls in, counted in boards of that controller's size.
+    /// Where the LED screen lies on the computer's desktop, each controller taking its area of it
+    /// from xpos, ypos, width and height, and where the controllers' scanner boards lie on the
+    /// screen. The screen's top-left corner is the least xpos and ypos of the controllers; a
+    /// controller's board grid starts at the board its own corner falls in, counted in boards of
+    /// that controller's size.
     /// </summary>
     public class LEDLocation
     {
@@ -31,6 +33,53 @@ namespace SyveTra.Parse
         }
 
         /// <summary>
+        /// The top-left corner of all controller areas: the least xpos and the least ypos. With
+        /// no controller, left and top are left as they are.
+        /// </summary>
+        public static void GetLedPos(List<ControllerSizeInfo> sizeInfoList, ref int left, ref int top)
+        {
+            for (int i = 0; i < sizeInfoList.Count; i++)
+            {
+                if (i == 0 || sizeInfoList[i].xpos < left)
+                {
+                    left = sizeInfoList[i].xpos;
+                }
+                if (i == 0 || sizeInfoList[i].ypos < top)
+                {
+                    top = sizeInfoList[i].ypos;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The width and height of the rectangle that holds all controller areas. With no
+        /// controller, width and height are left as they are.
+        /// </summary>
+        public static void GetLedSize(List<ControllerSizeInfo> sizeInfoList, ref int width, ref int height)
+        {
+            if (sizeInfoList.Count == 0)
+            {
+                return;
+            }
+            int left = 0, top = 0;
+            GetLedPos(sizeInfoList, ref left, ref top);
+            int right = left, bottom = top;
+            foreach (ControllerSizeInfo sizeInfo in sizeInfoList)
+            {
+                if (sizeInfo.xpos + sizeInfo.width > right)
+                {
+                    right = sizeInfo.xpos + sizeInfo.width;
+                }
+                if (sizeInfo.ypos + sizeInfo.height > bottom)
+                {
+                    bottom = sizeInfo.ypos + sizeInfo.height;
+                }
+            }
+            width = right - left;
+            height = bottom - top;
+        }
+
+        /// <summary>
         /// Modules across and down the rectangle that holds all controller areas, in the module
         /// size of the first controller. False, with 0 and 0, when there is no controller or its
         /// module size is 0.
@@ -44,7 +93,7 @@ namespace SyveTra.Parse
                 return false;
             }
             int width = 0, height = 0;
-            Nova.LCT.Parse.LEDLocation.GetLedSize(sizeInfoList, ref width, ref height);
+            GetLedSize(sizeInfoList, ref width, ref height);
             modCols = width / sizeInfoList[0].pixColsInMod;
             modRows = height / sizeInfoList[0].pixRowsInMod;
             return true;
@@ -135,7 +184,7 @@ namespace SyveTra.Parse
             _ledTop = 0;
             _ledScannerCols = 0;
             _ledScannerRows = 0;
-            Nova.LCT.Parse.LEDLocation.GetLedPos(sizeInfoList, ref _ledLeft, ref _ledTop);
+            GetLedPos(sizeInfoList, ref _ledLeft, ref _ledTop);
             foreach (ControllerSizeInfo sizeInfo in sizeInfoList)
             {
                 int firstCol = BoardWidth(sizeInfo) == 0 ? 0 : (sizeInfo.xpos - _ledLeft) / BoardWidth(sizeInfo);

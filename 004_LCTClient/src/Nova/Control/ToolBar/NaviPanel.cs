@@ -26,13 +26,6 @@ namespace Nova.Control.ToolBar
                 _owner.ArrangeButtons();
             }
 
-            protected override void SetItem(int index, ChildButton item)
-            {
-                _owner.Controls.Remove(this[index]);
-                base.SetItem(index, item);
-                _owner.ArrangeButtons();
-            }
-
             protected override void RemoveItem(int index)
             {
                 _owner.Controls.Remove(this[index]);

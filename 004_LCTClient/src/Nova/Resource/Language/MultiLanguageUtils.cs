@@ -71,10 +71,6 @@ namespace Nova.Resource.Language
         {
             Hashtable table;
             ReadLanguageResource(langFile, control.Name, out table);
-            if (table.Count == 0)
-            {
-                return;
-            }
             UpdateControlText(table, control);
         }
 
