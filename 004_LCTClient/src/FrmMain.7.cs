@@ -19,9 +19,6 @@ namespace LCT.Client
     /// </summary>
     public partial class FrmMain : Form, IView
     {
-        private delegate void ReadAssignerHandler(byte addr, byte assignerNo);
-        private delegate void ReadScannerColHandler(byte addr, byte assignerNo, byte scannerColNo);
-
         #region 启动与关闭
         private void FrmMain_Load(object sender, EventArgs e)
         {
@@ -434,7 +431,7 @@ namespace LCT.Client
         /// false when every chip has been read.
         /// </summary>
         private static bool ReadNextScannerCol(bool start, ref byte chipIndex, ref byte curCol, ref byte cols, ref byte rows,
-            ReadAssignerHandler readAssigner, ReadScannerColHandler readCol)
+            Action<byte, byte> readAssigner, Action<byte, byte, byte> readCol)
         {
             if (start)
             {

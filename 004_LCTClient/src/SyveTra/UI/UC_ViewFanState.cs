@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Windows.Forms;
 using SyveTra.Parse;
 
@@ -57,31 +56,9 @@ namespace SyveTra.UI
         /// </summary>
         public void ResetStatusInformer(HardwareStatusManager statusManager)
         {
-            List<ControllerStatusInfo> statusList = statusManager.GetCtrllerStatusListCopy();
-            List<string[]> rows = new List<string[]>();
-            List<bool> alarms = new List<bool>();
-            for (int i = 0; i < statusList.Count; i++)
-            {
-                foreach (ScannerStatusInfo scanner in statusList[i].ScannerStatusList)
-                {
-                    string posInScreen = "--";
-                    int scanCol = 0, scanRow = 0;
-                    if (statusManager.LedScreenLoc.LocateScannerInLed(i, scanner.column, scanner.row, ref scanCol, ref scanRow))
-                    {
-                        posInScreen = ViewStatusGrid.ColRowText(scanCol, scanRow);
-                    }
-                    for (int n = 0; n < scanner.FanInfoList.Count; n++)
-                    {
-                        ValueInfo fan = scanner.FanInfoList[n];
-                        rows.Add(new string[] { (i + 1).ToString(), ViewStatusGrid.ColRowText(scanner.column, scanner.row),
-                            posInScreen, (n + 1).ToString(), fan.IsValid ? StcFanStatus[0] : StcFanStatus[1],
-                            ViewStatusGrid.ValueText(fan, "0", "") });
-                        alarms.Add(fan.IsValid && fan.fValue <= _fanAlarmSpeed);
-                    }
-                }
-            }
-            ViewStatusGrid.ShowRows(dataGridView_Fan, rows, alarms);
-            label_FanCount.Text = rows.Count.ToString() + " " + (rows.Count == 1 ? StcGroupCountTile[0] : StcGroupCountTile[1]);
+            int count = ViewStatusGrid.ShowCardReadings(dataGridView_Fan, statusManager,
+                delegate(ScannerStatusInfo scanner) { return scanner.FanInfoList; }, StcFanStatus, "0", "", _fanAlarmSpeed);
+            label_FanCount.Text = count.ToString() + " " + (count == 1 ? StcGroupCountTile[0] : StcGroupCountTile[1]);
         }
     }
 }

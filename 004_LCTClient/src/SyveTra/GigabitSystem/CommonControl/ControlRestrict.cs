@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace SyveTra.GigabitSystem.CommonControl
@@ -14,18 +15,7 @@ namespace SyveTra.GigabitSystem.CommonControl
         public static void SetControlValue(NumericUpDown ctl, int value, ref bool isOutOfRange)
         {
             isOutOfRange = value < ctl.Minimum || value > ctl.Maximum;
-            if (value < ctl.Minimum)
-            {
-                ctl.Value = ctl.Minimum;
-            }
-            else if (value > ctl.Maximum)
-            {
-                ctl.Value = ctl.Maximum;
-            }
-            else
-            {
-                ctl.Value = value;
-            }
+            ctl.Value = Math.Min(Math.Max(value, ctl.Minimum), ctl.Maximum);
         }
     }
 }
