@@ -37,6 +37,7 @@ namespace LCT.Client
             // textBox_NewPassword
             // 
             this.textBox_NewPassword.Location = new System.Drawing.Point(108, 15);
+            this.textBox_NewPassword.MaxLength = 16;
             this.textBox_NewPassword.Name = "textBox_NewPassword";
             this.textBox_NewPassword.PasswordChar = '*';
             this.textBox_NewPassword.Size = new System.Drawing.Size(150, 21);
@@ -54,6 +55,7 @@ namespace LCT.Client
             // textBox_ConfirmPassword
             // 
             this.textBox_ConfirmPassword.Location = new System.Drawing.Point(108, 48);
+            this.textBox_ConfirmPassword.MaxLength = 16;
             this.textBox_ConfirmPassword.Name = "textBox_ConfirmPassword";
             this.textBox_ConfirmPassword.PasswordChar = '*';
             this.textBox_ConfirmPassword.Size = new System.Drawing.Size(150, 21);

@@ -9,12 +9,10 @@ namespace LCT.Client
 {
     /// <summary>
     /// Asks for the new administrator password twice; OK only closes the dialog when both entries
-    /// are the same. The controllers hold at most 16 characters.
+    /// are the same. The controllers hold at most 16 characters, so the boxes take no more.
     /// </summary>
     public partial class Form_ChgPassword : Form
     {
-        private static readonly int PASSWORD_MAXLENGTH = 16;
-
         private Hashtable _hsLang;
 
         /// <summary>
@@ -28,8 +26,25 @@ namespace LCT.Client
         public Form_ChgPassword()
         {
             InitializeComponent();
-            textBox_NewPassword.MaxLength = PASSWORD_MAXLENGTH;
-            textBox_ConfirmPassword.MaxLength = PASSWORD_MAXLENGTH;
+        }
+
+        /// <summary>
+        /// True when both entries are the same, else false after telling the user with the
+        /// PasswordNotSame text of hsLang; Form_InitAuthority checks its entries with it too.
+        /// </summary>
+        internal static bool CheckPasswordSame(Form owner, Hashtable hsLang, string password, string confirmPassword)
+        {
+            if (password == confirmPassword)
+            {
+                return true;
+            }
+            string strMessage = "两次输入的密码不一致!";
+            if (hsLang.Contains("PasswordNotSame".ToLower()))
+            {
+                strMessage = (string)hsLang["PasswordNotSame".ToLower()];
+            }
+            CustomMessageBox.ShowCustomMessageBox(owner, strMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
+            return false;
         }
 
         private void Form_ChgPassword_Load(object sender, EventArgs e)
@@ -40,14 +55,8 @@ namespace LCT.Client
 
         private void crystalButton_OK_Click(object sender, EventArgs e)
         {
-            if (textBox_NewPassword.Text != textBox_ConfirmPassword.Text)
+            if (!CheckPasswordSame(this, _hsLang, textBox_NewPassword.Text, textBox_ConfirmPassword.Text))
             {
-                string strMessage = "两次输入的密码不一致!";
-                if (null != _hsLang && _hsLang.Contains("PasswordNotSame".ToLower()))
-                {
-                    strMessage = (string)_hsLang["PasswordNotSame".ToLower()];
-                }
-                CustomMessageBox.ShowCustomMessageBox(this, strMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
             DialogResult = DialogResult.OK;

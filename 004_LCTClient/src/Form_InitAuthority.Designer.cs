@@ -158,6 +158,7 @@ namespace LCT.Client
             // textBox_Password
             // 
             this.textBox_Password.Location = new System.Drawing.Point(106, 20);
+            this.textBox_Password.MaxLength = 16;
             this.textBox_Password.Name = "textBox_Password";
             this.textBox_Password.PasswordChar = '*';
             this.textBox_Password.Size = new System.Drawing.Size(168, 21);
@@ -175,6 +176,7 @@ namespace LCT.Client
             // textBox_ConfirmPassword
             // 
             this.textBox_ConfirmPassword.Location = new System.Drawing.Point(106, 52);
+            this.textBox_ConfirmPassword.MaxLength = 16;
             this.textBox_ConfirmPassword.Name = "textBox_ConfirmPassword";
             this.textBox_ConfirmPassword.PasswordChar = '*';
             this.textBox_ConfirmPassword.Size = new System.Drawing.Size(168, 21);

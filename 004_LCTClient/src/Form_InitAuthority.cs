@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using LCT.Common;
 using Nova.Resource.Language;
-using Nova.Windows.Forms;
 
 namespace LCT.Client
 {
@@ -16,19 +15,12 @@ namespace LCT.Client
     /// </summary>
     public partial class Form_InitAuthority : Form
     {
-        private static readonly int PASSWORD_MAXLENGTH = 16;
-
         private Hashtable _hsLang;
-        private string _fileNamePath;
 
         /// <summary>
         /// 授权文件路径
         /// </summary>
-        public string FileNamePath
-        {
-            get { return _fileNamePath; }
-            set { _fileNamePath = value; }
-        }
+        public string FileNamePath { get; set; }
 
         /// <summary>
         /// 管理员密码
@@ -42,8 +34,6 @@ namespace LCT.Client
         {
             InitializeComponent();
             comboBox_time.SelectedIndex = 0;
-            textBox_Password.MaxLength = PASSWORD_MAXLENGTH;
-            textBox_ConfirmPassword.MaxLength = PASSWORD_MAXLENGTH;
         }
 
         private void Form_InitAuthority_Load(object sender, EventArgs e)
@@ -62,14 +52,8 @@ namespace LCT.Client
 
         private void crystalButton_OK_Click(object sender, EventArgs e)
         {
-            if (textBox_Password.Text != textBox_ConfirmPassword.Text)
+            if (!Form_ChgPassword.CheckPasswordSame(this, _hsLang, textBox_Password.Text, textBox_ConfirmPassword.Text))
             {
-                string strMessage = "两次输入的密码不一致!";
-                if (null != _hsLang && _hsLang.Contains("PasswordNotSame".ToLower()))
-                {
-                    strMessage = (string)_hsLang["PasswordNotSame".ToLower()];
-                }
-                CustomMessageBox.ShowCustomMessageBox(this, strMessage, "", MessageBoxButtons.OK, MessageBoxIconType.Warning);
                 return;
             }
 
@@ -87,7 +71,7 @@ namespace LCT.Client
                 bytes[2] = CommonUtils.INT2BCD(dateTimePicker_date.Value.Day);
                 bytes[3] = CommonUtils.INT2BCD(int.Parse(comboBox_time.SelectedItem.ToString().Split(':')[0]));
             }
-            Form_ChgAuthority.WriteToFile(_fileNamePath, bytes);
+            Form_ChgAuthority.WriteToFile(FileNamePath, bytes);
 
             DialogResult = DialogResult.OK;
             Close();

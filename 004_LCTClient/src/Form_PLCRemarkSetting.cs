@@ -6,13 +6,12 @@ using Nova.Resource.Language;
 namespace LCT.Client
 {
     /// <summary>
-    /// Edits the note of one PLC board and the notes of its six ways. The dialog works on its own
-    /// copy of the notes: Cancel leaves the caller's notes as they were, OK puts the edited texts
-    /// into NoteInfo.
+    /// Edits the note of one PLC board and the notes of its six ways: only OK puts the edited
+    /// texts into NoteInfo, Cancel leaves it as it was.
     /// </summary>
     public partial class Form_PLCRemarkSetting : Form
     {
-        private PLCNoteInfo _noteInfo = new PLCNoteInfo(0);
+        private PLCNoteInfo _noteInfo;
         private TextBox[] _wayNoteBoxes;
 
         /// <summary>
@@ -23,9 +22,7 @@ namespace LCT.Client
             get { return _noteInfo; }
             set
             {
-                _noteInfo = new PLCNoteInfo(value.PLCIndex);
-                value.CopyTo(_noteInfo);
-
+                _noteInfo = value;
                 textBox_PLCNote.Text = _noteInfo.PLCNote;
                 for (int i = 0; i < _wayNoteBoxes.Length; i++)
                 {

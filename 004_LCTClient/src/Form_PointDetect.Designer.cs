@@ -160,7 +160,6 @@ namespace LCT.Client
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "LED点检";
-            this.Load += new System.EventHandler(this.Form_PointDetect_Load);
             this.VisibleChanged += new System.EventHandler(this.Form_PointDetect_VisibleChanged);
             this.ResumeLayout(false);
         }

@@ -254,7 +254,7 @@ namespace LCT.Client
 
         private string GetText(string key, string defaultText)
         {
-            if (_hTable != null && _hTable.Contains(key.ToLower()))
+            if (_hTable.Contains(key.ToLower()))
             {
                 return (string)_hTable[key.ToLower()];
             }
@@ -263,11 +263,6 @@ namespace LCT.Client
         #endregion
 
         #region UI响应函数
-        private void Form_PointDetect_Load(object sender, EventArgs e)
-        {
-            ReloadLanguage();
-        }
-
         /// <summary>
         /// Each opening waits for the table read that UC_PointDetect has just started.
         /// </summary>

@@ -38,7 +38,6 @@ namespace LCT.Client
         private int _lineSpeed = 200;
         private int _mixSwitchTime = 2000;
         private int _agingSwitchTime = 2000;
-        private Color _customColor = Color.White;
 
         #region 属性
         public Color DyBackColor
@@ -87,13 +86,9 @@ namespace LCT.Client
         }
 
         /// <summary>
-        /// The colour of the CustomRGB picture.
+        /// The colour of the CustomRGB picture, set before ShowTest.
         /// </summary>
-        public Color CustomColor
-        {
-            get { return _customColor; }
-            set { _customColor = value; Invalidate(); }
-        }
+        public Color CustomColor { get; set; } = Color.White;
 
         /// <summary>
         /// The picture shown, None while hidden.
@@ -319,7 +314,7 @@ namespace LCT.Client
                     DrawGrayScale(e.Graphics, 32);
                     break;
                 case TestType.CustomRGB:
-                    e.Graphics.Clear(_customColor);
+                    e.Graphics.Clear(CustomColor);
                     break;
                 case TestType.Localizer:
                     DrawLocalizer(e.Graphics);

@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
@@ -18,16 +16,9 @@ namespace LCT.Client
     public partial class UC_ConfigDebug : UserControl
     {
         /// <summary>
-        /// Number of reads the Read button queues per controller.
-        /// </summary>
-        private const int READ_COUNT = 11;
-        /// <summary>
         /// The scan line para is 16 values of 0-15, shown as one hex digit each.
         /// </summary>
         private const int SCANLINEPARA_LEN = 16;
-
-        private string _allControllerText = "所有控制器";
-        private string _controllerText = "控制器{0}";
 
         #region Init
 
@@ -53,69 +44,21 @@ namespace LCT.Client
         public void ReloadLanguage()
         {
             MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
-
-            Hashtable table;
-            MultiLanguageUtils.ReadLanguageResource(FrmMain.GetLanguageFileName(), "ConfigController_Info", out table);
-            if (table.Contains("allcontroller"))
-            {
-                _allControllerText = (string)table["allcontroller"];
-            }
-            if (table.Contains("controller"))
-            {
-                _controllerText = (string)table["controller"];
-            }
-            ShowControllers();
+            UC_ConfigPara.ReloadControllers(comboBox_Controller);
         }
         #endregion
 
         #region 显示
         /// <summary>
-        /// Entry 0 is all controllers, entry i the controller at address i - 1.
-        /// </summary>
-        private void ShowControllers()
-        {
-            int sel = comboBox_Controller.SelectedIndex;
-            comboBox_Controller.Items.Clear();
-            comboBox_Controller.Items.Add(_allControllerText);
-            if (FrmMain.LedInf != null)
-            {
-                for (int i = 0; i < FrmMain.LedInf.ChipCount; i++)
-                {
-                    comboBox_Controller.Items.Add(string.Format(_controllerText, i + 1));
-                }
-            }
-            comboBox_Controller.SelectedIndex = (sel > 0 && sel < comboBox_Controller.Items.Count) ? sel : 0;
-        }
-
-        private List<byte> GetSelAddrs()
-        {
-            List<byte> addrs = new List<byte>();
-            int sel = comboBox_Controller.SelectedIndex;
-            for (int i = 0; i < FrmMain.LedInf.ChipCount; i++)
-            {
-                if (sel <= 0 || sel - 1 == i)
-                {
-                    addrs.Add((byte)i);
-                }
-            }
-            return addrs;
-        }
-
-        /// <summary>
         /// Shows the selected controller, the first one when all are selected.
         /// </summary>
-        private void ShowParas(LedInfo ledInf)
+        private void ShowParas()
         {
-            if (ledInf == null || ledInf.ChipCount == 0)
+            ChipInfo chip = UC_ConfigPara.GetSelChip(comboBox_Controller);
+            if (chip == null)
             {
                 return;
             }
-            int index = comboBox_Controller.SelectedIndex - 1;
-            if (index < 0 || index >= ledInf.ChipCount)
-            {
-                index = 0;
-            }
-            ChipInfo chip = ledInf.ChipInfoList[index];
             numericUpDown_ScanInterval.Value = chip.ScanInterval;
             numericUpDown_GroupInterval.Value = chip.GroupInterval;
             numericUpDown_TableInterval.Value = chip.TableInterval;
@@ -169,13 +112,13 @@ namespace LCT.Client
         {
             if (Visible)
             {
-                ShowControllers();
+                UC_ConfigPara.ShowControllers(comboBox_Controller);
             }
         }
 
         private void comboBox_Controller_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ShowParas(FrmMain.LedInf);
+            ShowParas();
         }
 
         /// <summary>
@@ -189,7 +132,7 @@ namespace LCT.Client
             }
             byte[] scanlinePara;
             bool bScanlinePara = GetScanlinePara(out scanlinePara);
-            foreach (byte addr in GetSelAddrs())
+            foreach (byte addr in UC_ConfigPara.GetSelAddrs(comboBox_Controller))
             {
                 FrmMain.ICtrler.SetScanInterval(addr, (int)numericUpDown_ScanInterval.Value);
                 FrmMain.ICtrler.SetGroupInterval(addr, (int)numericUpDown_GroupInterval.Value);
@@ -219,8 +162,7 @@ namespace LCT.Client
             {
                 return;
             }
-            List<byte> addrs = GetSelAddrs();
-            foreach (byte addr in addrs)
+            foreach (byte addr in UC_ConfigPara.GetSelAddrs(comboBox_Controller))
             {
                 FrmMain.ICtrler.ReadScanInterval(addr);
                 FrmMain.ICtrler.ReadGroupInterval(addr);
@@ -243,7 +185,7 @@ namespace LCT.Client
         {
             if (Visible && res == FreamResults.SUCCESS && info.StartsWith("Read"))
             {
-                ShowParas(FrmMain.LedInf);
+                ShowParas();
             }
         }
         #endregion

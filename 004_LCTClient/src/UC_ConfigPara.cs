@@ -14,8 +14,11 @@ namespace LCT.Client
     /// </summary>
     public partial class UC_ConfigPara : UserControl
     {
-        private string _allControllerText = "所有控制器";
-        private string _controllerText = "控制器{0}";
+        /// <summary>
+        /// Texts of the controller box, shared with UC_ConfigDebug.
+        /// </summary>
+        private static string _allControllerText = "所有控制器";
+        private static string _controllerText = "控制器{0}";
 
         #region Init
 
@@ -66,7 +69,16 @@ namespace LCT.Client
         public void ReloadLanguage()
         {
             MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
+            ReloadControllers(comboBox_Controller);
+        }
+        #endregion
 
+        #region 控制器选择 (UC_ConfigDebug uses these as well)
+        /// <summary>
+        /// Takes the texts of the controller box from the language file and refills the box.
+        /// </summary>
+        internal static void ReloadControllers(ComboBox comboBox)
+        {
             Hashtable table;
             MultiLanguageUtils.ReadLanguageResource(FrmMain.GetLanguageFileName(), "ConfigController_Info", out table);
             if (table.Contains("allcontroller"))
@@ -77,33 +89,31 @@ namespace LCT.Client
             {
                 _controllerText = (string)table["controller"];
             }
-            ShowControllers();
+            ShowControllers(comboBox);
         }
-        #endregion
 
-        #region 显示
         /// <summary>
         /// Entry 0 is all controllers, entry i the controller at address i - 1.
         /// </summary>
-        private void ShowControllers()
+        internal static void ShowControllers(ComboBox comboBox)
         {
-            int sel = comboBox_Controller.SelectedIndex;
-            comboBox_Controller.Items.Clear();
-            comboBox_Controller.Items.Add(_allControllerText);
+            int sel = comboBox.SelectedIndex;
+            comboBox.Items.Clear();
+            comboBox.Items.Add(_allControllerText);
             if (FrmMain.LedInf != null)
             {
                 for (int i = 0; i < FrmMain.LedInf.ChipCount; i++)
                 {
-                    comboBox_Controller.Items.Add(string.Format(_controllerText, i + 1));
+                    comboBox.Items.Add(string.Format(_controllerText, i + 1));
                 }
             }
-            comboBox_Controller.SelectedIndex = (sel > 0 && sel < comboBox_Controller.Items.Count) ? sel : 0;
+            comboBox.SelectedIndex = (sel > 0 && sel < comboBox.Items.Count) ? sel : 0;
         }
 
-        private List<byte> GetSelAddrs()
+        internal static List<byte> GetSelAddrs(ComboBox comboBox)
         {
             List<byte> addrs = new List<byte>();
-            int sel = comboBox_Controller.SelectedIndex;
+            int sel = comboBox.SelectedIndex;
             for (int i = 0; i < FrmMain.LedInf.ChipCount; i++)
             {
                 if (sel <= 0 || sel - 1 == i)
@@ -115,20 +125,35 @@ namespace LCT.Client
         }
 
         /// <summary>
-        /// Shows the selected controller, the first one when all are selected.
+        /// The selected controller, the first one when all are selected; null when there is none.
         /// </summary>
-        private void ShowParas(LedInfo ledInf)
+        internal static ChipInfo GetSelChip(ComboBox comboBox)
         {
+            LedInfo ledInf = FrmMain.LedInf;
             if (ledInf == null || ledInf.ChipCount == 0)
             {
-                return;
+                return null;
             }
-            int index = comboBox_Controller.SelectedIndex - 1;
+            int index = comboBox.SelectedIndex - 1;
             if (index < 0 || index >= ledInf.ChipCount)
             {
                 index = 0;
             }
-            ChipInfo chip = ledInf.ChipInfoList[index];
+            return ledInf.ChipInfoList[index];
+        }
+        #endregion
+
+        #region 显示
+        /// <summary>
+        /// Shows the selected controller, the first one when all are selected.
+        /// </summary>
+        private void ShowParas()
+        {
+            ChipInfo chip = GetSelChip(comboBox_Controller);
+            if (chip == null)
+            {
+                return;
+            }
             SelectValue(comboBox_ScanType, chip.scan);
             SelectValue(comboBox_ChipType, chip.chip);
             SelectValue(comboBox_DecodeType, chip.decode);
@@ -158,13 +183,13 @@ namespace LCT.Client
         {
             if (Visible)
             {
-                ShowControllers();
+                ShowControllers(comboBox_Controller);
             }
         }
 
         private void comboBox_Controller_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ShowParas(FrmMain.LedInf);
+            ShowParas();
         }
 
         /// <summary>
@@ -176,7 +201,7 @@ namespace LCT.Client
             {
                 return;
             }
-            foreach (byte addr in GetSelAddrs())
+            foreach (byte addr in GetSelAddrs(comboBox_Controller))
             {
                 if (comboBox_ScanType.SelectedItem != null)
                 {
@@ -242,8 +267,7 @@ namespace LCT.Client
             {
                 return;
             }
-            List<byte> addrs = GetSelAddrs();
-            foreach (byte addr in addrs)
+            foreach (byte addr in GetSelAddrs(comboBox_Controller))
             {
                 FrmMain.ICtrler.ReadScanType(addr);
                 FrmMain.ICtrler.ReadChipType(addr);
@@ -267,7 +291,7 @@ namespace LCT.Client
         {
             if (Visible && res == FreamResults.SUCCESS && info.StartsWith("Read"))
             {
-                ShowParas(FrmMain.LedInf);
+                ShowParas();
             }
         }
         #endregion

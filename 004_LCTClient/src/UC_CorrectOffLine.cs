@@ -43,7 +43,7 @@ namespace LCT.Client
                 int pixelCount = ctrllerInfo.pixColsInMod * ctrllerInfo.pixRowsInMod * ctrllerInfo.modColsInScanner * ctrllerInfo.modRowsInScanner;
                 if (pixelCount > maxPixels)
                 {
-                    FrmMain.ShowCustomMessageBox(GetInfo("PixelCountOverFlow", "控制板带载的像素点数超出了该校正方式所能校正的点数: ") + maxPixels.ToString());
+                    FrmMain.ShowCustomMessageBox(UC_ManualCorrect.GetInfo("PixelCountOverFlow", "控制板带载的像素点数超出了该校正方式所能校正的点数: ") + maxPixels.ToString());
                     return true;
                 }
             }
@@ -75,7 +75,7 @@ namespace LCT.Client
             {
                 _bSendOK = res == LCT.Common.FreamResults.OK;
                 _sendStep = SendStep.ExitCorrection;
-                label_SendInfo.Text = GetInfo("ExitingCorrection", "正在退出校正模式......");
+                label_SendInfo.Text = UC_ManualCorrect.GetInfo("ExitingCorrection", "正在退出校正模式......");
                 FrmMain.ICtrler.SetScreenCorrection(_sendAddr, false);
             }
         }
@@ -93,7 +93,7 @@ namespace LCT.Client
                     return;
                 }
                 _sendStep = SendStep.SendCoefs;
-                label_SendInfo.Text = GetInfo("SendingCoef", "正在发送校正系数......");
+                label_SendInfo.Text = UC_ManualCorrect.GetInfo("SendingCoef", "正在发送校正系数......");
                 FrmMain.ICtrler.SendCoefs(_sendAddr, textBox_CoefFile.Text);
             }
             else if (_sendStep == SendStep.ExitCorrection)
@@ -121,7 +121,7 @@ namespace LCT.Client
             {
                 for (int i = 0; i < FrmMain.LedInf.ChipCount; i++)
                 {
-                    comboBox_Controller.Items.Add(GetInfo("CtrllerName", "控制器") + (i + 1).ToString());
+                    comboBox_Controller.Items.Add(UC_ManualCorrect.GetInfo("CtrllerName", "控制器") + (i + 1).ToString());
                 }
                 comboBox_Controller.SelectedIndex = (selIndex >= 0 && selIndex < comboBox_Controller.Items.Count) ? selIndex : 0;
             }
@@ -131,18 +131,9 @@ namespace LCT.Client
         {
             _sendStep = SendStep.None;
             FrmMain.SetRealTimeRefreshHoldOnMessage(FrmMain.RefreshHoldOnType.NoHoldOn);
-            string temp = bSuccess ? GetInfo("SendCoefSuc", "发送校正系数成功!") : GetInfo("SendCoefFail", "发送校正系数失败!");
+            string temp = bSuccess ? UC_ManualCorrect.GetInfo("SendCoefSuc", "发送校正系数成功!") : UC_ManualCorrect.GetInfo("SendCoefFail", "发送校正系数失败!");
             label_SendInfo.Text = temp;
             FrmMain.ShowCustomMessageBox(temp);
-        }
-
-        private static string GetInfo(string key, string defaultText)
-        {
-            if (FrmMain._infoTable != null && FrmMain._infoTable.Contains(key.ToLower()))
-            {
-                return (string)FrmMain._infoTable[key.ToLower()];
-            }
-            return defaultText;
         }
         #endregion
 
@@ -150,7 +141,7 @@ namespace LCT.Client
         private void btn_selectCoefFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDlg = new OpenFileDialog();
-            openFileDlg.Filter = GetInfo("CoefFile", "校正系数文件") + "(*.*)|*.*";
+            openFileDlg.Filter = UC_ManualCorrect.GetInfo("CoefFile", "校正系数文件") + "(*.*)|*.*";
             if (openFileDlg.ShowDialog() == DialogResult.OK)
             {
                 this.textBox_CoefFile.Text = openFileDlg.FileName;
@@ -165,14 +156,14 @@ namespace LCT.Client
             }
             if (comboBox_Controller.SelectedIndex < 0 || !File.Exists(textBox_CoefFile.Text))
             {
-                FrmMain.ShowCustomMessageBox(GetInfo("SelectCoefFile", "请选择校正系数文件!"));
+                FrmMain.ShowCustomMessageBox(UC_ManualCorrect.GetInfo("SelectCoefFile", "请选择校正系数文件!"));
                 return;
             }
 
             _sendAddr = FrmMain.LedInf.ChipInfoList[comboBox_Controller.SelectedIndex].addr;
             _sendStep = SendStep.EnterCorrection;
             FrmMain.SetRealTimeRefreshHoldOnMessage(FrmMain.RefreshHoldOnType.DBWriteCoef);
-            label_SendInfo.Text = GetInfo("EnteringCorrection", "正在进入校正模式......");
+            label_SendInfo.Text = UC_ManualCorrect.GetInfo("EnteringCorrection", "正在进入校正模式......");
             FrmMain.ICtrler.SetScreenCorrection(_sendAddr, true);
         }
 

@@ -60,7 +60,7 @@ namespace LCT.Client
             _saveReplies--;
             if (_saveReplies == 0)
             {
-                string temp = _bSaveFailed ? GetInfo("SaveCoefFail", "保存系数失败!") : GetInfo("SaveCoefSuc", "保存系数成功!");
+                string temp = _bSaveFailed ? UC_ManualCorrect.GetInfo("SaveCoefFail", "保存系数失败!") : UC_ManualCorrect.GetInfo("SaveCoefSuc", "保存系数成功!");
                 label_CoefInfo.Text = temp;
                 FrmMain.ShowCustomMessageBox(temp);
             }
@@ -85,11 +85,11 @@ namespace LCT.Client
             {
                 if (checkBox_ScreenCorrection.Checked)
                 {
-                    label_CorrectInfo.Text = _bScreenCorrectFailed ? GetInfo("EnterCorrectionFail", "进入校正模式失败!") : GetInfo("EnterCorrectionOK", "已进入校正模式");
+                    label_CorrectInfo.Text = _bScreenCorrectFailed ? UC_ManualCorrect.GetInfo("EnterCorrectionFail", "进入校正模式失败!") : UC_ManualCorrect.GetInfo("EnterCorrectionOK", "已进入校正模式");
                 }
                 else
                 {
-                    label_CorrectInfo.Text = _bScreenCorrectFailed ? GetInfo("ExitCorrectionFail", "退出校正模式失败!") : GetInfo("ExitCorrectionOK", "已退出校正模式");
+                    label_CorrectInfo.Text = _bScreenCorrectFailed ? UC_ManualCorrect.GetInfo("ExitCorrectionFail", "退出校正模式失败!") : UC_ManualCorrect.GetInfo("ExitCorrectionOK", "已退出校正模式");
                 }
             }
         }
@@ -136,7 +136,7 @@ namespace LCT.Client
             {
                 FrmMain.SetRealTimeRefreshHoldOnMessage(FrmMain.RefreshHoldOnType.SiteCorrection);
                 ShowPattern();
-                label_CorrectInfo.Text = GetInfo("EnteringCorrection", "正在进入校正模式......");
+                label_CorrectInfo.Text = UC_ManualCorrect.GetInfo("EnteringCorrection", "正在进入校正模式......");
             }
             else
             {
@@ -145,7 +145,7 @@ namespace LCT.Client
                     _screenCorrectFrm.UpdateScreenFrm(false);
                 }
                 FrmMain.SetRealTimeRefreshHoldOnMessage(FrmMain.RefreshHoldOnType.NoHoldOn);
-                label_CorrectInfo.Text = GetInfo("ExitingCorrection", "正在退出校正模式......");
+                label_CorrectInfo.Text = UC_ManualCorrect.GetInfo("ExitingCorrection", "正在退出校正模式......");
             }
         }
 
@@ -213,15 +213,6 @@ namespace LCT.Client
                 FrmMain.ICtrler.SetCoefsMode(FrmMain.LedInf.ChipInfoList[i].addr, coefMode);
             }
         }
-
-        private static string GetInfo(string key, string defaultText)
-        {
-            if (FrmMain._infoTable != null && FrmMain._infoTable.Contains(key.ToLower()))
-            {
-                return (string)FrmMain._infoTable[key.ToLower()];
-            }
-            return defaultText;
-        }
         #endregion
 
         #region UI响应函数
@@ -276,7 +267,7 @@ namespace LCT.Client
                 return;
             }
             _bSaveFailed = false;
-            label_CoefInfo.Text = GetInfo("SavingCoefs", "正在保存系数......");
+            label_CoefInfo.Text = UC_ManualCorrect.GetInfo("SavingCoefs", "正在保存系数......");
             _saveReplies = ForEachScanner((addr, col, row) => FrmMain.ICtrler.SaveCoefsAsCustom(addr, col, row));
         }
 

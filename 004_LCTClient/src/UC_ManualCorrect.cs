@@ -337,9 +337,10 @@ namespace LCT.Client
         }
 
         /// <summary>
-        /// The text of the key in the info table, else the built-in one.
+        /// The text of the key in the info table, else the built-in one; the other correction
+        /// pages take their texts through it as well.
         /// </summary>
-        private static string GetInfo(string key, string defaultText)
+        internal static string GetInfo(string key, string defaultText)
         {
             if (FrmMain._infoTable != null && FrmMain._infoTable.Contains(key.ToLower()))
             {
