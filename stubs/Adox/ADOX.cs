@@ -1,8 +1,7 @@
 // Stand-in for the ADOX COM library (Microsoft ADO Ext. for DDL and Security), which is not to be
-// had here: it holds what the callers set, and Catalog.Create refuses, as there is no Jet engine to
-// create an Access database with.
+// had here: Catalog.Create refuses, as there is no Jet engine to create an Access database with,
+// so nothing that is set or appended after it is ever used.
 using System;
-using System.Collections.Generic;
 
 namespace ADOX
 {
@@ -24,19 +23,9 @@ namespace ADOX
 
     public class Properties
     {
-        private Dictionary<string, Property> _items = new Dictionary<string, Property>();
-
         public Property this[object name]
         {
-            get
-            {
-                string key = name.ToString();
-                if (!_items.ContainsKey(key))
-                {
-                    _items[key] = new Property();
-                }
-                return _items[key];
-            }
+            get { return new Property(); }
         }
     }
 
@@ -55,21 +44,15 @@ namespace ADOX
 
     public class Columns
     {
-        private List<object> _items = new List<object>();
-
         public void Append(object item, DataTypeEnum type, int definedSize)
         {
-            _items.Add(item);
         }
     }
 
     public class Keys
     {
-        private List<object> _items = new List<object>();
-
         public void Append(object item, KeyTypeEnum type, object column, string relatedTable, string relatedColumn)
         {
-            _items.Add(item);
         }
     }
 
@@ -86,11 +69,8 @@ namespace ADOX
 
     public class Tables
     {
-        private List<object> _items = new List<object>();
-
         public void Append(object item)
         {
-            _items.Add(item);
         }
     }
 

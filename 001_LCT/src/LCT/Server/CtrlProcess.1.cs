@@ -596,186 +596,42 @@ namespace LCT.Server
 
         public void SendSenderFile(byte addr, string filePath, int offset)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_SENDER;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = filePath;
-            pack.fileOffSet = offset;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SENDER;
-            pack.freamInfoStr = "SendSenderFile";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_SENDER, filePath, offset, LedInfo.TIMEOUT_FILE_SENDER, "SendSenderFile");
         }
 
         public void SendAssignerFile(byte addr, string filePath, int offset)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_ASSIGNER;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = filePath;
-            pack.fileOffSet = offset;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_ASSIGNER;
-            pack.freamInfoStr = "SendAssignerFile";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_ASSIGNER, filePath, offset, LedInfo.TIMEOUT_FILE_ASSIGNER, "SendAssignerFile");
         }
 
         public void SendScannerFile(byte addr, string filePath, int offset)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_SCANNER;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = filePath;
-            pack.fileOffSet = offset;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SCANNER;
-            pack.freamInfoStr = "SendScannerFile";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_SCANNER, filePath, offset, LedInfo.TIMEOUT_FILE_SCANNER, "SendScannerFile");
         }
 
         public void SendSenderFileData(byte addr, byte[] fileData, int fileDataLen)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_SENDER;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILEDATA;
-            pack.fileData = fileData;
-            pack.fileDataLen = fileDataLen;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SENDER;
-            pack.freamInfoStr = "SendSenderFileData";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFileDataPack(addr, FILECommands.CP_SENDER, fileData, fileDataLen, LedInfo.TIMEOUT_FILE_SENDER, "SendSenderFileData");
         }
 
         public void SendAssignerFileData(byte addr, byte[] fileData, int fileDataLen)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_ASSIGNER;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILEDATA;
-            pack.fileData = fileData;
-            pack.fileDataLen = fileDataLen;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_ASSIGNER;
-            pack.freamInfoStr = "SendAssignerFileData";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFileDataPack(addr, FILECommands.CP_ASSIGNER, fileData, fileDataLen, LedInfo.TIMEOUT_FILE_ASSIGNER, "SendAssignerFileData");
         }
 
         public void SendScannerFileData(byte addr, byte[] fileData, int fileDataLen)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_SCANNER;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILEDATA;
-            pack.fileData = fileData;
-            pack.fileDataLen = fileDataLen;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SCANNER;
-            pack.freamInfoStr = "SendScannerFileData";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFileDataPack(addr, FILECommands.CP_SCANNER, fileData, fileDataLen, LedInfo.TIMEOUT_FILE_SCANNER, "SendScannerFileData");
         }
 
         public void SendLicenseFile(byte addr, string licenseFilePath)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_LICENSE;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = licenseFilePath;
-            pack.fileOffSet = 0;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_LICENSE;
-            pack.freamInfoStr = "SendLicenseFile";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_LICENSE, licenseFilePath, 0, LedInfo.TIMEOUT_FILE_LICENSE, "SendLicenseFile");
         }
 
         public void SendCoefs(byte addr, string filename)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_COEFS;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = filename;
-            pack.fileOffSet = 0;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SENDCOEF;
-            pack.freamInfoStr = "SendCoefs";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_COEFS, filename, 0, LedInfo.TIMEOUT_FILE_SENDCOEF, "SendCoefs");
         }
 
         /// <summary>
@@ -811,94 +667,22 @@ namespace LCT.Server
 
         public void SendGammaTable(byte addr, string gammaTableFile)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_GAMMA;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = gammaTableFile;
-            pack.fileOffSet = 0;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_GAMMA;
-            pack.freamInfoStr = "SendGammaTable";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_GAMMA, gammaTableFile, 0, LedInfo.TIMEOUT_FILE_GAMMA, "SendGammaTable");
         }
 
         public void SendTimeGammaTables(byte addr, string timeGammaTableFile)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_TIMEGAMMA;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = timeGammaTableFile;
-            pack.fileOffSet = 0;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_TIMEGAMMAS;
-            pack.freamInfoStr = "SendTimeGammaTables";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_TIMEGAMMA, timeGammaTableFile, 0, LedInfo.TIMEOUT_FILE_TIMEGAMMAS, "SendTimeGammaTables");
         }
 
         public void SendOETable(byte addr, string oeTableFilePath)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_OE;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = oeTableFilePath;
-            pack.fileOffSet = 0;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SMALL;
-            pack.freamInfoStr = "SendOETable";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_OE, oeTableFilePath, 0, LedInfo.TIMEOUT_FILE_SMALL, "SendOETable");
         }
 
         public void SendPointDistributeTable(byte addr, string filename)
         {
-            if (_bTerminate || _ledInfo.ChipCount == 0) return;
-
-            FreamPack pack = new FreamPack();
-            pack.equp = EqupType.LedCtrl;
-            pack.group = CommandGroups.FILEHANDLE;
-            pack.cmd = (byte)FILECommands.CP_POINTDISTRIBUTE;
-            pack.addr = addr;
-            pack.bWrite = true;
-            pack.state = FreamStates.FILE;
-            pack.filePath = filename;
-            pack.fileOffSet = 0;
-            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
-            pack.fileTimeout = LedInfo.TIMEOUT_FILE_SMALL;
-            pack.freamInfoStr = "SendPointDistributeTable";
-
-            lock (_listMux)
-            {
-                _freamPackList.Add(pack);
-            }
+            AddFilePack(addr, FILECommands.CP_POINTDISTRIBUTE, filename, 0, LedInfo.TIMEOUT_FILE_SMALL, "SendPointDistributeTable");
         }
 
         /// <summary>
@@ -919,6 +703,58 @@ namespace LCT.Server
             pack.length = 0;
             pack.cmdTimeout = LedInfo.TIMEOUT_FILE_BIG;
             pack.freamInfoStr = "ReadPointDistributeTable";
+
+            lock (_listMux)
+            {
+                _freamPackList.Add(pack);
+            }
+        }
+
+        /// <summary>
+        /// Queues the FILEHANDLE write cmd to one chip: the file at filePath from offset on.
+        /// </summary>
+        private void AddFilePack(byte addr, FILECommands cmd, string filePath, int offset, long fileTimeout, string freamInfoStr)
+        {
+            if (_bTerminate || _ledInfo.ChipCount == 0) return;
+
+            FreamPack pack = new FreamPack();
+            pack.equp = EqupType.LedCtrl;
+            pack.group = CommandGroups.FILEHANDLE;
+            pack.cmd = (byte)cmd;
+            pack.addr = addr;
+            pack.bWrite = true;
+            pack.state = FreamStates.FILE;
+            pack.filePath = filePath;
+            pack.fileOffSet = offset;
+            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
+            pack.fileTimeout = fileTimeout;
+            pack.freamInfoStr = freamInfoStr;
+
+            lock (_listMux)
+            {
+                _freamPackList.Add(pack);
+            }
+        }
+
+        /// <summary>
+        /// Queues the FILEHANDLE write cmd to one chip: the first fileDataLen bytes of fileData.
+        /// </summary>
+        private void AddFileDataPack(byte addr, FILECommands cmd, byte[] fileData, int fileDataLen, long fileTimeout, string freamInfoStr)
+        {
+            if (_bTerminate || _ledInfo.ChipCount == 0) return;
+
+            FreamPack pack = new FreamPack();
+            pack.equp = EqupType.LedCtrl;
+            pack.group = CommandGroups.FILEHANDLE;
+            pack.cmd = (byte)cmd;
+            pack.addr = addr;
+            pack.bWrite = true;
+            pack.state = FreamStates.FILEDATA;
+            pack.fileData = fileData;
+            pack.fileDataLen = fileDataLen;
+            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_HANDSHAKE;
+            pack.fileTimeout = fileTimeout;
+            pack.freamInfoStr = freamInfoStr;
 
             lock (_listMux)
             {

@@ -11,8 +11,7 @@ namespace Nova.Control.Timer
 
         public void Start()
         {
-            _watch.Reset();
-            _watch.Start();
+            _watch.Restart();
         }
 
         public long Now

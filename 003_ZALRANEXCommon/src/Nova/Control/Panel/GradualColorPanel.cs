@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace Nova.Control.Panel
 {
     /// <summary>
-    /// A panel whose background runs from GradualStartColor to GradualStopColor.
+    /// A panel that fills areas from GradualStartColor to GradualStopColor.
     /// </summary>
     public class GradualColorPanel : System.Windows.Forms.Panel
     {
@@ -15,32 +15,16 @@ namespace Nova.Control.Panel
             Horizontally,
         }
 
-        private GradualType _colorGradualType = GradualType.Rightward;
-        private Color _gradualStartColor = Color.White;
-        private Color _gradualStopColor = Color.White;
-
         public GradualColorPanel()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
-        public GradualType ColorGradualType
-        {
-            get { return _colorGradualType; }
-            set { _colorGradualType = value; Invalidate(); }
-        }
+        public GradualType ColorGradualType { get; set; }
 
-        public Color GradualStartColor
-        {
-            get { return _gradualStartColor; }
-            set { _gradualStartColor = value; Invalidate(); }
-        }
+        public Color GradualStartColor { get; set; } = Color.White;
 
-        public Color GradualStopColor
-        {
-            get { return _gradualStopColor; }
-            set { _gradualStopColor = value; Invalidate(); }
-        }
+        public Color GradualStopColor { get; set; } = Color.White;
 
         /// <summary>
         /// Rightward runs the colours from left to right, Horizontally from top to bottom.
@@ -51,18 +35,12 @@ namespace Nova.Control.Panel
             {
                 return;
             }
-            LinearGradientMode mode = _colorGradualType == GradualType.Rightward
+            LinearGradientMode mode = ColorGradualType == GradualType.Rightward
                 ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical;
-            using (LinearGradientBrush brush = new LinearGradientBrush(rect, _gradualStartColor, _gradualStopColor, mode))
+            using (LinearGradientBrush brush = new LinearGradientBrush(rect, GradualStartColor, GradualStopColor, mode))
             {
                 g.FillRectangle(brush, rect);
             }
-        }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            base.OnPaintBackground(e);
-            FillGradual(e.Graphics, ClientRectangle);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -10,20 +9,7 @@ namespace Nova.Control.Panel
     /// </summary>
     public class SeperatePanel : GradualColorPanel
     {
-        private int _seperateLineHeight = 1;
-
-        public int SeperateLineHeight
-        {
-            get { return _seperateLineHeight; }
-            set { _seperateLineHeight = value; Invalidate(); }
-        }
-
-        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set { base.Text = value; Invalidate(); }
-        }
+        public int SeperateLineHeight { get; set; } = 1;
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -45,7 +31,7 @@ namespace Nova.Control.Panel
                 textWidth = TextRenderer.MeasureText(e.Graphics, Text, Font).Width;
                 TextRenderer.DrawText(e.Graphics, Text, Font, new Point(0, (Height - Font.Height) / 2), ForeColor);
             }
-            FillGradual(e.Graphics, new Rectangle(textWidth, (Height - _seperateLineHeight) / 2, Width - textWidth, _seperateLineHeight));
+            FillGradual(e.Graphics, new Rectangle(textWidth, (Height - SeperateLineHeight) / 2, Width - textWidth, SeperateLineHeight));
         }
     }
 }
