@@ -1,11 +1,10 @@
 /*
  * Stand-in for the modem-control lines of a real serial port: an LD_PRELOAD library that lets
  * Mono's SerialPort open and use a pseudo-terminal (the device stand-in's lines, see
- * stubs/devices). A pty has no modem lines, so ioctl TIOCMGET/TIOCMSET (the two that Mono's
- * SerialPort makes) fail there with ENOTTY or EINVAL and SerialPort.Open throws. When the real
- * call fails that way, this ioctl keeps the DTR/RTS bits that were set and reports them with CTS,
- * DSR and CD raised, as a connected device would; every other call goes to the real ioctl
- * unchanged.
+ * stubs/devices). A pty has no modem lines, so ioctl TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC fail
+ * there with ENOTTY or EINVAL and SerialPort.Open throws. When the real call fails that way, this
+ * ioctl keeps the DTR/RTS bits that were set and reports them with CTS, DSR and CD raised, as a
+ * connected device would; every other call goes to the real ioctl unchanged.
  * A serial port has one opener at a time, as a COM port on Windows: the server's PLC detection
  * searches every port and relies on the ports it already holds failing to open. A pty opens any
  * number of times, so TIOCMGET (SerialPort.Open makes one) takes an exclusive flock on the line
@@ -50,6 +49,12 @@ int ioctl(int fd, unsigned long request, ...)
             return 0;
         case TIOCMSET:
             _lines = *(int *)arg & (TIOCM_DTR | TIOCM_RTS);
+            return 0;
+        case TIOCMBIS:
+            _lines |= *(int *)arg & (TIOCM_DTR | TIOCM_RTS);
+            return 0;
+        case TIOCMBIC:
+            _lines &= ~(*(int *)arg & (TIOCM_DTR | TIOCM_RTS));
             return 0;
     }
     errno = err;

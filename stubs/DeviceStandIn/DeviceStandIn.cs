@@ -1,13 +1,12 @@
 // Stand-in for the devices on the server's serial lines, for running the server where they can't
-// be had: the LED controller ("led": address 0, groups 1,3,4,5,6,7,8) or one PLC power board
-// ("plc": address 0x7F, group 0x80). It reads request frames on stdin and writes the replies on
-// stdout; stubs/devices runs one per line under socat. It keeps what it is sent and answers the
-// reads from that, else from a small fixed state: one assigner of 2 x 2 scanner boards, six PLC
-// outputs. It grants nothing: licence number, accredit date and password are only what was sent,
-// else their unset value.
+// be had: the LED controller ("led": addresses 0..n-1, groups 1,3,4,5,6,7,8,255) or one PLC power
+// board ("plc": address 0x7F, group 0x80). It reads request frames on stdin and writes the replies
+// on stdout; stubs/devices runs one per line under socat. It keeps what it is sent and answers the
+// reads from that, else from the small state on its command line. It grants nothing: licence
+// number, accredit date and password are only what was sent, else their unset value.
 // --faulty N makes the boards of scanner column N report a fault in their status.
-//   DeviceStandIn.exe led [--faulty N]
-//   DeviceStandIn.exe plc
+//   DeviceStandIn.exe led [--controllers N] [--assigners N] [--cols N] [--rows N] [--faulty N]
+//   DeviceStandIn.exe plc [--switches N]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,12 +17,15 @@ namespace DeviceStandIn
     {
         #region State
         private static readonly byte[] _none = new byte[0];
-        private const int _assigners = 1;
-        private const int _scannerCols = 2;
-        private const int _scannerRows = 2;
-        private const int _switches = 6;   // outputs of a PLC board: the client shows six
+        private static readonly byte[] _mcuHandshake = { 0xEF, 0xFE, 0x01, 0x80, 0xC8, 0x3A, 0xFF, 0x47 };
+        private static readonly byte[] _mcuHandshakeReply = { 0x5A, 0xA5, 0x03, 0x00, 0x58, 0x16, 0xC9, 0x5D };
 
         private static bool _isPlc;
+        private static int _controllers = 1;
+        private static int _assigners = 1;
+        private static int _scannerCols = 2;
+        private static int _scannerRows = 2;
+        private static int _switches = 6;   // outputs of a PLC board: the client shows six
         private static int _faultyCol = -1;
 
         // What the device was sent, by "addr.group.cmd.index" (index = leading request bytes that
@@ -42,38 +44,38 @@ namespace DeviceStandIn
         #endregion
 
         #region Command table
-        // group << 8 | cmd -> { index bytes, read reply length (0: ack only) }
+        // group << 8 | cmd -> { index bytes, read reply length (0: ack only), 1 if read only }
         private static readonly Dictionary<int, int[]> _led = new Dictionary<int, int[]>
         {
-            { 0x0303, new[] { 0, 0 } }, { 0x0304, new[] { 0, 8 } }, { 0x0305, new[] { 0, 8 } },
-            { 0x0307, new[] { 1, 1 } }, { 0x030A, new[] { 1, 2 } }, { 0x030C, new[] { 0, 0 } },
-            { 0x030D, new[] { 0, 1 } }, { 0x0310, new[] { 0, 1 } }, { 0x0311, new[] { 0, 2 } },
-            { 0x0401, new[] { 0, 1 } }, { 0x0402, new[] { 0, 1 } }, { 0x0405, new[] { 0, 0 } },
-            { 0x0407, new[] { 0, 0 } }, { 0x0408, new[] { 1, 3 } }, { 0x0409, new[] { 0, 7 } },
-            { 0x040B, new[] { 0, 1 } }, { 0x040C, new[] { 0, 0 } }, { 0x040D, new[] { 0, 0 } },
-            { 0x040E, new[] { 1, 2 } }, { 0x040F, new[] { 0, 1 } }, { 0x0410, new[] { 0, 1 } },
-            { 0x0411, new[] { 0, 0 } }, { 0x0412, new[] { 0, 16 } }, { 0x0413, new[] { 0, 2 } },
-            { 0x0414, new[] { 0, 1 } }, { 0x0415, new[] { 1, 32 } }, { 0x0417, new[] { 1, 16 } },
-            { 0x0501, new[] { 0, 4 } }, { 0x0502, new[] { 0, 4 } }, { 0x0503, new[] { 0, 3 } },
-            { 0x0504, new[] { 0, 4 } }, { 0x0505, new[] { 0, 24 } }, { 0x0506, new[] { 0, 7 } },
-            { 0x0507, new[] { 1, 2 } }, { 0x0508, new[] { 0, 3 } }, { 0x0509, new[] { 0, 0 } },
-            { 0x050A, new[] { 0, 1 } }, { 0x050C, new[] { 0, 0 } },
-            { 0x0601, new[] { 0, 1 } }, { 0x0602, new[] { 0, 0 } }, { 0x0603, new[] { 0, 0 } },
-            { 0x0604, new[] { 0, 0 } }, { 0x0605, new[] { 0, 0 } },
-            { 0x0701, new[] { 0, 4 } }, { 0x0704, new[] { 0, 1 } }, { 0x0705, new[] { 0, 1 } },
-            { 0x0706, new[] { 0, 1 } }, { 0x0707, new[] { 0, 1 } }, { 0x0708, new[] { 0, 1 } },
-            { 0x0801, new[] { 0, 3 } }, { 0x0802, new[] { 0, 1 } }, { 0x0803, new[] { 0, 2 } },
-            { 0x0804, new[] { 0, 1 } }, { 0x0805, new[] { 0, 4 } }, { 0x0806, new[] { 0, 1 } },
-            { 0x0807, new[] { 0, 2 } }, { 0x0808, new[] { 0, 2 } }, { 0x0809, new[] { 0, 8 } },
-            { 0x080A, new[] { 0, 1 } }, { 0x080B, new[] { 0, 1 } }, { 0x080C, new[] { 0, 1 } },
-            { 0x080D, new[] { 0, 2 } }, { 0x080E, new[] { 0, 2 } }, { 0x080F, new[] { 0, 2 } },
-            { 0x0810, new[] { 0, 2 } }, { 0x0811, new[] { 0, 2 } }, { 0x0812, new[] { 0, 1 } },
-            { 0x0813, new[] { 0, 1 } },
+            { 0x0303, new[] { 0, 0, 0 } }, { 0x0304, new[] { 0, 8, 1 } }, { 0x0305, new[] { 0, 8, 1 } },
+            { 0x0307, new[] { 1, 1, 1 } }, { 0x030A, new[] { 1, 2, 1 } }, { 0x030C, new[] { 0, 0, 0 } },
+            { 0x030D, new[] { 0, 1, 1 } }, { 0x0310, new[] { 0, 1, 1 } }, { 0x0311, new[] { 0, 2, 1 } },
+            { 0x0401, new[] { 0, 1, 0 } }, { 0x0402, new[] { 0, 1, 0 } }, { 0x0405, new[] { 0, 0, 0 } },
+            { 0x0407, new[] { 0, 0, 0 } }, { 0x0408, new[] { 1, 3, 0 } }, { 0x0409, new[] { 0, 7, 0 } },
+            { 0x040B, new[] { 0, 1, 0 } }, { 0x040C, new[] { 0, 0, 0 } }, { 0x040D, new[] { 0, 0, 0 } },
+            { 0x040E, new[] { 1, 2, 1 } }, { 0x040F, new[] { 0, 1, 0 } }, { 0x0410, new[] { 0, 1, 0 } },
+            { 0x0411, new[] { 0, 0, 0 } }, { 0x0412, new[] { 0, 16, 0 } }, { 0x0413, new[] { 0, 2, 0 } },
+            { 0x0414, new[] { 0, 1, 0 } }, { 0x0415, new[] { 1, 32, 0 } }, { 0x0417, new[] { 1, 16, 0 } },
+            { 0x0501, new[] { 0, 4, 0 } }, { 0x0502, new[] { 0, 4, 0 } }, { 0x0503, new[] { 0, 3, 0 } },
+            { 0x0504, new[] { 0, 4, 0 } }, { 0x0505, new[] { 0, 24, 0 } }, { 0x0506, new[] { 0, 7, 0 } },
+            { 0x0507, new[] { 1, 2, 0 } }, { 0x0508, new[] { 0, 3, 0 } }, { 0x0509, new[] { 0, 0, 0 } },
+            { 0x050A, new[] { 0, 1, 0 } }, { 0x050C, new[] { 0, 0, 0 } },
+            { 0x0601, new[] { 0, 1, 0 } }, { 0x0602, new[] { 0, 0, 0 } }, { 0x0603, new[] { 0, 0, 0 } },
+            { 0x0604, new[] { 0, 0, 0 } }, { 0x0605, new[] { 0, 0, 0 } },
+            { 0x0701, new[] { 0, 4, 1 } }, { 0x0704, new[] { 0, 1, 0 } }, { 0x0705, new[] { 0, 1, 0 } },
+            { 0x0706, new[] { 0, 1, 0 } }, { 0x0707, new[] { 0, 1, 0 } }, { 0x0708, new[] { 0, 1, 0 } },
+            { 0x0801, new[] { 0, 3, 0 } }, { 0x0802, new[] { 0, 1, 0 } }, { 0x0803, new[] { 0, 2, 0 } },
+            { 0x0804, new[] { 0, 1, 0 } }, { 0x0805, new[] { 0, 4, 0 } }, { 0x0806, new[] { 0, 1, 0 } },
+            { 0x0807, new[] { 0, 2, 0 } }, { 0x0808, new[] { 0, 2, 0 } }, { 0x0809, new[] { 0, 8, 0 } },
+            { 0x080A, new[] { 0, 1, 0 } }, { 0x080B, new[] { 0, 1, 0 } }, { 0x080C, new[] { 0, 1, 0 } },
+            { 0x080D, new[] { 0, 2, 0 } }, { 0x080E, new[] { 0, 2, 0 } }, { 0x080F, new[] { 0, 2, 0 } },
+            { 0x0810, new[] { 0, 2, 0 } }, { 0x0811, new[] { 0, 2, 0 } }, { 0x0812, new[] { 0, 1, 0 } },
+            { 0x0813, new[] { 0, 1, 1 } }, { 0xFF05, new[] { 0, 0, 0 } },
         };
         private static readonly Dictionary<int, int[]> _plc = new Dictionary<int, int[]>
         {
-            { 0x8001, new[] { 1, 1 } }, { 0x8004, new[] { 0, 1 } }, { 0x8005, new[] { 1, 6 } },
-            { 0x8006, new[] { 0, 3 } },
+            { 0x8001, new[] { 1, 1, 0 } }, { 0x8004, new[] { 0, 1, 0 } }, { 0x8005, new[] { 1, 6, 0 } },
+            { 0x8006, new[] { 0, 3, 0 } },
         };
         // Values read before anything was sent, where not all zero.
         private static readonly Dictionary<int, byte[]> _defaults = new Dictionary<int, byte[]>
@@ -100,11 +102,24 @@ namespace DeviceStandIn
 
         public static int Main(string[] args)
         {
+            if (args.Length == 0 || (args[0] != "led" && args[0] != "plc"))
+            {
+                Console.Error.WriteLine("usage: DeviceStandIn.exe led|plc [--controllers N] [--assigners N] [--cols N] [--rows N] [--faulty N] [--switches N]");
+                return 2;
+            }
             _isPlc = args[0] == "plc";
             for (int i = 1; i + 1 < args.Length; i += 2)
             {
-                if (args[i] == "--faulty")
-                    _faultyCol = int.Parse(args[i + 1]);
+                int value = int.Parse(args[i + 1]);
+                switch (args[i])
+                {
+                    case "--controllers": _controllers = value; break;
+                    case "--assigners": _assigners = value; break;
+                    case "--cols": _scannerCols = value; break;
+                    case "--rows": _scannerRows = value; break;
+                    case "--switches": _switches = value; break;
+                    case "--faulty": _faultyCol = value; break;
+                }
             }
 
             Stream input = Console.OpenStandardInput();
@@ -257,7 +272,7 @@ namespace DeviceStandIn
         {
             // Frames for the other kind of device, or for a controller that isn't there, get no
             // reply at all.
-            if (_isPlc ? (addr != 0x7F || group != 0x80) : (addr != 0 || group == 0x80))
+            if (_isPlc ? (addr != 0x7F || group != 0x80) : (addr >= _controllers || group == 0x80))
                 return;
             Log(addr + " " + group + "." + cmd + (write ? " W " : " R ") + BitConverter.ToString(data));
             int code = (group << 8) | cmd;
@@ -265,7 +280,7 @@ namespace DeviceStandIn
             if (!_isPlc)
             {
                 // File and table transfers: the length first, then the bytes and their check.
-                if (write && data.Length == 4 && group == 1)
+                if (write && data.Length == 4 && (group == 1 || (group == 255 && (cmd == 3 || cmd == 4))))
                 {
                     int len = (data[0] << 24) | (data[1] << 16) | (data[2] << 8) | data[3];
                     _file = new byte[len + 2];
@@ -277,15 +292,21 @@ namespace DeviceStandIn
                 }
                 if (!write && ReplyLedReading(addr, code, data))
                     return;
+                if (code == 0xFF02)
+                {
+                    if (Same(data, _mcuHandshake))
+                        Reply(_mcuHandshakeReply);
+                    return;
+                }
             }
             else
             {
-                if (code == 0x8002)
+                if (code == 0x8002 && !write)
                 {
                     Reply(new byte[] { (byte)_switches });
                     return;
                 }
-                if (code == 0x8003)
+                if (code == 0x8003 && write && data.Length == 1)
                 {
                     for (int i = 0; i < _switches; i++)
                         _store[Key(addr, 0x8001, new[] { (byte)i })] = new[] { data[0] };
@@ -296,7 +317,7 @@ namespace DeviceStandIn
 
             // Kept values: a write stores the bytes after the index, a read returns them.
             int[] spec;
-            if (!(_isPlc ? _plc : _led).TryGetValue(code, out spec))
+            if (!(_isPlc ? _plc : _led).TryGetValue(code, out spec) || data.Length < spec[0])
                 return;
             if (spec[1] == 0)
             {
@@ -307,6 +328,8 @@ namespace DeviceStandIn
             Array.Copy(data, index, spec[0]);
             if (write)
             {
+                if (spec[2] == 1)
+                    return;
                 byte[] value = new byte[data.Length - spec[0]];
                 Array.Copy(data, spec[0], value, 0, value.Length);
                 _store[Key(addr, code, index)] = value;
@@ -329,13 +352,15 @@ namespace DeviceStandIn
                 case 0x0106:
                     // Coefficients: request [col, row, startCol, startRow, cols, rows], 18 bytes a
                     // pixel, taken from the board's table that the coefficient files filled.
+                    if (data.Length < 6)
+                        return false;
                     byte[] zone = new byte[data[5] * data[4] * 18];
                     CopyCoefs(addr, data, zone, 0, false);
                     ReplyTable(zone);
                     return true;
                 case 0x0109:
                     byte[] count = Get(addr, 0x0807, _none, 2);
-                    ReplyTable(Fit(Stored(addr, 0x0109), ((count[0] << 8) | count[1]) * 2));
+                    ReplyTable(Fit(Stored(addr, 0x0109), ((count[0] << 8) | count[1]) * 2, 0));
                     return true;
                 case 0x0306:
                     // Accredit date yy mm dd: from the licence file sent (55, yy mm dd hh BCD, or
@@ -347,9 +372,13 @@ namespace DeviceStandIn
                         Reply(new byte[3]);
                     return true;
                 case 0x0308:
+                    if (data.Length < 2)
+                        return false;
                     Reply(Fill(Rows(addr, data[0], data[1]), data[1] == _faultyCol ? 0x00 : 0xFF));
                     return true;
                 case 0x0309:
+                    if (data.Length < 2)
+                        return false;
                     byte[] temps = new byte[2 * Rows(addr, data[0], data[1])];
                     for (int i = 0; i < temps.Length; i += 2)
                     {
@@ -370,6 +399,8 @@ namespace DeviceStandIn
                 case 0x0702:
                     // Row count, then per row: link, work, temperature sign and value, humidity,
                     // smoke, no fans, no power meters.
+                    if (data.Length < 2)
+                        return false;
                     int rows = Rows(addr, data[0], data[1]);
                     byte[] sensors = new byte[2 + rows * 8];
                     sensors[0] = (byte)(rows >> 8);
@@ -379,6 +410,8 @@ namespace DeviceStandIn
                     Reply(sensors);
                     return true;
                 case 0x0703:
+                    if (data.Length < 2)
+                        return false;
                     Reply(Fill(Rows(addr, data[0], data[1]), 0x80 | 45));
                     return true;
             }
@@ -459,7 +492,7 @@ namespace DeviceStandIn
             byte[] value;
             if (!_store.TryGetValue(Key(addr, code, index), out value))
                 value = Default(code, index, len);
-            return Fit(value, len);
+            return Fit(value, len, 0);
         }
 
         private static byte[] Default(int code, byte[] index, int len)
@@ -481,11 +514,11 @@ namespace DeviceStandIn
             return _defaults.TryGetValue(code, out value) ? value : new byte[len];
         }
 
-        private static byte[] Fit(byte[] value, int len)
+        private static byte[] Fit(byte[] value, int len, byte pad)
         {
             if (value.Length == len)
                 return value;
-            byte[] r = new byte[len];
+            byte[] r = Fill(len, pad);
             Array.Copy(value, r, Math.Min(len, value.Length));
             return r;
         }
@@ -496,6 +529,16 @@ namespace DeviceStandIn
             for (int i = 0; i < len; i++)
                 r[i] = (byte)value;
             return r;
+        }
+
+        private static bool Same(byte[] a, byte[] b)
+        {
+            if (a.Length != b.Length)
+                return false;
+            for (int i = 0; i < a.Length; i++)
+                if (a[i] != b[i])
+                    return false;
+            return true;
         }
 
         private static byte Bcd(int value)
