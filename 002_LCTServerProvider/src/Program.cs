@@ -1,14 +1,13 @@
 using System;
 using System.Collections;
-using System.IO;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Serialization.Formatters;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using LCT.Common;
 using LCT.Server;
+using Nova.Runtime.Serialization;
 
 namespace LCTServerProvider
 {
@@ -26,14 +25,8 @@ namespace LCTServerProvider
 
             CtrlProcess ctrlProcess = new CtrlProcess();
 
-            RemotingConfig remotingConfig = new RemotingConfig();
-            if (File.Exists(LedInfo.STR_RMOTINGCONFIGFILEPATH))
-            {
-                using (Stream stream = new FileStream(LedInfo.STR_RMOTINGCONFIGFILEPATH, FileMode.Open, FileAccess.Read, FileShare.Read))
-                {
-                    remotingConfig = (RemotingConfig)new XmlSerializer(typeof(RemotingConfig)).Deserialize(stream);
-                }
-            }
+            RemotingConfig remotingConfig = (RemotingConfig)new DataAccessor(LedInfo.STR_RMOTINGCONFIGFILEPATH).LoadData(typeof(RemotingConfig))
+                ?? new RemotingConfig();
 
             BinaryServerFormatterSinkProvider serverProv = new BinaryServerFormatterSinkProvider();
             serverProv.TypeFilterLevel = TypeFilterLevel.Full;

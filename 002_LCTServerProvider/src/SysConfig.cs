@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using LCT.Common;
+using Nova.Runtime.Serialization;
 
 namespace LCTServerProvider
 {
@@ -21,18 +22,7 @@ namespace LCTServerProvider
 
         public static SysConfig LoadInfo()
         {
-            try
-            {
-                XmlSerializer serializer = new XmlSerializer(typeof(SysConfig));
-                using (Stream stream = new FileStream(_configPath, FileMode.Open, FileAccess.Read, FileShare.Read))
-                {
-                    return (SysConfig)serializer.Deserialize(stream);
-                }
-            }
-            catch
-            {
-                return new SysConfig();
-            }
+            return (SysConfig)new DataAccessor(_configPath).LoadData(typeof(SysConfig)) ?? new SysConfig();
         }
 
         public void SaveInfo()
