@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
@@ -15,165 +13,6 @@ using Xunit;
 
 namespace LCT.Tests
 {
-    /// <summary>
-    /// What the main window's tests do as the user does: its private controls, clicks, the
-    /// message boxes, a status refresh, and the stand-in's log of what reached it.
-    /// </summary>
-    static class MainWindow
-    {
-        public static object Field(object owner, string name, string inner)
-        {
-            return Field(Field(owner, name), inner);
-        }
-
-        public static object Field(object owner, string name)
-        {
-            for (Type type = owner as Type ?? owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                {
-                    return field.GetValue(owner is Type ? null : owner);
-                }
-            }
-            throw new MissingFieldException(name);
-        }
-
-        /// <summary>
-        /// Clicks the button or menu item once it can be clicked (a page's buttons are disabled
-        /// while the controller info loads).
-        /// </summary>
-        public static void Click(object owner, string name)
-        {
-            object control = Ui.Run(delegate { return Field(owner, name); });
-            if (control is ToolStripItem)
-            {
-                ToolStripItem item = (ToolStripItem)control;
-                Assert.True(Ui.WaitFor(delegate { return item.Enabled; }, 10000), name);
-                Ui.Run(delegate { item.PerformClick(); });
-            }
-            else
-            {
-                Button button = (Button)control;
-                Assert.True(Ui.WaitFor(delegate { return button.CanSelect; }, 10000), name);
-                Ui.Run(delegate { button.PerformClick(); });
-            }
-        }
-
-        /// <summary>
-        /// Clicks a button that a logon added to a navigation panel.
-        /// </summary>
-        public static void Click(object owner, string panel, string name)
-        {
-            NaviPanel navi = (NaviPanel)Ui.Run(delegate { return Field(owner, panel); });
-            Button button = null;
-            Assert.True(Ui.WaitFor(delegate
-            {
-                foreach (ChildButton child in navi.childBtnCollection)
-                {
-                    if (child.Name == name)
-                    {
-                        button = child;
-                    }
-                }
-                return button != null && button.CanSelect;
-            }, 10000), name);
-            Ui.Run(delegate { button.PerformClick(); });
-        }
-
-        /// <summary>
-        /// Answers the message box that is open (or opens within the time) with OK and gives its
-        /// text, or null when none opened.
-        /// </summary>
-        public static string AnswerMessageBox(int timeoutMs)
-        {
-            string text = null;
-            Ui.WaitFor(delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.GetType().Name == "MessageBoxForm" && form.Visible)
-                    {
-                        text = (string)Field(form, "msgbox_text");
-                        form.DialogResult = DialogResult.OK;
-                        return true;
-                    }
-                }
-                return false;
-            }, timeoutMs);
-            return text;
-        }
-
-        public static DataGridView Grid(FrmMain main, string view, string grid)
-        {
-            return (DataGridView)Field(Field(Field(main, "_ucViewStatus"), view), grid);
-        }
-
-        public static List<string> Rows(DataGridView grid)
-        {
-            List<string> rows = new List<string>();
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                List<string> cells = new List<string>();
-                foreach (DataGridViewCell cell in row.Cells)
-                {
-                    cells.Add((string)cell.Value);
-                }
-                rows.Add(string.Join("|", cells.ToArray()));
-            }
-            return rows;
-        }
-
-        /// <summary>
-        /// How many lines of the message list end with the text.
-        /// </summary>
-        public static int Messages(FrmMain main, string text)
-        {
-            return Ui.Run(delegate
-            {
-                int count = 0;
-                foreach (DataGridViewRow row in ((DataGridView)Field(main, "dataGridView_Message")).Rows)
-                {
-                    if (((string)row.Cells[0].Value).EndsWith(" " + text))
-                    {
-                        count++;
-                    }
-                }
-                return count;
-            });
-        }
-
-        /// <summary>
-        /// Shows the status page, clicks its refresh and waits until the whole chain (status,
-        /// temperature, monitor card, humidity) has reported "refresh done" in the message list.
-        /// </summary>
-        public static bool Refresh(FrmMain main)
-        {
-            string ready = "刷新系统完成!";
-            if (FrmMain._infoTable != null && FrmMain._infoTable.Contains("statusready"))
-            {
-                ready = (string)FrmMain._infoTable["statusready"];
-            }
-            int before = Messages(main, ready);
-            Click(main, "childButton_CtrllerStatus");
-            Click(Field(main, "_ucViewStatus"), "crystalButton_RefreshView");
-            return Ui.WaitFor(delegate { return Messages(main, ready) > before; }, 20000);
-        }
-
-        /// <summary>
-        /// The lines of the stand-in's log of the given line, e.g. "0 4.7 W" for a write of group
-        /// 4, command 7 to controller 0.
-        /// </summary>
-        public static string[] DeviceLog(string port)
-        {
-            string log = Path.Combine(ServerProcess.BinPath, "..", "stubs", "bin", Path.GetFileName(port) + ".log");
-            using (FileStream stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                return new StreamReader(stream).ReadToEnd().TrimEnd('\n').Split('\n');
-            }
-        }
-    }
-
     [Collection("Client")]
     public class ClientMonitorTests
     {
@@ -194,37 +33,37 @@ namespace LCT.Tests
         public void StatusRefreshShowsEveryBoardInTheViews()
         {
             FrmMain main = _client.Main;
-            Assert.True(MainWindow.Refresh(main));
-            DataGridView scanners = MainWindow.Grid(main, "_ViewCtrllerStatus", "dataGridView_Scanner");
+            Assert.True(PageDriver.Refresh(main));
+            DataGridView scanners = PageDriver.Grid(main, "_ViewCtrllerStatus", "dataGridView_Scanner");
             Assert.True(Ui.WaitFor(delegate { return scanners.Rows.Count == 4; }, 5000));
             Ui.Run(delegate
             {
                 Assert.Equal(new[] { "1|1|1|正常|25.0℃|45.0%|正常", "1|1|2|正常|25.0℃|45.0%|正常",
-                    "1|2|1|自身故障|25.0℃|45.0%|正常", "1|2|2|自身故障|25.0℃|45.0%|正常" }, MainWindow.Rows(scanners));
+                    "1|2|1|自身故障|25.0℃|45.0%|正常", "1|2|2|自身故障|25.0℃|45.0%|正常" }, PageDriver.Rows(scanners));
                 Assert.Equal(Color.Black, scanners.Rows[1].DefaultCellStyle.ForeColor);
                 Assert.Equal(Color.Red, scanners.Rows[2].DefaultCellStyle.ForeColor);
                 Assert.Equal(new[] { "1|正常|负载故障|2|2" },
-                    MainWindow.Rows(MainWindow.Grid(main, "_ViewCtrllerStatus", "dataGridView_Ctrller")));
+                    PageDriver.Rows(PageDriver.Grid(main, "_ViewCtrllerStatus", "dataGridView_Ctrller")));
             });
 
-            MainWindow.Click(main, "childButton_Temperature");
+            PageDriver.Click(main, "childButton_Temperature");
             Ui.Run(delegate
             {
-                Assert.True(((Control)MainWindow.Field(MainWindow.Field(main, "_ucViewStatus"), "_ViewTemperature")).Visible);
-                List<string> temperatures = MainWindow.Rows(MainWindow.Grid(main, "_ViewTemperature", "dataGridView_Temperature"));
+                Assert.True(PageDriver.Field<Control>(PageDriver.Field<object>(main, "_ucViewStatus"), "_ViewTemperature").Visible);
+                List<string> temperatures = PageDriver.Rows(PageDriver.Grid(main, "_ViewTemperature", "dataGridView_Temperature"));
                 Assert.Equal(5, temperatures.Count);
                 Assert.Equal("1|分配器||25.0℃", temperatures[0]);
                 Assert.Equal("1|2|2|25.0℃", temperatures[4]);
-                Assert.Equal("1|1|2|45.0%", MainWindow.Rows(MainWindow.Grid(main, "_ViewHumidity", "dataGridView_Humidity"))[1]);
-                Assert.Equal("1|2|1|正常", MainWindow.Rows(MainWindow.Grid(main, "_ViewSmoke", "dataGridView_Smoke"))[2]);
+                Assert.Equal("1|1|2|45.0%", PageDriver.Rows(PageDriver.Grid(main, "_ViewHumidity", "dataGridView_Humidity"))[1]);
+                Assert.Equal("1|2|1|正常", PageDriver.Rows(PageDriver.Grid(main, "_ViewSmoke", "dataGridView_Smoke"))[2]);
             });
-            MainWindow.Click(main, "childButton_Fan");
+            PageDriver.Click(main, "childButton_Fan");
             Ui.Run(delegate
             {
-                List<string> fans = MainWindow.Rows((DataGridView)MainWindow.Field(UC_ViewStatus._ViewFan, "dataGridView_Fan"));
+                List<string> fans = PageDriver.Rows(PageDriver.Field<DataGridView>(UC_ViewStatus._ViewFan, "dataGridView_Fan"));
                 Assert.Equal(4 * StaticSysData.SysConfig.FanCntInMonitorBoard, fans.Count);
                 Assert.Equal("1|1,1|1,1|1|无效|--", fans[0]);
-                List<string> powers = MainWindow.Rows((DataGridView)MainWindow.Field(UC_ViewStatus._ViewPower, "dataGridView_Power"));
+                List<string> powers = PageDriver.Rows(PageDriver.Field<DataGridView>(UC_ViewStatus._ViewPower, "dataGridView_Power"));
                 Assert.Equal(4 * StaticSysData.SysConfig.PowerCntInMonitorBoard, powers.Count);
             });
         }
@@ -249,39 +88,38 @@ namespace LCT.Tests
             FrmMain.ReadAllViewStates = false;
             try
             {
-                MainWindow.Click(main, "toolStripMenuItem_MaintainUser");
-                UC_Maintain maintain = (UC_Maintain)Ui.Run(delegate { return MainWindow.Field(main, "_ucMaintain"); });
-                MainWindow.Click(main, "naviPanel_Config", "childButton_Maintain");
+                UC_Maintain maintain = PageDriver.ShowPage<UC_Maintain>(main, "_ucMaintain",
+                    PageDriver.Logon(main, "toolStripMenuItem_MaintainUser", "childButton_Maintain"), "crystalButton_SaveToFlash");
                 Ui.Run(delegate
                 {
-                    ((CheckBox)MainWindow.Field(maintain, "checkBox_ScannerErrorMaintain")).Checked = true;
-                    ((NumericUpDown)MainWindow.Field(maintain, "numericUpDown_ErrorThreshold")).Value = 2;
-                    ((NumericUpDown)MainWindow.Field(maintain, "numericUpDown_RestartThreshold")).Value = 1;
-                    ((NumericUpDown)MainWindow.Field(maintain, "numericUpDown_RestartInterval")).Value = 3;
-                    ((CheckedListBox)MainWindow.Field(maintain, "checkedListBox_RestartPLC")).SetItemChecked(0, true);
+                    PageDriver.Field<CheckBox>(maintain, "checkBox_ScannerErrorMaintain").Checked = true;
+                    PageDriver.Field<NumericUpDown>(maintain, "numericUpDown_ErrorThreshold").Value = 2;
+                    PageDriver.Field<NumericUpDown>(maintain, "numericUpDown_RestartThreshold").Value = 1;
+                    PageDriver.Field<NumericUpDown>(maintain, "numericUpDown_RestartInterval").Value = 3;
+                    PageDriver.Field<CheckedListBox>(maintain, "checkedListBox_RestartPLC").SetItemChecked(0, true);
                 });
-                Ui.Post(delegate { ((Button)MainWindow.Field(maintain, "crystalButton_Apply")).PerformClick(); });
-                Assert.Equal("应用成功!", MainWindow.AnswerMessageBox(10000));
+                PageDriver.Press(maintain, "crystalButton_Apply");
+                Assert.Equal("应用成功!", PageDriver.AnswerMessageBox(10000));
                 Assert.True(config.ScannerErrorMaintain);
                 Assert.Equal(new List<int> { 0 }, config.RestartPLCIndexList);
 
-                Assert.True(MainWindow.Refresh(main));
+                Assert.True(PageDriver.Refresh(main));
                 Assert.Null(Ui.WaitForForm<Form_ScannerErrorMaintain>(1000));
-                Assert.True(MainWindow.Refresh(main));
+                Assert.True(PageDriver.Refresh(main));
                 Form_ScannerErrorMaintain countdown = Ui.WaitForForm<Form_ScannerErrorMaintain>(10000);
                 Assert.NotNull(countdown);
                 Assert.True(Ui.WaitFor(delegate { return allSwitches(SwitchpointStatusType.Close); }, 2500));
-                Assert.Equal("1", Ui.Run(delegate { return ((Label)MainWindow.Field(maintain, "label_CurRestartTimesValue")).Text; }));
+                Assert.Equal("1", Ui.Run(delegate { return PageDriver.Field<Label>(maintain, "label_CurRestartTimesValue").Text; }));
                 Assert.True(Ui.WaitFor(delegate { return countdown.IsDisposed || !countdown.Visible; }, 6000));
                 Assert.True(Ui.WaitFor(delegate { return allSwitches(SwitchpointStatusType.On) && FrmMain.ReadRealTimeValue; }, 5000));
 
-                ToolStripItem warning = Ui.Run(delegate { return (ToolStripItem)MainWindow.Field(main, "toolStripStatusLabel_Warning"); });
+                ToolStripItem warning = PageDriver.Field<ToolStripItem>(main, "toolStripStatusLabel_Warning");
                 Assert.True(Ui.Run(delegate { return warning.Visible; }));
-                Ui.Post(delegate { warning.PerformClick(); });
+                PageDriver.Press(main, "toolStripStatusLabel_Warning");
                 Form_WarningNotice notice = Ui.WaitForForm<Form_WarningNotice>(10000);
                 string notes = Ui.Run(delegate
                 {
-                    ListBox list = (ListBox)MainWindow.Field(notice, "listBox_Note");
+                    ListBox list = PageDriver.Field<ListBox>(notice, "listBox_Note");
                     string[] items = new string[list.Items.Count];
                     list.Items.CopyTo(items, 0);
                     notice.DialogResult = DialogResult.OK;
@@ -290,8 +128,8 @@ namespace LCT.Tests
                 Assert.Contains("关闭电源控制板，序号:1", notes);
                 Assert.Contains("开启电源控制板，序号:1", notes);
 
-                Assert.True(MainWindow.Refresh(main));
-                Assert.True(MainWindow.Refresh(main));
+                Assert.True(PageDriver.Refresh(main));
+                Assert.True(PageDriver.Refresh(main));
                 Assert.Null(Ui.WaitForForm<Form_ScannerErrorMaintain>(1000));
             }
             finally
@@ -301,10 +139,7 @@ namespace LCT.Tests
                 config.RestartPLCIndexList = new List<int>();
                 StaticSysData.SaveInfo();
                 FrmMain.stcCurSerialRestartTimes = 0;
-                if (Ui.Run(delegate { return config.maintainLogon; }))
-                {
-                    MainWindow.Click(main, "toolStripMenuItem_MaintainUser");
-                }
+                PageDriver.Logoff(main, "toolStripMenuItem_MaintainUser", "childButton_Maintain");
             }
         }
 
@@ -320,40 +155,40 @@ namespace LCT.Tests
             ConfigInfo config = StaticSysData.SysConfig;
             try
             {
-                MainWindow.Click(main, "childButton_MonitorSetting");
-                object board = Ui.Run(delegate { return MainWindow.Field(MainWindow.Field(main, "_ucMonitorSet"), "uC_MonitorBoardSetting"); });
+                PageDriver.Click(main, "childButton_MonitorSetting");
+                object board = PageDriver.Field<object>(PageDriver.Field<object>(main, "_ucMonitorSet"), "uC_MonitorBoardSetting");
                 Ui.Run(delegate
                 {
-                    ((NumericUpDown)MainWindow.Field(board, "numericUpDown_FanCount")).Value = 2;
-                    ((NumericUpDown)MainWindow.Field(board, "numericUpDown_PowerCnt")).Value = 3;
-                    ((TextBox)MainWindow.Field(board, "textBox_SpeedValue")).Text = "1200";
-                    ((TextBox)MainWindow.Field(board, "textBox_PowerVoltage")).Text = "4.2";
+                    PageDriver.Field<NumericUpDown>(board, "numericUpDown_FanCount").Value = 2;
+                    PageDriver.Field<NumericUpDown>(board, "numericUpDown_PowerCnt").Value = 3;
+                    PageDriver.Field<TextBox>(board, "textBox_SpeedValue").Text = "1200";
+                    PageDriver.Field<TextBox>(board, "textBox_PowerVoltage").Text = "4.2";
                 });
-                Ui.Post(delegate { ((Button)MainWindow.Field(board, "crystalButton_ApplyMonitorSetting")).PerformClick(); });
-                Assert.Equal("应用成功!", MainWindow.AnswerMessageBox(10000));
+                PageDriver.Press(board, "crystalButton_ApplyMonitorSetting");
+                Assert.Equal("应用成功!", PageDriver.AnswerMessageBox(10000));
                 Assert.Equal(2, config.FanCntInMonitorBoard);
                 Assert.Equal(3, config.PowerCntInMonitorBoard);
                 Assert.Equal(1200, config.FanAlarmSpeed);
                 Assert.Equal(4.2f, config.PowerAlarmVoltage);
-                Assert.Equal(1200, (int)MainWindow.Field(UC_ViewStatus._ViewFan, "_fanAlarmSpeed"));
+                Assert.Equal(1200, PageDriver.Field<int>(UC_ViewStatus._ViewFan, "_fanAlarmSpeed"));
 
                 Ui.Run(delegate
                 {
-                    TabControl tabs = (TabControl)MainWindow.Field(MainWindow.Field(main, "_ucMonitorSet"), "tabControl_MonitorSetting");
+                    TabControl tabs = PageDriver.Field<TabControl>(PageDriver.Field<object>(main, "_ucMonitorSet"), "tabControl_MonitorSetting");
                     tabs.SelectedIndex = 1;
-                    ((TextBox)MainWindow.Field(MainWindow.Field(main, "_ucMonitorSet"), "uC_PowerSetting", "textBox_PowerVoltage")).Text = "4.0";
+                    PageDriver.Field<TextBox>(PageDriver.Field<object>(PageDriver.Field<object>(main, "_ucMonitorSet"), "uC_PowerSetting"), "textBox_PowerVoltage").Text = "4.0";
                 });
                 Assert.Equal(4.0f, config.PowerAlarmVoltage);
-                Assert.Equal(4.0f, (float)MainWindow.Field(UC_ViewStatus._ViewPower, "_powerAlarmVoltage"));
+                Assert.Equal(4.0f, PageDriver.Field<float>(UC_ViewStatus._ViewPower, "_powerAlarmVoltage"));
 
-                Assert.True(MainWindow.Refresh(main));
-                DataGridView fans = (DataGridView)MainWindow.Field(UC_ViewStatus._ViewFan, "dataGridView_Fan");
-                DataGridView powers = (DataGridView)MainWindow.Field(UC_ViewStatus._ViewPower, "dataGridView_Power");
-                MainWindow.Click(main, "childButton_Fan");
+                Assert.True(PageDriver.Refresh(main));
+                DataGridView fans = PageDriver.Field<DataGridView>(UC_ViewStatus._ViewFan, "dataGridView_Fan");
+                DataGridView powers = PageDriver.Field<DataGridView>(UC_ViewStatus._ViewPower, "dataGridView_Power");
+                PageDriver.Click(main, "childButton_Fan");
                 Assert.True(Ui.WaitFor(delegate { return fans.Rows.Count == 4 * 2; }, 5000));
-                MainWindow.Click(main, "childButton_Power");
+                PageDriver.Click(main, "childButton_Power");
                 Assert.True(Ui.WaitFor(delegate { return powers.Rows.Count == 4 * 3; }, 5000));
-                Assert.Equal("1|1,1|1,1|3|无效|--", Ui.Run(delegate { return MainWindow.Rows(powers)[2]; }));
+                Assert.Equal("1|1,1|1,1|3|无效|--", Ui.Run(delegate { return PageDriver.Rows(powers)[2]; }));
             }
             finally
             {
@@ -374,23 +209,23 @@ namespace LCT.Tests
         public void PointDetectionReadsEveryBoardAndListsItsPoints()
         {
             FrmMain main = _client.Main;
-            MainWindow.Click(main, "childButton_PointDetect");
-            int logStart = MainWindow.DeviceLog(TestLines.LedPort).Length;
-            Ui.Post(delegate { ((Button)MainWindow.Field(MainWindow.Field(main, "_ucPointDetect"), "crystalButton_LedPointDetect")).PerformClick(); });
+            PageDriver.Click(main, "childButton_PointDetect");
+            int logStart = TestLines.DeviceLog(TestLines.LedPort).Length;
+            PageDriver.Press(PageDriver.Field<object>(main, "_ucPointDetect"), "crystalButton_LedPointDetect");
             Form_PointDetect detect = Ui.WaitForForm<Form_PointDetect>(10000);
             Assert.NotNull(detect);
-            Button start = (Button)Ui.Run(delegate { return MainWindow.Field(detect, "btn_Detect"); });
-            Label status = (Label)Ui.Run(delegate { return MainWindow.Field(detect, "label_Status"); });
+            Button start = PageDriver.Field<Button>(detect, "btn_Detect");
+            Label status = PageDriver.Field<Label>(detect, "label_Status");
             Assert.True(Ui.WaitFor(delegate { return start.Enabled; }, 10000), Ui.Run(delegate { return status.Text; }));
 
             Ui.Run(delegate { start.PerformClick(); });
             Assert.True(Ui.WaitFor(delegate { return status.Text.StartsWith("点检完成"); }, 20000), Ui.Run(delegate { return status.Text; }));
             Assert.Equal("点检完成，坏点个数: 0", Ui.Run(delegate { return status.Text; }));
             Assert.True(Ui.Run(delegate { return FrmMain.ReadRealTimeValue && start.Enabled; }));
-            Ui.Run(delegate { ((Button)MainWindow.Field(detect, "btn_Close")).PerformClick(); });
+            PageDriver.Click(detect, "btn_Close");
             Assert.True(Ui.WaitFor(delegate { return !detect.Visible; }, 5000));
 
-            List<string> frames = new List<string>(MainWindow.DeviceLog(TestLines.LedPort));
+            List<string> frames = new List<string>(TestLines.DeviceLog(TestLines.LedPort));
             frames.RemoveRange(0, logStart);
             Assert.Equal(4, frames.FindAll(delegate(string line) { return line.Contains(" led 0 3.14 R "); }).Count);
         }
@@ -415,23 +250,15 @@ namespace LCT.Tests
         public void EveryNavigationButtonShowsItsPage()
         {
             FrmMain main = _client.Main;
-            Panel pages = (Panel)Ui.Run(delegate { return MainWindow.Field(main, "panel_main"); });
-            Action<string, string, string> show = delegate(string panel, string button, string page)
+            Panel pages = PageDriver.Field<Panel>(main, "panel_main");
+            Action<Button, string> show = delegate(Button button, string page)
             {
-                if (panel == null)
-                {
-                    MainWindow.Click(main, button);
-                }
-                else
-                {
-                    MainWindow.Click(main, panel, button);
-                }
+                Control shown = PageDriver.ShowPage<Control>(main, page, button, null);
                 Ui.Run(delegate
                 {
-                    Control shown = (Control)MainWindow.Field(main, page);
                     foreach (Control control in pages.Controls)
                     {
-                        Assert.True(control.Visible == (control == shown), button + ": " + control.Name);
+                        Assert.True(control.Visible == (control == shown), button.Name + ": " + control.Name);
                     }
                 });
             };
@@ -440,8 +267,8 @@ namespace LCT.Tests
             string[] statusViews = { "_ViewCtrllerStatus", "_ViewTemperature", "_ViewHumidity", "_ViewSmoke", "_ViewFan", "_ViewPower" };
             for (int i = 0; i < statusButtons.Length; i++)
             {
-                show(null, statusButtons[i], "_ucViewStatus");
-                Assert.True(Ui.Run(delegate { return ((Control)MainWindow.Field(MainWindow.Field(main, "_ucViewStatus"), statusViews[i])).Visible; }));
+                show(PageDriver.Field<Button>(main, statusButtons[i]), "_ucViewStatus");
+                Assert.True(Ui.Run(delegate { return PageDriver.Field<Control>(PageDriver.Field<object>(main, "_ucViewStatus"), statusViews[i]).Visible; }));
             }
             string[,] designerPages = {
                 { "childButton_PointDetect", "_ucPointDetect" }, { "childButton_MonitorSetting", "_ucMonitorSet" },
@@ -450,42 +277,39 @@ namespace LCT.Tests
                 { "childButton_SystemInfo", "_ucHdInfo" }, { "childButton_PLCControl", "_plcControl" } };
             for (int i = 0; i < designerPages.GetLength(0); i++)
             {
-                show(null, designerPages[i, 0], designerPages[i, 1]);
+                show(PageDriver.Field<Button>(main, designerPages[i, 0]), designerPages[i, 1]);
             }
 
             string[] logons = { "ToolStripMenuItem_advanceLogon", "toolStripMenuItem_DebugUser", "toolStripMenuItem_MaintainUser" };
             foreach (string logon in logons)
             {
-                MainWindow.Click(main, logon);
+                PageDriver.Click(main, logon);
             }
             try
             {
                 string[,] logonPages = {
-                    { "naviPanel_Config", "childButton_ConfigGuid", "_ucConfigGuid" }, { "naviPanel_Config", "childButton_SystemParam", "_configParam" },
-                    { "naviPanel_Correct", "childButton_Correction_Online", "_correctOnLine" },
-                    { "naviPanel_Correct", "childButton_Correction_OffLine", "_correctOffLine" },
-                    { "naviPanel_Correct", "childButton_Correction_Upload", "_correctDB" },
-                    { "naviPanel_Correct", "childButton_Correction_SaveCoef", "_correctCoefSave" },
-                    { "naviPanel_Correct", "childButton_Correction_Manual", "_correctManual" },
-                    { "naviPanel_PLC", "childButton_Power_Schedual", "_plcControl" },
-                    { "naviPanel_Config", "childButton_Debug", "_ucDebug" }, { "naviPanel_Config", "childButton_Maintain", "_ucMaintain" } };
+                    { "childButton_ConfigGuid", "_ucConfigGuid" }, { "childButton_SystemParam", "_configParam" },
+                    { "childButton_Correction_Online", "_correctOnLine" }, { "childButton_Correction_OffLine", "_correctOffLine" },
+                    { "childButton_Correction_Upload", "_correctDB" }, { "childButton_Correction_SaveCoef", "_correctCoefSave" },
+                    { "childButton_Correction_Manual", "_correctManual" }, { "childButton_Power_Schedual", "_plcControl" },
+                    { "childButton_Debug", "_ucDebug" }, { "childButton_Maintain", "_ucMaintain" } };
                 for (int i = 0; i < logonPages.GetLength(0); i++)
                 {
-                    show(logonPages[i, 0], logonPages[i, 1], logonPages[i, 2]);
+                    show(PageDriver.NaviButton(main, logonPages[i, 0]), logonPages[i, 1]);
                 }
             }
             finally
             {
                 foreach (string logon in logons)
                 {
-                    MainWindow.Click(main, logon);
+                    PageDriver.Click(main, logon);
                 }
             }
             Ui.Run(delegate
             {
-                Assert.True(((Control)MainWindow.Field(main, "_ucViewStatus")).Visible);
-                Assert.Empty(((NaviPanel)MainWindow.Field(main, "naviPanel_Correct")).childBtnCollection);
-                Assert.Single(((NaviPanel)MainWindow.Field(main, "naviPanel_Config")).childBtnCollection);
+                Assert.True(PageDriver.Field<Control>(main, "_ucViewStatus").Visible);
+                Assert.Empty(PageDriver.Field<NaviPanel>(main, "naviPanel_Correct").childBtnCollection);
+                Assert.Single(PageDriver.Field<NaviPanel>(main, "naviPanel_Config").childBtnCollection);
             });
         }
     }
@@ -509,34 +333,34 @@ namespace LCT.Tests
         public void ReconnectServerAndHardwareReloadTheDevices()
         {
             FrmMain main = _client.Main;
-            object channel = Ui.Run(delegate { return MainWindow.Field(main, "_TcpChannel"); });
-            MainWindow.Click(main, "reconnectToolStripMenuItem");
-            Assert.NotSame(channel, Ui.Run(delegate { return MainWindow.Field(main, "_TcpChannel"); }));
+            object channel = PageDriver.Field<object>(main, "_TcpChannel");
+            PageDriver.Click(main, "reconnectToolStripMenuItem");
+            Assert.NotSame(channel, PageDriver.Field<object>(main, "_TcpChannel"));
             Assert.NotNull(FrmMain.ICtrler);
-            Assert.True(MainWindow.Refresh(main));
+            Assert.True(PageDriver.Refresh(main));
 
-            ToolStripMenuItem hardware = (ToolStripMenuItem)Ui.Run(delegate { return MainWindow.Field(main, "ToolStripMenuItem_reConnectHardware"); });
-            int logStart = MainWindow.DeviceLog(TestLines.LedPort).Length;
-            int loaded = MainWindow.Messages(main, "loadCtrllerInfoComplete: 成功");
-            Ui.Post(delegate { ((ToolStripMenuItem)MainWindow.Field(main, "ToolStripMenuItem_configComm")).PerformClick(); });
+            ToolStripMenuItem hardware = PageDriver.Field<ToolStripMenuItem>(main, "ToolStripMenuItem_reConnectHardware");
+            int logStart = TestLines.DeviceLog(TestLines.LedPort).Length;
+            int loaded = PageDriver.Messages(main, "loadCtrllerInfoComplete: 成功");
+            PageDriver.Press(main, "ToolStripMenuItem_configComm");
             Form_ComPort comPort = Ui.WaitForForm<Form_ComPort>(10000);
             Ui.Run(delegate
             {
-                ((ComboBox)MainWindow.Field(comPort, "comboBox_ComPort")).SelectedItem = TestLines.LedPort;
+                PageDriver.Field<ComboBox>(comPort, "comboBox_ComPort").SelectedItem = TestLines.LedPort;
                 Assert.Equal(TestLines.LedPort, comPort.ComPortName);
-                ((Button)MainWindow.Field(comPort, "button_OK")).PerformClick();
+                PageDriver.Field<Button>(comPort, "button_OK").PerformClick();
             });
             Assert.True(Ui.WaitFor(delegate { return !hardware.Enabled; }, 5000));
             Assert.True(Ui.WaitFor(delegate
             {
-                return hardware.Enabled && FrmMain.ReadRealTimeValue && MainWindow.Messages(main, "loadCtrllerInfoComplete: 成功") > loaded
+                return hardware.Enabled && FrmMain.ReadRealTimeValue && PageDriver.Messages(main, "loadCtrllerInfoComplete: 成功") > loaded
                     && FrmMain.LedInf.ChipCount == 1 && FrmMain.LedInf.PlcCount == 1;
             }, 30000));
             Assert.Equal(TestLines.LedPort, FrmMain.ICtrler.LedCommPort);
-            List<string> frames = new List<string>(MainWindow.DeviceLog(TestLines.LedPort));
+            List<string> frames = new List<string>(TestLines.DeviceLog(TestLines.LedPort));
             frames.RemoveRange(0, logStart);
             Assert.Contains(frames, delegate(string line) { return line.Contains(" led 0 3.3 W "); });
-            Assert.True(MainWindow.Refresh(main));
+            Assert.True(PageDriver.Refresh(main));
         }
     }
 
@@ -685,11 +509,11 @@ namespace LCT.Tests
                 }
                 Func<UserControl, string, List<string>> show = delegate(UserControl view, string grid)
                 {
-                    view.GetType().GetMethod("ResetStatusInformer").Invoke(view, new object[] { manager });
+                    PageDriver.Call(view, "ResetStatusInformer", manager);
                     List<string> red = new List<string>();
-                    foreach (DataGridViewRow row in ((DataGridView)MainWindow.Field(view, grid)).Rows)
+                    foreach (DataGridViewRow row in PageDriver.Field<DataGridView>(view, grid).Rows)
                     {
-                        red.Add((row.DefaultCellStyle.ForeColor == Color.Red ? "red " : "") + MainWindow.Rows(row.DataGridView)[row.Index]);
+                        red.Add((row.DefaultCellStyle.ForeColor == Color.Red ? "red " : "") + PageDriver.Rows(row.DataGridView)[row.Index]);
                     }
                     view.Dispose();
                     return red;

@@ -42,13 +42,13 @@ namespace LCT.Tests
                 Assert.False(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 1000));
 
                 // "Yes" saves the parameters to flash on the controller before the window closes.
-                int logStart = MainWindow.DeviceLog(TestLines.LedPort).Length;
+                int logStart = TestLines.DeviceLog(TestLines.LedPort).Length;
                 client.Quit(DialogResult.Yes);
                 Assert.True(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 10000));
                 Assert.Null(FrmMain.ICtrler);
                 Assert.True(Ui.WaitFor(delegate
                 {
-                    string[] frames = MainWindow.DeviceLog(TestLines.LedPort);
+                    string[] frames = TestLines.DeviceLog(TestLines.LedPort);
                     return Array.FindIndex(frames, logStart, delegate(string line) { return line.Contains(" led 0 4.7 W "); }) >= 0;
                 }, 5000));
             }

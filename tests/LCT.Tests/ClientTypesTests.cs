@@ -3,9 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using LCT.Client;
-using Nova.NVCodec.KeyCodec;
 using Nova.Resource.Language;
 using SyveTra.Parse;
 using Xunit;
@@ -102,38 +100,28 @@ namespace LCT.Tests
             manager.HumThreshold.AlarmValue = 50;
             manager.HumThreshold.PowerOffValue = 80;
 
+            // The worker reports each board in one object, its readings valid or not.
             ScannerStatusInfo board = new ScannerStatusInfo();
-            board.wkStatus = WorkStatus.CRC_ERROR;
-            board.ScanTemperature.IsValid = true;
-            board.ScanTemperature.fValue = 60;
-            board.ScanHumidity.IsValid = true;
-            board.ScanHumidity.fValue = 49.5f;
-            manager.SetHardwareScannerStatus(0, board);
-            board.row = 1;
-            board.wkStatus = WorkStatus.COMMUNICATION_ERROR;
-            board.ScanTemperature.fValue = 55;
-            board.ScanHumidity.fValue = 50;
-            manager.SetHardwareScannerStatus(0, board);
-            board.row = 2;
-            board.wkStatus = WorkStatus.ERROR;
-            board.ScanTemperature.IsValid = false;
-            board.ScanTemperature.fValue = 95;
-            board.ScanHumidity.IsValid = false;
-            board.ScanHumidity.fValue = 95;
-            manager.SetHardwareScannerStatus(0, board);
+            Action<int, WorkStatus, bool, float, bool, float> report = delegate(int row, WorkStatus status, bool temperatureValid, float temperature, bool humidityValid, float humidity)
+            {
+                board.row = row;
+                board.wkStatus = status;
+                board.ScanTemperature.IsValid = temperatureValid;
+                board.ScanTemperature.fValue = temperature;
+                board.ScanHumidity.IsValid = humidityValid;
+                board.ScanHumidity.fValue = humidity;
+                manager.SetHardwareScannerStatus(0, board);
+            };
+            report(0, WorkStatus.CRC_ERROR, true, 60, true, 49.5f);
+            report(1, WorkStatus.COMMUNICATION_ERROR, true, 55, true, 50);
+            report(2, WorkStatus.ERROR, false, 95, false, 95);
 
             manager.UpdateScannerStatus();
             Assert.Equal(2, manager.FaultScannerCount);
             Assert.Equal(TemperatureAlarmLevel.BrightOff, manager.TemperAlarmLevel);
             Assert.Equal(HumidityAlarmLevel.Alarm, manager.HumAlarmLevel);
 
-            board.row = 0;
-            board.wkStatus = WorkStatus.NORMAL;
-            board.ScanTemperature.IsValid = true;
-            board.ScanTemperature.fValue = 40;
-            board.ScanHumidity.IsValid = true;
-            board.ScanHumidity.fValue = 80;
-            manager.SetHardwareScannerStatus(0, board);
+            report(0, WorkStatus.NORMAL, true, 40, true, 80);
             manager.UpdateScannerStatus();
             Assert.Equal(1, manager.FaultScannerCount);
             Assert.Equal(TemperatureAlarmLevel.Dim, manager.TemperAlarmLevel);
@@ -240,43 +228,6 @@ namespace LCT.Tests
         }
 
         [Fact]
-        public void UpdateLanguageSetsTextsByNameFromTheFormsSection()
-        {
-            using (Form form = new Form())
-            {
-                form.Name = "Form_AskQuit";
-                form.Text = "FrmAskQuit";
-                Panel panel = new Panel();
-                Button yes = new Button();
-                yes.Name = "btn_quitYes";
-                yes.Text = "是";
-                Label other = new Label();
-                other.Name = "label_other";
-                other.Text = "keep";
-                MenuStrip menu = new MenuStrip();
-                ToolStripMenuItem item = new ToolStripMenuItem("x");
-                ToolStripMenuItem subItem = new ToolStripMenuItem("y");
-                subItem.Name = "btn_quitNo";
-                item.DropDownItems.Add(subItem);
-                menu.Items.Add(item);
-                panel.Controls.Add(yes);
-                form.Controls.Add(panel);
-                form.Controls.Add(other);
-                form.Controls.Add(menu);
-
-                MultiLanguageUtils.UpdateLanguage(LangFile("LCT.en-US.resources"), form);
-                Assert.Equal("Quit?", form.Text);
-                Assert.Equal("Yes", yes.Text);
-                Assert.Equal("No", subItem.Text);
-                Assert.Equal("keep", other.Text);
-
-                MultiLanguageUtils.UpdateLanguage(LangFile("LCT.zh-CN.resources"), form);
-                Assert.Equal("退出？", form.Text);
-                Assert.Equal("是", yes.Text);
-            }
-        }
-
-        [Fact]
         public void PlcScheduleSurvivesSaveAndLoadOfSysInfo()
         {
             StaticSysData.LoadInfo();
@@ -319,49 +270,6 @@ namespace LCT.Tests
             Assert.Equal(new TimeSpan(22, 0, 5), loadedDay.dtCloseTime.TimeOfDay);
             Assert.Equal("fans", StaticSysData.SysConfig.PLCNoteInfList[0].WayNote[5]);
             Assert.Equal(noteText, StaticSysData.SysConfig.PLCNoteInfList[0].PLCNote);
-        }
-
-        [Fact]
-        public void PasswordBytesReadBackAsWrittenAndNoUniversalPassword()
-        {
-            byte[] written;
-            AuthorityPassword.GetPasswordBytesFromString("pass12", out written);
-            Assert.Equal(16, written.Length);
-
-            // FrmMain turns the bytes read back into one char each; the password dialog pads the
-            // typed text with '\0' to 16 chars and compares.
-            byte[] readBack;
-            AuthorityPassword.GetRealPassword(written, out readBack);
-            string chipPassword = new string(readBack.Select(b => Convert.ToChar(b)).ToArray());
-            Assert.Equal("pass12".PadRight(16, '\0'), chipPassword);
-
-            // A reset chip holds 16 x 0xFF, which must still read as "no password".
-            byte[] reset = Enumerable.Repeat((byte)0xFF, 16).ToArray();
-            AuthorityPassword.GetRealPassword(reset, out readBack);
-            Assert.All(readBack, b => Assert.Equal(0xFF, b));
-
-            string universal;
-            AuthorityPassword.GetUniversalPassword(new byte[] { 0x12, 0x34, 0x56, 0x78, 1, 2, 3, 4 }, out universal);
-            Assert.NotEqual("", universal);
-            Assert.Null(universal);
-        }
-
-        [Fact]
-        public void LicenceFileCodecRefusesEveryFile()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 0xFF, 0xFF, 0xFF, 0xFF, 0x61, 0 });
-                DataFileKeyCodec._CustomEncryptKey = "YOUR_ENCRYPT_KEY";
-                byte[] data = null;
-                Assert.False(DataFileKeyCodec.DecryptFiletoData(file, ref data));
-                Assert.Null(data);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using LCT.Client;
@@ -25,25 +24,6 @@ namespace LCT.Tests
             _client = client;
         }
 
-        /// <summary>
-        /// Logs on with the menu item and returns the navigation button of the page that the
-        /// logon added.
-        /// </summary>
-        ChildButton Logon(string menuItem, string buttonList, string button)
-        {
-            List<ChildButton> buttons = PageDriver.Field<List<ChildButton>>(_client.Main, buttonList);
-            Ui.Run(delegate { PageDriver.Field<ToolStripMenuItem>(_client.Main, menuItem).PerformClick(); });
-            return Ui.Run(delegate { return buttons.Find(delegate(ChildButton btn) { return btn.Name == button; }); });
-        }
-
-        void Logoff(string menuItem, string buttonList)
-        {
-            if (Ui.Run(delegate { return PageDriver.Field<List<ChildButton>>(_client.Main, buttonList).Count; }) > 0)
-            {
-                Ui.Run(delegate { PageDriver.Field<ToolStripMenuItem>(_client.Main, menuItem).PerformClick(); });
-            }
-        }
-
         [Fact]
         public void SystemInfoRefreshShowsWhatTheControllerReports()
         {
@@ -54,15 +34,7 @@ namespace LCT.Tests
             PageDriver.Click(info, "crystalButton_Refresh");
             Assert.True(PageDriver.WaitForSuccess(_client.Main, from, 0, "ReadControllerInfo"));
             Assert.Equal(1, Ui.Run(delegate { return grid.Rows.Count; }));
-            string[] row = Ui.Run(delegate
-            {
-                List<string> cells = new List<string>();
-                foreach (DataGridViewCell cell in grid.Rows[0].Cells)
-                {
-                    cells.Add((string)cell.Value);
-                }
-                return cells.ToArray();
-            });
+            string[] row = Ui.Run(delegate { return PageDriver.Rows(grid)[0].Split('|'); });
             // The stand-in's versions are 1.0 and it holds no licence number.
             Assert.Equal(new string[] { "1", "1.0", "1.0", "1.0", "1.0", "0000000000000000" }, new ArraySegment<string>(row, 0, 6));
             Assert.Equal("1", row[9]);
@@ -71,13 +43,13 @@ namespace LCT.Tests
         [Fact]
         public void ConfigGuideAfterTheAdvancedLogonSendsTheLayoutAndReadsItBack()
         {
-            ChildButton guideButton = Logon("ToolStripMenuItem_advanceLogon", "_advUserBtnList", "childButton_ConfigGuid");
+            ChildButton guideButton = PageDriver.Logon(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_ConfigGuid");
             try
             {
                 Assert.NotNull(guideButton);
                 UC_ConfigGuid guide = PageDriver.ShowPage<UC_ConfigGuid>(_client.Main, "_ucConfigGuid", guideButton, "crystalButton_Send");
                 PageDriver.SetValue(guide, "numericUpDown_PixCols", 16);
-                Ui.Post(delegate { PageDriver.Field<Button>(guide, "crystalButton_AssignerSetting").PerformClick(); });
+                PageDriver.Press(guide, "crystalButton_AssignerSetting");
                 Form_ControllerSetting setting = Ui.WaitForForm<Form_ControllerSetting>(5000);
                 PageDriver.SetValue(setting, "numericUpDown_CtrX", 32);
                 PageDriver.Click(setting, "button_OK");
@@ -100,7 +72,7 @@ namespace LCT.Tests
                     FrmMain.ICtrler.SetPos(0, 0, 0);
                 });
                 Ui.WaitFor(delegate { return FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod == 8 && FrmMain.LedInf.ChipInfoList[0].controllerInfo.xpos == 0; }, 5000);
-                Logoff("ToolStripMenuItem_advanceLogon", "_advUserBtnList");
+                PageDriver.Logoff(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_ConfigGuid");
             }
         }
 
@@ -111,7 +83,7 @@ namespace LCT.Tests
         [Fact]
         public void ConfigGuideSendsTheLightTimeOnlyAfterTheSpecialKeys()
         {
-            ChildButton guideButton = Logon("ToolStripMenuItem_advanceLogon", "_advUserBtnList", "childButton_ConfigGuid");
+            ChildButton guideButton = PageDriver.Logon(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_ConfigGuid");
             try
             {
                 UC_ConfigGuid guide = PageDriver.ShowPage<UC_ConfigGuid>(_client.Main, "_ucConfigGuid", guideButton, "crystalButton_Send");
@@ -124,11 +96,7 @@ namespace LCT.Tests
                 Assert.True(PageDriver.WaitForSuccess(_client.Main, from, 0, "ReadAssignerConnect"));
                 Assert.Equal(lightTime - 7, PageDriver.Value(guide, "numericUpDown_LightTime"));
 
-                MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
-                foreach (char key in "688")
-                {
-                    Ui.Run(delegate { onKeyPress.Invoke(_client.Main, new object[] { new KeyPressEventArgs(key) }); });
-                }
+                PageDriver.TypeText(_client.Main, "688");
                 Assert.True(Ui.Run(delegate { return PageDriver.Field<NumericUpDown>(guide, "numericUpDown_LightTime").Enabled; }));
                 PageDriver.SetValue(guide, "numericUpDown_LightTime", lightTime);
                 PageDriver.Click(guide, "crystalButton_Send");
@@ -140,14 +108,14 @@ namespace LCT.Tests
             }
             finally
             {
-                Logoff("ToolStripMenuItem_advanceLogon", "_advUserBtnList");
+                PageDriver.Logoff(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_ConfigGuid");
             }
         }
 
         [Fact]
         public void SystemParametersAfterTheAdvancedLogonAreSetAndReadBack()
         {
-            ChildButton paraButton = Logon("ToolStripMenuItem_advanceLogon", "_advUserBtnList", "childButton_SystemParam");
+            ChildButton paraButton = PageDriver.Logon(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_SystemParam");
             UC_ConfigPara para = null;
             object[] original = null;
             try
@@ -180,7 +148,7 @@ namespace LCT.Tests
                     });
                     Ui.WaitFor(delegate { return FrmMain.LedInf.ChipInfoList[0].MaxWidth.Equals(original[1]); }, 5000);
                 }
-                Logoff("ToolStripMenuItem_advanceLogon", "_advUserBtnList");
+                PageDriver.Logoff(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_SystemParam");
             }
         }
 
@@ -190,7 +158,7 @@ namespace LCT.Tests
         [Fact]
         public void DebugParametersAfterTheDebugLogonAreSetAndReadBack()
         {
-            ChildButton debugButton = Logon("toolStripMenuItem_DebugUser", "_debugUserBtnList", "childButton_Debug");
+            ChildButton debugButton = PageDriver.Logon(_client.Main, "toolStripMenuItem_DebugUser", "childButton_Debug");
             try
             {
                 UC_ConfigDebug debug = PageDriver.ShowPage<UC_ConfigDebug>(_client.Main, "_ucDebug", debugButton, "crystalButton_Set");
@@ -217,7 +185,7 @@ namespace LCT.Tests
             }
             finally
             {
-                Logoff("toolStripMenuItem_DebugUser", "_debugUserBtnList");
+                PageDriver.Logoff(_client.Main, "toolStripMenuItem_DebugUser", "childButton_Debug");
             }
         }
 
@@ -228,14 +196,9 @@ namespace LCT.Tests
             bool maintain = config.ScannerErrorMaintain;
             int threshold = config.ErrorThreshold;
             List<int> plcs = config.RestartPLCIndexList;
-            ChildButton maintainButton = Logon("toolStripMenuItem_MaintainUser", "_maintainUserBtnList", "childButton_Maintain");
+            ChildButton maintainButton = PageDriver.Logon(_client.Main, "toolStripMenuItem_MaintainUser", "childButton_Maintain");
             try
             {
-                if (maintainButton == null)
-                {
-                    // The logon was kept from an earlier run: the click logged off.
-                    maintainButton = Logon("toolStripMenuItem_MaintainUser", "_maintainUserBtnList", "childButton_Maintain");
-                }
                 UC_Maintain page = PageDriver.ShowPage<UC_Maintain>(_client.Main, "_ucMaintain", maintainButton, "crystalButton_SaveToFlash");
                 int from = PageDriver.MessageCount(_client.Main);
                 PageDriver.Click(page, "crystalButton_SaveToFlash");
@@ -251,10 +214,8 @@ namespace LCT.Tests
                     plcList.SetItemChecked(0, true);
                 });
                 PageDriver.SetValue(page, "numericUpDown_ErrorThreshold", 5);
-                Ui.Post(delegate { PageDriver.Field<Button>(page, "crystalButton_Apply").PerformClick(); });
-                Form applied = PageDriver.WaitForMessageBox(5000);
-                Assert.NotNull(applied);
-                Ui.Run(delegate { applied.Close(); });
+                PageDriver.Press(page, "crystalButton_Apply");
+                Assert.NotNull(PageDriver.AnswerMessageBox(5000));
                 Assert.True(config.ScannerErrorMaintain);
                 Assert.Equal(5, config.ErrorThreshold);
                 Assert.Equal(new int[] { 0 }, config.RestartPLCIndexList);
@@ -271,7 +232,7 @@ namespace LCT.Tests
                 config.ErrorThreshold = threshold;
                 config.RestartPLCIndexList = plcs;
                 StaticSysData.SaveInfo();
-                Logoff("toolStripMenuItem_MaintainUser", "_maintainUserBtnList");
+                PageDriver.Logoff(_client.Main, "toolStripMenuItem_MaintainUser", "childButton_Maintain");
             }
         }
     }

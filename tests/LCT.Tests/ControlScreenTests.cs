@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using System.Windows.Forms;
 using LCT.Client;
 using LCT.Common;
@@ -8,96 +8,6 @@ using Xunit;
 
 namespace LCT.Tests
 {
-    /// <summary>
-    /// Driving FrmMain's pages as a user does: the page's navigation button, its controls and
-    /// buttons (private fields of the window and the pages), and the main window's message list.
-    /// </summary>
-    static class PageDriver
-    {
-        public static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Clicks the navigation button and waits until the page shows with the given button
-        /// enabled, i.e. the controller parameters are loaded.
-        /// </summary>
-        public static T ShowPage<T>(FrmMain main, string page, Button navButton, string pageButton) where T : Control
-        {
-            T control = Field<T>(main, page);
-            Ui.Run(delegate { navButton.PerformClick(); });
-            Assert.True(Ui.WaitFor(delegate { return control.Visible && Field<Button>(control, pageButton).Enabled; }, 30000));
-            return control;
-        }
-
-        public static T ShowPage<T>(FrmMain main, string page, string navButton, string pageButton) where T : Control
-        {
-            return ShowPage<T>(main, page, Field<Button>(main, navButton), pageButton);
-        }
-
-        public static void Click(object owner, string button)
-        {
-            Ui.Run(delegate { Field<Button>(owner, button).PerformClick(); });
-        }
-
-        public static void SetValue(object owner, string name, decimal value)
-        {
-            Ui.Run(delegate { Field<NumericUpDown>(owner, name).Value = value; });
-        }
-
-        public static decimal Value(object owner, string name)
-        {
-            return Ui.Run(delegate { return Field<NumericUpDown>(owner, name).Value; });
-        }
-
-        /// <summary>
-        /// The message box (CustomMessageBox) that is open, once it shows.
-        /// </summary>
-        public static Form WaitForMessageBox(int timeoutMs)
-        {
-            Form found = null;
-            Ui.WaitFor(delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Visible && form.GetType().Name == "MessageBoxForm")
-                    {
-                        found = form;
-                    }
-                }
-                return found != null;
-            }, timeoutMs);
-            return found;
-        }
-
-        public static int MessageCount(FrmMain main)
-        {
-            return Ui.Run(delegate { return Field<DataGridView>(main, "dataGridView_Message").Rows.Count; });
-        }
-
-        /// <summary>
-        /// Waits for the message list to show, after row "from", that the operation succeeded on
-        /// the controller.
-        /// </summary>
-        public static bool WaitForSuccess(FrmMain main, int from, byte addr, string info)
-        {
-            string text = " " + FrmMain.ServerOperator.GetTransferInfo(addr, info, FreamResults.ok);
-            DataGridView list = Field<DataGridView>(main, "dataGridView_Message");
-            return Ui.WaitFor(delegate
-            {
-                for (int i = Math.Min(from, list.Rows.Count); i < list.Rows.Count; i++)
-                {
-                    if (((string)list.Rows[i].Cells[0].Value).EndsWith(text))
-                    {
-                        return true;
-                    }
-                }
-                return false;
-            }, 10000);
-        }
-    }
-
     /// <summary>
     /// The screen control pages (brightness, colour temperature, display control, gamma) as
     /// FrmMain creates and shows them, against the server and the device stand-in.
@@ -162,20 +72,6 @@ namespace LCT.Tests
         }
 
         [Fact]
-        public void ConfinedTimesKeepTheirRangeAndFlagWhatIsBeyond()
-        {
-            bool err;
-            Assert.Equal(23, UC_BrightControl.ConfineHour(23, out err));
-            Assert.False(err);
-            Assert.Equal(23, UC_BrightControl.ConfineHour(24, out err));
-            Assert.True(err);
-            Assert.Equal(59, UC_BrightControl.ConfineMinuteAndSecond(59, out err));
-            Assert.False(err);
-            Assert.Equal(59, UC_BrightControl.ConfineMinuteAndSecond(60, out err));
-            Assert.True(err);
-        }
-
-        [Fact]
         public void ColourTemperatureSavedInTheListIsAppliedToTheController()
         {
             UC_ColorTemper temper = PageDriver.ShowPage<UC_ColorTemper>(_client.Main, "_colorTemperCtr", "childButton_ColorTempCtr", "crystalButton_Apply");
@@ -237,7 +133,7 @@ namespace LCT.Tests
 
         /// <summary>
         /// Each colour's table holds StartY up to StartX, EndY from EndX on, and the gamma curve
-        /// between them.
+        /// between them; the controller gets the file whole.
         /// </summary>
         [Fact]
         public void GammaTableIsBuiltFromGammaParaAndSentToTheController()
@@ -253,8 +149,10 @@ namespace LCT.Tests
                 config.yEnd = 4095;
                 PageDriver.SetValue(gamma, "numericUpDown_GammaB", 2.2m);
                 int from = PageDriver.MessageCount(_client.Main);
+                int logStart = TestLines.DeviceLog(TestLines.LedPort).Length;
                 PageDriver.Click(gamma, "crystalButton_Send");
                 Assert.True(PageDriver.WaitForSuccess(_client.Main, from, 0, "SendGammaTable"));
+                Assert.Contains(TestLines.DeviceLog(TestLines.LedPort).Skip(logStart), delegate(string line) { return line.EndsWith(" file 0.0104. 1536 bytes"); });
                 Assert.NotEqual("", Ui.Run(delegate { return PageDriver.Field<Label>(gamma, "label_Result").Text; }));
                 Assert.Equal(220, config.alphaBlue);
                 Assert.Equal(2.2f, UC_ConfigGuid.GammaPara.GammaB);

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using LCT.Client;
 using LCT.Common;
-using Nova.Control.ToolBar;
 using Xunit;
 
 namespace LCT.Tests
@@ -29,114 +27,28 @@ namespace LCT.Tests
         }
 
         #region Driving the screens
-        static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void SetField(object owner, string name, object value)
-        {
-            FieldInfo field = owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            field.SetValue(owner, field.FieldType.IsEnum ? Enum.ToObject(field.FieldType, value) : value);
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
         /// <summary>
-        /// Logs on as advanced user if needed and clicks the page's button on the Correct panel.
+        /// Shows the page of the Correct panel, after the advanced logon.
         /// </summary>
         T ShowPage<T>(string field, string pageType) where T : Control
         {
-            return Ui.Run(delegate
-            {
-                if (!StaticSysData.SysConfig.advLogon)
-                {
-                    ((ToolStripMenuItem)Field(_client.Main, "ToolStripMenuItem_advanceLogon")).PerformClick();
-                }
-                NaviPanel panel = (NaviPanel)Field(_client.Main, "naviPanel_Correct");
-                panel.childBtnCollection.First(b => b.Name == "childButton_" + pageType).PerformClick();
-                return (T)Field(_client.Main, field);
-            });
-        }
-
-        static TC Find<TC>(Control page, string name) where TC : Control
-        {
-            return (TC)page.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>
-        /// Clicks the button once it is enabled (the first load of the controller disables the
-        /// screens), without waiting for what it opens.
-        /// </summary>
-        static void Press(Control page, string name)
-        {
-            Assert.True(Ui.WaitFor(() => Find<Control>(page, name).Enabled, 30000), name);
-            Ui.Post(() => Find<Button>(page, name).PerformClick());
-        }
-
-        /// <summary>
-        /// A click as the user gives it: a check box toggles, then tells its Click handler.
-        /// </summary>
-        static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        static void SetValue(Control page, string name, int value)
-        {
-            Find<NumericUpDown>(page, name).Value = value;
-        }
-
-        /// <summary>
-        /// The text of the next message box, which is then closed.
-        /// </summary>
-        static string AnswerMessageBox(int timeoutMs)
-        {
-            Form box = null;
-            Ui.WaitFor(delegate
-            {
-                box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                return box != null;
-            }, timeoutMs);
-            if (box == null)
-            {
-                return null;
-            }
-            return Ui.Run(delegate
-            {
-                string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Close();
-                return text;
-            });
+            return PageDriver.ShowPage<T>(_client.Main, field, PageDriver.Logon(_client.Main, "ToolStripMenuItem_advanceLogon", "childButton_" + pageType), null);
         }
         #endregion
 
         #region What reached the stand-in
-        static readonly string LogPath = Path.Combine(ServerProcess.BinPath, "..", "stubs", "bin", Path.GetFileName(TestLines.LedPort) + ".log");
-
         /// <summary>
         /// The requests to controller 0 after the mark, as "group.cmd W|R data" or "file ...".
         /// </summary>
         static List<string> LogSince(int mark)
         {
-            using (FileStream fs = new FileStream(LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (StreamReader reader = new StreamReader(fs))
-            {
-                return reader.ReadToEnd().Split('\n').Skip(mark).Where(l => l.Length > 17)
-                    .Select(l => l.Substring(17)).Select(l => l.StartsWith("0 ") ? l.Substring(2) : l).ToList();
-            }
+            return TestLines.DeviceLog(TestLines.LedPort).Skip(mark).Where(l => l.Length > 17)
+                .Select(l => l.Substring(17)).Select(l => l.StartsWith("0 ") ? l.Substring(2) : l).ToList();
         }
 
         static int LogMark()
         {
-            using (FileStream fs = new FileStream(LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (StreamReader reader = new StreamReader(fs))
-            {
-                return reader.ReadToEnd().Split('\n').Length - 1;
-            }
+            return TestLines.DeviceLog(TestLines.LedPort).Length;
         }
 
         static bool LogHolds(int mark, params string[] requests)
@@ -146,18 +58,13 @@ namespace LCT.Tests
         #endregion
 
         #region Coefficient files
-        static string TempFile(string name)
-        {
-            return Path.Combine(Path.GetTempPath(), "lct" + TestLines.RemotingPort + "-" + name);
-        }
-
         /// <summary>
         /// A coefficient file for the zone of a board: its 6 header bytes, then coef(pixel, k) for
         /// the 9 coefficients of each pixel of the zone, row by row, low byte first.
         /// </summary>
         static string CoefFile(string name, byte[] head, Func<int, int, int> coef)
         {
-            string path = TempFile(name);
+            string path = TestLines.TempFile(name);
             using (FileStream fs = new FileStream(path, FileMode.Create))
             {
                 fs.Write(head, 0, 6);
@@ -212,34 +119,34 @@ namespace LCT.Tests
 
             // Mono's grid binds only the columns it has when its source is set, and fails to
             // follow its source's changes once bound.
-            DataGridView grid = Find<DataGridView>(page, "dataGridView_SelectedPart");
-            BindingSource source = (BindingSource)Field(page, "coefficientsBindingSource");
+            DataGridView grid = PageDriver.Field<DataGridView>(page, "dataGridView_SelectedPart");
+            BindingSource source = PageDriver.Field<BindingSource>(page, "coefficientsBindingSource");
             grid.DataSource = null;
             source.DataSource = null;
-            SetField(page, "_curSoftType", kind);
-            Call(page, "InitDBCoefficientList", Field(page, "_curSoftType"));
+            PageDriver.SetField(page, "_curSoftType", kind);
+            PageDriver.Call(page, "InitDBCoefficientList", PageDriver.Field<object>(page, "_curSoftType"));
             grid.DataSource = null;
             source.DataSource = dataSet;
             source.DataMember = table.TableName;
             grid.DataSource = source;
-            Dictionary<string, int> coefLoc = (Dictionary<string, int>)Field(page, "_coefLocDic");
+            Dictionary<string, int> coefLoc = PageDriver.Field<Dictionary<string, int>>(page, "_coefLocDic");
             coefLoc.Clear();
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataGridViewRow row = grid.Rows[i];
-                coefLoc[(string)Call(page, "GetPixelKey", row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value)] = i;
+                coefLoc[(string)PageDriver.Call(page, "GetPixelKey", row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value, row.Cells[3].Value)] = i;
             }
-            SetField(page, "_bModuleUnit", moduleUnit);
-            SetField(page, "_DBStartCol", 0);
-            SetField(page, "_DBStartRow", 0);
-            SetField(page, "_DBStopCol", dbCols - 1);
-            SetField(page, "_DBStopRow", dbRows - 1);
-            SetField(page, "_leftExcur", leftExcur);
-            SetField(page, "_desStartCol", desStartCol);
-            SetField(page, "_desStartRow", 0);
-            SetField(page, "_desStopCol", desStartCol + dbCols - 1);
-            SetField(page, "_desStopRow", dbRows - 1);
-            Find<Button>(page, "btn_sendDBCoefs").Enabled = true;
+            PageDriver.SetField(page, "_bModuleUnit", moduleUnit);
+            PageDriver.SetField(page, "_DBStartCol", 0);
+            PageDriver.SetField(page, "_DBStartRow", 0);
+            PageDriver.SetField(page, "_DBStopCol", dbCols - 1);
+            PageDriver.SetField(page, "_DBStopRow", dbRows - 1);
+            PageDriver.SetField(page, "_leftExcur", leftExcur);
+            PageDriver.SetField(page, "_desStartCol", desStartCol);
+            PageDriver.SetField(page, "_desStartRow", 0);
+            PageDriver.SetField(page, "_desStopCol", desStartCol + dbCols - 1);
+            PageDriver.SetField(page, "_desStopRow", dbRows - 1);
+            PageDriver.Field<Button>(page, "btn_sendDBCoefs").Enabled = true;
         }
         #endregion
 
@@ -248,43 +155,43 @@ namespace LCT.Tests
         public void OnlineCorrectionModeCoefsAndBoardOperations()
         {
             UC_CorrectScreen page = ShowPage<UC_CorrectScreen>("_correctOnLine", "Correction_Online");
-            Label correctInfo = Ui.Run(() => Find<Label>(page, "label_CorrectInfo"));
-            Assert.True(Ui.WaitFor(() => Find<Control>(page, "groupBox_ScreenCorrect").Enabled, 30000));
-            Ui.Run(() => Click(Find<CheckBox>(page, "checkBox_ScreenCorrection")));
+            Label correctInfo = Ui.Run(() => PageDriver.Field<Label>(page, "label_CorrectInfo"));
+            Assert.True(Ui.WaitFor(() => PageDriver.Field<Control>(page, "groupBox_ScreenCorrect").Enabled, 30000));
+            PageDriver.Toggle(PageDriver.Field<CheckBox>(page, "checkBox_ScreenCorrection"));
             Assert.True(Ui.WaitFor(() => correctInfo.Text == "已进入校正模式", 5000));
             Assert.True(FrmMain.ICtrler.RealtimeLedInfo.ChipInfoList[0].bScreenCorrect);
-            Assert.True(Ui.Run(() => ((Form)Field(page, "_screenCorrectFrm")).Visible));
+            Assert.True(Ui.Run(() => PageDriver.Field<Form>(page, "_screenCorrectFrm").Visible));
 
-            CheckBox enable = Ui.Run(() => Find<CheckBox>(page, "checkBox_EnableCoefs"));
+            CheckBox enable = Ui.Run(() => PageDriver.Field<CheckBox>(page, "checkBox_EnableCoefs"));
             Ui.Run(delegate
             {
                 if (enable.Checked)
                 {
-                    Click(enable);
+                    PageDriver.Toggle(enable);
                 }
             });
             Assert.True(Ui.WaitFor(() => FrmMain.LedInf.ChipInfoList[0].coefEnable == CoefEnableType.DISABLE, 5000));
             Ui.Run(delegate
             {
-                Click(enable);
-                Find<RadioButton>(page, "radioButton_ChromaCoef").PerformClick();
+                PageDriver.Toggle(enable);
+                PageDriver.Field<RadioButton>(page, "radioButton_ChromaCoef").PerformClick();
             });
             Assert.True(Ui.WaitFor(() => FrmMain.LedInf.ChipInfoList[0].coefEnable == CoefEnableType.ENABLE
                 && FrmMain.LedInf.ChipInfoList[0].coefMode == CoefModeType.CHROMA_CORRECT, 5000));
 
             int mark = LogMark();
-            Press(page, "btn_saveCoefsAsCustom");
-            Assert.Equal("保存系数成功!", AnswerMessageBox(10000));
-            Press(page, "btn_undoCoefs");
-            Press(page, "btn_returnInitCoefs");
-            Press(page, "btn_saveCoefsAsInit");
+            PageDriver.Press(page, "btn_saveCoefsAsCustom");
+            Assert.Equal("保存系数成功!", PageDriver.AnswerMessageBox(10000));
+            PageDriver.Press(page, "btn_undoCoefs");
+            PageDriver.Press(page, "btn_returnInitCoefs");
+            PageDriver.Press(page, "btn_saveCoefsAsInit");
             string[] boards = { "00-00", "01-00", "00-01", "01-01" };
             Assert.True(LogHolds(mark, new[] { "6.3", "6.2", "6.4", "6.5" }.SelectMany(cmd => boards.Select(b => cmd + " W " + b)).ToArray()));
 
-            Ui.Run(() => Click(Find<CheckBox>(page, "checkBox_ScreenCorrection")));
+            PageDriver.Toggle(PageDriver.Field<CheckBox>(page, "checkBox_ScreenCorrection"));
             Assert.True(Ui.WaitFor(() => correctInfo.Text == "已退出校正模式", 5000));
             Assert.False(FrmMain.ICtrler.RealtimeLedInfo.ChipInfoList[0].bScreenCorrect);
-            Assert.False(Ui.Run(() => ((Form)Field(page, "_screenCorrectFrm")).Visible));
+            Assert.False(Ui.Run(() => PageDriver.Field<Form>(page, "_screenCorrectFrm").Visible));
         }
 
         [Fact]
@@ -292,10 +199,10 @@ namespace LCT.Tests
         {
             UC_CorrectOffLine page = ShowPage<UC_CorrectOffLine>("_correctOffLine", "Correction_OffLine");
             string file = CoefFile("offline.rbf", new byte[] { 0, 1, 0, 0, 32, 32 }, (i, k) => k == 0 ? 2000 : 0);
-            Ui.Run(() => Find<TextBox>(page, "textBox_CoefFile").Text = file);
+            Ui.Run(() => PageDriver.Field<TextBox>(page, "textBox_CoefFile").Text = file);
             int mark = LogMark();
-            Press(page, "btn_sendCoefs");
-            Assert.Equal("发送校正系数成功!", AnswerMessageBox(20000));
+            PageDriver.Press(page, "btn_sendCoefs");
+            Assert.Equal("发送校正系数成功!", PageDriver.AnswerMessageBox(20000));
             Assert.True(LogHolds(mark, "6.1 W 01", "file 0.0106. 18438 bytes", "6.1 W 00"));
         }
 
@@ -303,18 +210,18 @@ namespace LCT.Tests
         public void UploadFromCoefficientDatabaseSendsSavesAndUndoesBoardByBoard()
         {
             UC_CorrectDB page = ShowPage<UC_CorrectDB>("_correctDB", "Correction_Upload");
-            string db = TempFile("upload.mdb");
+            string db = TestLines.TempFile("upload.mdb");
             File.WriteAllBytes(db, new byte[0]);
-            Ui.Run(() => Find<TextBox>(page, "textBox_selectDB").Text = db);
-            Press(page, "btn_readDB");
-            Assert.Equal("读取失败！原因:OleDb is not implemented.", AnswerMessageBox(5000));
+            Ui.Run(() => PageDriver.Field<TextBox>(page, "textBox_selectDB").Text = db);
+            PageDriver.Press(page, "btn_readDB");
+            Assert.Equal("读取失败！原因:OleDb is not implemented.", PageDriver.AnswerMessageBox(5000));
 
             Ui.Run(delegate
             {
-                CheckBox light = Find<CheckBox>(page, "checkBox_LightCoef");
+                CheckBox light = PageDriver.Field<CheckBox>(page, "checkBox_LightCoef");
                 if (!light.Checked)
                 {
-                    Click(light);
+                    PageDriver.Toggle(light);
                 }
             });
             Assert.True(Ui.WaitFor(() => FrmMain.LedInf.ChipInfoList[0].coefEnable == CoefEnableType.ENABLE
@@ -324,17 +231,17 @@ namespace LCT.Tests
             // boards (0,0) and (1,0).
             Ui.Run(() => LoadAsRead(page, 1, 2, 1, true, 3, 3, (mc, mr, pc, pr, x) => (mc * 64 + pr * 8 + pc) / 200.0 + x / 2000.0));
             int mark = LogMark();
-            Press(page, "btn_sendDBCoefs");
-            Assert.Equal("发送校正系数成功!", AnswerMessageBox(20000));
+            PageDriver.Press(page, "btn_sendDBCoefs");
+            Assert.Equal("发送校正系数成功!", PageDriver.AnswerMessageBox(20000));
             Assert.True(LogHolds(mark, "6.1 W 01", "file 0.0106. 1158 bytes", "file 0.0106. 1158 bytes", "6.1 W 00"));
             // Board (1,0) starts at screen module 4, database module 1, whose pixels are numbered
             // from the opposite corner: its pixel 0 is the database's pixel 7,7.
             Assert.Equal("01-00-00-00-08-08:2600,2608,2616,2602,2610,2618,2604,2612,2620", ReadCoefFile(UC_ManualCorrect._WriteCoefFileName, 0));
 
             mark = LogMark();
-            Press(page, "btn_cancelDBCoefs");
-            Press(page, "btn_saveDBCoefs");
-            Assert.Equal("保存系数成功!", AnswerMessageBox(20000));
+            PageDriver.Press(page, "btn_cancelDBCoefs");
+            PageDriver.Press(page, "btn_saveDBCoefs");
+            Assert.Equal("保存系数成功!", PageDriver.AnswerMessageBox(20000));
             Assert.True(LogHolds(mark, "6.2 W 00-00", "6.2 W 01-00", "6.1 W 01", "6.3 W 00-00", "6.3 W 01-00", "6.1 W 00"));
         }
 
@@ -344,33 +251,33 @@ namespace LCT.Tests
             int mark = LogMark();
             FrmMain.ICtrler.SendCoefs(0, CoefFile("board11.rbf", new byte[] { 1, 1, 0, 0, 32, 32 }, (i, k) => i / 32 * 1000 + i % 32 * 10 + k));
             Assert.True(LogHolds(mark, "file 0.0106. 18438 bytes"));
-            string db = TempFile("save.mdb");
+            string db = TestLines.TempFile("save.mdb");
             File.WriteAllBytes(db, new byte[0]);
             UC_SaveCoef page = ShowPage<UC_SaveCoef>("_correctCoefSave", "Correction_SaveCoef");
-            Ui.Run(() => Find<TextBox>(page, "textBox_savePath").Text = db);
+            Ui.Run(() => PageDriver.Field<TextBox>(page, "textBox_savePath").Text = db);
 
             // Modules 4..5 across and 3..6 down (from 1) lie on all four boards.
             Ui.Run(delegate
             {
-                SetValue(page, "numericUpDown_EndCol", 5);
-                SetValue(page, "numericUpDown_StartCol", 4);
-                SetValue(page, "numericUpDown_EndRow", 6);
-                SetValue(page, "numericUpDown_StartRow", 3);
+                PageDriver.SetValue(page, "numericUpDown_EndCol", 5);
+                PageDriver.SetValue(page, "numericUpDown_StartCol", 4);
+                PageDriver.SetValue(page, "numericUpDown_EndRow", 6);
+                PageDriver.SetValue(page, "numericUpDown_StartRow", 3);
             });
             mark = LogMark();
-            Press(page, "btn_saveDBCoefs");
+            PageDriver.Press(page, "btn_saveDBCoefs");
             Form_SaveCoefSetting setting = Ui.WaitForForm<Form_SaveCoefSetting>(5000);
-            Ui.Run(() => Find<Button>(setting, "button_OK").PerformClick());
+            PageDriver.Click(setting, "button_OK");
             // The .mdb can't be written here (OleDb): each zone read is told as not saved.
             for (int i = 0; i < 4; i++)
             {
-                Assert.Equal("硬件系数保存失败!", AnswerMessageBox(10000));
+                Assert.Equal("硬件系数保存失败!", PageDriver.AnswerMessageBox(10000));
             }
             Assert.True(LogHolds(mark, "1.6 R 00-00-18-10-08-10", "1.6 R 01-00-00-10-08-10", "1.6 R 00-01-18-00-08-10", "1.6 R 01-01-00-00-08-10"));
             Assert.True(Ui.WaitFor(() => !Application.OpenForms.OfType<Form_Loading>().Any(f => f.Visible), 5000));
             // The last zone: board (1,1) from its first pixel, 8 across and 16 down.
             Assert.Equal("01-01-00-00-08-10:1000,1001,1002,1003,1004,1005,1006,1007,1008", ReadCoefFile(LedInfo.STR_POINTCOES_FILE, 8));
-            List<SyveTra.Communication.PointCoef> pointCoefs = Ui.Run(() => (List<SyveTra.Communication.PointCoef>)Field(page, "_pointCoefList"));
+            List<SyveTra.Communication.PointCoef> pointCoefs = Ui.Run(() => PageDriver.Field<List<SyveTra.Communication.PointCoef>>(page, "_pointCoefList"));
             Assert.Equal(128, pointCoefs.Count);
             Assert.Equal(new ushort[] { 15070, 15071, 15072, 15073, 15074, 15075, 15076, 15077, 15078 }, pointCoefs[127].coefArray);
         }
@@ -381,21 +288,21 @@ namespace LCT.Tests
             UC_ManualCorrect page = ShowPage<UC_ManualCorrect>("_correctManual", "Correction_Manual");
             Ui.Run(delegate
             {
-                SetValue(page, "numericUpDown_EndCol", 8);
-                SetValue(page, "numericUpDown_EndRow", 8);
-                SetValue(page, "numericUpDown_Red", 50);
+                PageDriver.SetValue(page, "numericUpDown_EndCol", 8);
+                PageDriver.SetValue(page, "numericUpDown_EndRow", 8);
+                PageDriver.SetValue(page, "numericUpDown_Red", 50);
             });
             int mark = LogMark();
-            Press(page, "btn_sendCoefs");
-            Assert.Equal("发送校正系数成功!", AnswerMessageBox(30000));
+            PageDriver.Press(page, "btn_sendCoefs");
+            Assert.Equal("发送校正系数成功!", PageDriver.AnswerMessageBox(30000));
             Assert.True(LogHolds(mark, "6.1 W 01", "file 0.0106. 18438 bytes", "file 0.0106. 18438 bytes",
                 "file 0.0106. 18438 bytes", "file 0.0106. 18438 bytes", "6.1 W 00"));
             Assert.Equal("01-01-00-00-20-20:2047,0,0,0,4095,0,0,0,4095", ReadCoefFile(UC_ManualCorrect._WriteCoefFileName, 1023));
 
             mark = LogMark();
-            Press(page, "btn_saveCoefs");
-            Assert.Equal("保存系数成功!", AnswerMessageBox(10000));
-            Press(page, "btn_undoCoefs");
+            PageDriver.Press(page, "btn_saveCoefs");
+            Assert.Equal("保存系数成功!", PageDriver.AnswerMessageBox(10000));
+            PageDriver.Press(page, "btn_undoCoefs");
             Assert.True(LogHolds(mark, "6.1 W 01", "6.3 W 00-00", "6.3 W 01-00", "6.3 W 00-01", "6.3 W 01-01", "6.1 W 00",
                 "6.2 W 00-00", "6.2 W 01-00", "6.2 W 00-01", "6.2 W 01-01"));
         }
@@ -472,8 +379,8 @@ namespace LCT.Tests
                 overflow[2] = OverflowWith(9, 8, CoefModeType.CHROMA_CORRECT);
                 overflow[3] = OverflowWith(17, 16, CoefModeType.BRIGHT_CORRECT);
             });
-            Assert.Equal("控制板带载的像素点数超出了该校正方式所能校正的点数: 4096", AnswerMessageBox(5000));
-            Assert.Equal("控制板带载的像素点数超出了该校正方式所能校正的点数: 16384", AnswerMessageBox(5000));
+            Assert.Equal("控制板带载的像素点数超出了该校正方式所能校正的点数: 4096", PageDriver.AnswerMessageBox(5000));
+            Assert.Equal("控制板带载的像素点数超出了该校正方式所能校正的点数: 16384", PageDriver.AnswerMessageBox(5000));
             Assert.True(Ui.WaitFor(() => overflow[3], 5000));
             Assert.Equal(new[] { false, false, true, true }, overflow);
         }
@@ -482,7 +389,7 @@ namespace LCT.Tests
         public void UploadFileTakesEachScreenPixelsDatabasePixel()
         {
             UC_CorrectDB page = ShowPage<UC_CorrectDB>("_correctDB", "Correction_Upload");
-            string file = TempFile("layout.rbf");
+            string file = TestLines.TempFile("layout.rbf");
             bool[] written = new bool[2];
             Ui.Post(delegate
             {
@@ -490,9 +397,9 @@ namespace LCT.Tests
                 // of board (1,0). Before 2.0: pixels not mirrored, entries from the 3x3 columns.
                 LoadAsRead(page, 0, 4, 4, false, 1, 4, (mc, mr, pc, pr, x) => (mr * 4 + mc) / 20.0 + (pr * 8 + pc) / 2000.0 + x / 100.0);
                 UC_ManualCorrect.DepartCorrentZone(4, 0, 7, 3, UC_ManualCorrect.AdjustZoneUnit.Module, true);
-                written[0] = (bool)Call(page, "SaveCoefFile", file, UC_ManualCorrect._CoefScanZoneList[0]);
+                written[0] = (bool)PageDriver.Call(page, "SaveCoefFile", file, UC_ManualCorrect._CoefScanZoneList[0]);
             });
-            Assert.Null(AnswerMessageBox(1000));
+            Assert.Null(PageDriver.AnswerMessageBox(1000));
             Assert.True(Ui.WaitFor(() => written[0], 5000));
             // Pixel 9,1 of the board: database module 1,0, pixel 1,1.
             Assert.Equal("01-00-00-00-20-20:223,346,468,264,386,509,305,427,550", ReadCoefFile(file, 41));
@@ -500,9 +407,9 @@ namespace LCT.Tests
             // Only brightness: the other six are 0.
             Ui.Run(delegate
             {
-                Find<CheckBox>(page, "checkBox_OnlyLightCoef").Checked = true;
-                written[1] = (bool)Call(page, "SaveCoefFile", file, UC_ManualCorrect._CoefScanZoneList[0]);
-                Find<CheckBox>(page, "checkBox_OnlyLightCoef").Checked = false;
+                PageDriver.Field<CheckBox>(page, "checkBox_OnlyLightCoef").Checked = true;
+                written[1] = (bool)PageDriver.Call(page, "SaveCoefFile", file, UC_ManualCorrect._CoefScanZoneList[0]);
+                PageDriver.Field<CheckBox>(page, "checkBox_OnlyLightCoef").Checked = false;
             });
             Assert.True(written[1]);
             Assert.Equal("01-00-00-00-20-20:223,0,0,0,386,0,0,0,550", ReadCoefFile(file, 41));

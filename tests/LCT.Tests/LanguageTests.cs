@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Nova.Control.ToolBar;
 using LCT.Client;
@@ -15,16 +14,11 @@ namespace LCT.Tests
     /// </summary>
     public class LanguageTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         static void ChooseLanguage(FrmMain main, string code)
         {
             Ui.Run(delegate
             {
-                foreach (ToolStripItem item in Field<ToolStripMenuItem>(main, "ToolStripMenuItem_Language").DropDownItems)
+                foreach (ToolStripItem item in PageDriver.Field<ToolStripMenuItem>(main, "ToolStripMenuItem_Language").DropDownItems)
                 {
                     if (item.Text.EndsWith("(" + code + ")"))
                     {
@@ -41,40 +35,38 @@ namespace LCT.Tests
         /// </summary>
         static string[] Texts(FrmMain main)
         {
-            UC_PLC plc = Ui.Run(delegate { return Field<UC_PLC>(main, "_plcControl"); });
+            UC_PLC plc = Ui.Run(delegate { return PageDriver.Field<UC_PLC>(main, "_plcControl"); });
             string[] texts = Ui.Run(delegate
             {
-                Field<Button>(main, "childButton_PLCControl").PerformClick();
-                NaviPanel config = Field<NaviPanel>(main, "naviPanel_Config");
+                PageDriver.Field<Button>(main, "childButton_PLCControl").PerformClick();
+                NaviPanel config = PageDriver.Field<NaviPanel>(main, "naviPanel_Config");
                 return new[]
                 {
-                    Field<ToolStripMenuItem>(main, "toolStripMenuItem_System").Text,
-                    Field<ToolStripMenuItem>(main, "ToolStripMenuItem_advanceLogon").Text,
-                    Field<Label>(main, "label_NaviMonitor").Text,
-                    Field<Button>(main, "button_SoftInfoListClear").Text,
+                    PageDriver.Field<ToolStripMenuItem>(main, "toolStripMenuItem_System").Text,
+                    PageDriver.Field<ToolStripMenuItem>(main, "ToolStripMenuItem_advanceLogon").Text,
+                    PageDriver.Field<Label>(main, "label_NaviMonitor").Text,
+                    PageDriver.Field<Button>(main, "button_SoftInfoListClear").Text,
                     config.childBtnCollection[0].Text,
-                    Field<Button>(plc, "button_AllStart").Text,
-                    Field<Label>(Field<UC_PLCControl_Manual>(plc, "_manualPLC"), "label_PlcWay1").Text,
-                    Field<Button>(Field<UC_PLCControl_AutoControlByTimer>(plc, "_autoPLC"), "crystalButton_ApplyAutoSet1").Text,
-                    Field<Button>(Field<UC_PLCControl_Schedual>(plc, "_schedualPLC"), "crystalButton_Edit").Text,
+                    PageDriver.Field<Button>(plc, "button_AllStart").Text,
+                    PageDriver.Field<Label>(PageDriver.Field<UC_PLCControl_Manual>(plc, "_manualPLC"), "label_PlcWay1").Text,
+                    PageDriver.Field<Button>(PageDriver.Field<UC_PLCControl_AutoControlByTimer>(plc, "_autoPLC"), "crystalButton_ApplyAutoSet1").Text,
+                    PageDriver.Field<Button>(PageDriver.Field<UC_PLCControl_Schedual>(plc, "_schedualPLC"), "crystalButton_Edit").Text,
                 };
             });
-            Ui.Run(delegate { Field<ToolStripMenuItem>(main, "toolStripMenuItem_Debug").PerformClick(); });
-            Form_LEDTest ledTest = Ui.WaitForForm<Form_LEDTest>(5000);
-            string ledTestTitle = Ui.Run(delegate
+            Func<Form, string> closedTitle = delegate(Form form)
             {
-                string title = ledTest.Text;
-                ledTest.Close();
-                return title;
-            });
-            Ui.Post(delegate { Field<ToolStripMenuItem>(main, "toolStripMenuItem_LogSet").PerformClick(); });
+                return Ui.Run(delegate
+                {
+                    string title = form.Text;
+                    form.Close();
+                    return title;
+                });
+            };
+            PageDriver.Click(main, "toolStripMenuItem_Debug");
+            string ledTestTitle = closedTitle(Ui.WaitForForm<Form_LEDTest>(5000));
+            PageDriver.Press(main, "toolStripMenuItem_LogSet");
             Form_DeleteLogFileSetting logSettings = Ui.WaitForForm<Form_DeleteLogFileSetting>(5000);
-            string logSettingsTitle = Ui.Run(delegate
-            {
-                string title = logSettings.Text;
-                logSettings.Close();
-                return title;
-            });
+            string logSettingsTitle = closedTitle(logSettings);
             Assert.True(Ui.WaitFor(delegate { return !logSettings.Visible; }, 2000));
             return (string.Join("|", texts) + "|" + ledTestTitle + "|" + logSettingsTitle + "|" + UC_PLCControl_Schedual.LangRes_WeekDay[(int)DayOfWeek.Monday]).Split('|');
         }
@@ -82,16 +74,15 @@ namespace LCT.Tests
         [Fact]
         public void EnglishAndBackChangeTheTextsOfTheWindowPagesAndDialogs()
         {
-            FieldInfo languagePath = typeof(ConfigInfo).GetField("lANGUAGE_PATH");
-            object runnerPath = languagePath.GetValue(null);
-            languagePath.SetValue(null, System.IO.Path.Combine(ServerProcess.BinPath, "Lang") + "/");
+            string runnerPath = ConfigInfo.lANGUAGE_PATH;
+            PageDriver.SetField(typeof(ConfigInfo), "lANGUAGE_PATH", System.IO.Path.Combine(ServerProcess.BinPath, "Lang") + "/");
             try
             {
                 using (ClientFixture client = new ClientFixture())
                 {
                     // The advanced logon puts the system parameters in front of the configuration
                     // panel.
-                    Ui.Run(delegate { Field<ToolStripMenuItem>(client.Main, "ToolStripMenuItem_advanceLogon").PerformClick(); });
+                    PageDriver.Click(client.Main, "ToolStripMenuItem_advanceLogon");
 
                     ChooseLanguage(client.Main, "en-US");
                     Assert.Equal(new[]
@@ -110,7 +101,7 @@ namespace LCT.Tests
             }
             finally
             {
-                languagePath.SetValue(null, runnerPath);
+                PageDriver.SetField(typeof(ConfigInfo), "lANGUAGE_PATH", runnerPath);
                 StaticSysData.SysConfig.language = ConfigInfo.DEFAULT_lANGUAGE;
                 StaticSysData.SaveInfo();
             }

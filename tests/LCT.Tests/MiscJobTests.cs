@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using SyveTra.UI;
@@ -25,65 +24,50 @@ namespace LCT.Tests
             _client = client;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            Type type = owner.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
-            {
-                type = type.BaseType;
-            }
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        static void KeyDown(Control control, Keys key)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
-        }
-
         [Fact]
         public void LedTestShowsItsPicturesOverTheScreenAndKeepsItsSettings()
         {
-            Ui.Run(delegate { Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_Debug").PerformClick(); });
+            PageDriver.Click(_client.Main, "toolStripMenuItem_Debug");
             Form_LEDTest ledTest = Ui.WaitForForm<Form_LEDTest>(5000);
             Assert.NotNull(ledTest);
-            LEDDispTest test = Ui.Run(delegate { return Field<LEDDispTest>(ledTest, "ledDispTest_Test"); });
-            Form_TestDisp picture = Ui.Run(delegate { return Field<Form_TestDisp>(test, "_testDispFrm"); });
+            LEDDispTest test = Ui.Run(delegate { return PageDriver.Field<LEDDispTest>(ledTest, "ledDispTest_Test"); });
+            Form_TestDisp picture = Ui.Run(delegate { return PageDriver.Field<Form_TestDisp>(test, "_testDispFrm"); });
 
             // Red over the stand-in's 1024 x 768 screen; the arrow key steps to green.
             Ui.Run(delegate
             {
-                Field<Button>(test, "crystalButton_Red").PerformClick();
+                PageDriver.Field<Button>(test, "crystalButton_Red").PerformClick();
                 Assert.True(picture.Visible);
                 Assert.Equal(TestType.Red, picture.CurTestType);
                 ControllerInfo controller = FrmMain.LedInf.ChipInfoList[0].controllerInfo;
                 Assert.Equal(new System.Drawing.Rectangle(controller.xpos, controller.ypos, controller.width, controller.height), picture.Bounds);
                 Assert.Equal(new System.Drawing.Size(1024, 768), picture.Size);
-                KeyDown(ledTest, Keys.Right);
+                PageDriver.Call(ledTest, "OnKeyDown", new KeyEventArgs(Keys.Right));
                 Assert.Equal(TestType.Green, picture.CurTestType);
             });
 
             // The advanced settings drive the moving stripes.
-            Ui.Post(delegate { Field<Button>(test, "crystalButton_SetPara").PerformClick(); });
+            PageDriver.Press(test, "crystalButton_SetPara");
             Form_TestSetPara settings = Ui.WaitForForm<Form_TestSetPara>(5000);
             Ui.Run(delegate
             {
-                Field<NumericUpDown>(settings, "numericUpDown_lineWidth").Value = 3;
-                Field<NumericUpDown>(settings, "numericUpDown_lineSped").Value = 20;
+                PageDriver.Field<NumericUpDown>(settings, "numericUpDown_lineWidth").Value = 3;
+                PageDriver.Field<NumericUpDown>(settings, "numericUpDown_lineSped").Value = 20;
                 settings.Close();
                 Assert.Equal(3, picture.LineWidth);
                 Assert.Equal(3, StaticSysData.SysConfig.lineWidth);
-                Field<Button>(test, "crystalButton_DyStripe").PerformClick();
+                PageDriver.Field<Button>(test, "crystalButton_DyStripe").PerformClick();
                 Assert.Equal(TestType.DyStripe, picture.CurTestType);
             });
-            Assert.True(Ui.WaitFor(delegate { return Field<int>(picture, "_step") > 2; }, 3000));
+            Assert.True(Ui.WaitFor(delegate { return PageDriver.Field<int>(picture, "_step") > 2; }, 3000));
 
             // Esc on the picture ends the test; closing keeps the custom colour.
             Ui.Run(delegate
             {
-                KeyDown(picture, Keys.Escape);
+                PageDriver.Call(picture, "OnKeyDown", new KeyEventArgs(Keys.Escape));
                 Assert.False(picture.Visible);
                 Assert.Equal(TestType.None, picture.CurTestType);
-                Field<NumericUpDown>(test, "numericUpDown_Green").Value = 17;
+                PageDriver.Field<NumericUpDown>(test, "numericUpDown_Green").Value = 17;
                 ledTest.Close();
             });
             Assert.True(Ui.WaitFor(delegate { return ledTest.IsDisposed; }, 2000));
@@ -94,23 +78,19 @@ namespace LCT.Tests
         public void MessageListLogSettingsManualAndAutoRunDoTheirWork()
         {
             // The message list is saved as text, one message a line, and cleared.
-            DataGridView messages = Ui.Run(delegate { return Field<DataGridView>(_client.Main, "dataGridView_Message"); });
+            DataGridView messages = Ui.Run(delegate { return PageDriver.Field<DataGridView>(_client.Main, "dataGridView_Message"); });
             FrmMain.ICtrler.ReadWorkMode(0);
             Assert.True(Ui.WaitFor(delegate { return messages.Rows.Count > 0; }, 5000));
-            string saved = Path.Combine(Path.GetTempPath(), "lct-messages-" + TestLines.RemotingPort + ".txt");
+            string saved = TestLines.TempFile("messages.txt");
             File.Delete(saved);
-            Ui.Post(delegate { Field<Button>(_client.Main, "button_SoftInfoListSave").PerformClick(); });
-            SaveFileDialog saveDialog = Ui.Run(delegate { return Field<SaveFileDialog>(_client.Main, "saveFileDialog_Save"); });
-            Assert.True(Ui.WaitFor(delegate { return Field<Form>(saveDialog, "form").Visible; }, 5000));
+            PageDriver.Press(_client.Main, "button_SoftInfoListSave");
+            SaveFileDialog saveDialog = Ui.Run(delegate { return PageDriver.Field<SaveFileDialog>(_client.Main, "saveFileDialog_Save"); });
+            Assert.True(Ui.WaitFor(delegate { return PageDriver.Field<Form>(saveDialog, "form").Visible; }, 5000));
             string[] shown = Ui.Run(delegate
             {
-                string[] rows = new string[messages.Rows.Count];
-                for (int i = 0; i < rows.Length; i++)
-                {
-                    rows[i] = messages.Rows[i].Cells[0].Value.ToString();
-                }
-                Field<ComboBox>(saveDialog, "fileNameComboBox").Text = saved;
-                Field<Button>(saveDialog, "openSaveButton").PerformClick();
+                string[] rows = PageDriver.Rows(messages).ToArray();
+                PageDriver.Field<ComboBox>(saveDialog, "fileNameComboBox").Text = saved;
+                PageDriver.Field<Button>(saveDialog, "openSaveButton").PerformClick();
                 return rows;
             });
             Assert.True(Ui.WaitFor(delegate { return File.Exists(saved); }, 5000));
@@ -119,7 +99,7 @@ namespace LCT.Tests
             File.Delete(saved);
             Ui.Run(delegate
             {
-                Field<Button>(_client.Main, "button_SoftInfoListClear").PerformClick();
+                PageDriver.Field<Button>(_client.Main, "button_SoftInfoListClear").PerformClick();
                 Assert.Empty(messages.Rows);
             });
 
@@ -136,13 +116,13 @@ namespace LCT.Tests
             }
             Action<bool, int> logSettings = delegate(bool autoClear, int days)
             {
-                Ui.Post(delegate { Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_LogSet").PerformClick(); });
+                PageDriver.Press(_client.Main, "toolStripMenuItem_LogSet");
                 Form_DeleteLogFileSetting dialog = Ui.WaitForForm<Form_DeleteLogFileSetting>(5000);
                 Ui.Run(delegate
                 {
-                    Field<CheckBox>(dialog, "checkBox_AutoClear").Checked = autoClear;
-                    Field<NumericUpDown>(dialog, "numericUpDown_ValidDays").Value = days;
-                    Field<Button>(dialog, "crystalButton_OK").PerformClick();
+                    PageDriver.Field<CheckBox>(dialog, "checkBox_AutoClear").Checked = autoClear;
+                    PageDriver.Field<NumericUpDown>(dialog, "numericUpDown_ValidDays").Value = days;
+                    PageDriver.Field<Button>(dialog, "crystalButton_OK").PerformClick();
                 });
                 Assert.True(Ui.WaitFor(delegate { return !dialog.Visible; }, 2000));
             };
@@ -160,8 +140,8 @@ namespace LCT.Tests
             // No manual ships: the click starts nothing and reports nothing.
             Ui.Run(delegate
             {
-                Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_UserManual").PerformClick();
-                Assert.Null(Field<object>(_client.Main, "_fileProcess"));
+                PageDriver.Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_UserManual").PerformClick();
+                Assert.Null(PageDriver.Field<object>(_client.Main, "_fileProcess"));
             });
             Assert.Null(Ui.WaitForForm<Form_ErrorNotice>(300));
 
@@ -169,12 +149,12 @@ namespace LCT.Tests
             bool autoRun = StaticSysData.SysConfig.bAutoRun;
             for (int i = 0; i < 2; i++)
             {
-                Ui.Run(delegate { Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_AutoRun").PerformClick(); });
+                PageDriver.Click(_client.Main, "toolStripMenuItem_AutoRun");
                 using (RegistryKey run = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run"))
                 {
                     bool on = StaticSysData.SysConfig.bAutoRun;
                     Assert.Equal(i == 0 ? !autoRun : autoRun, on);
-                    Assert.Equal(on, Ui.Run(delegate { return Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_AutoRun").Checked; }));
+                    Assert.Equal(on, Ui.Run(delegate { return PageDriver.Field<ToolStripMenuItem>(_client.Main, "toolStripMenuItem_AutoRun").Checked; }));
                     Assert.Equal(on ? Application.ExecutablePath : null, run.GetValue(FrmMain.SoftInnerName));
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using LCT.Client;
 using LCT.Common;
@@ -23,103 +22,93 @@ namespace LCT.Tests
             _client = client;
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         static SwitchPointInfo Way(int way)
         {
             return FrmMain.LedInf.PlcInfoList[0].SwitchPointList[way];
         }
 
-        static void Click(object owner, string button)
-        {
-            Ui.Run(delegate { Field<Button>(owner, button).PerformClick(); });
-        }
-
         [Fact]
         public void PowerPageSwitchesWaysRunsTheScheduleAndSetsNotesClockAndTimes()
         {
-            UC_PLC plc = Ui.Run(delegate { return Field<UC_PLC>(_client.Main, "_plcControl"); });
-            Click(_client.Main, "childButton_PLCControl");
-            DataGridView list = Ui.Run(delegate { return Field<DataGridView>(plc, "dataGridView_PLCList"); });
+            UC_PLC plc = Ui.Run(delegate { return PageDriver.Field<UC_PLC>(_client.Main, "_plcControl"); });
+            PageDriver.Click(_client.Main, "childButton_PLCControl");
+            DataGridView list = Ui.Run(delegate { return PageDriver.Field<DataGridView>(plc, "dataGridView_PLCList"); });
             Assert.True(Ui.WaitFor(delegate { return plc.Visible && list.Rows.Count == 1; }, 10000), "step 1");
             Assert.Equal(TestLines.PlcPort, Ui.Run(delegate { return list.Rows[0].Cells[2].Value; }));
 
             // Manual: all off, then way 1 on and off again, the buttons following the replies.
-            UC_PLCControl_Manual manual = Ui.Run(delegate { return Field<UC_PLCControl_Manual>(plc, "_manualPLC"); });
+            UC_PLCControl_Manual manual = Ui.Run(delegate { return PageDriver.Field<UC_PLCControl_Manual>(plc, "_manualPLC"); });
             Ui.Run(delegate
             {
-                if (!Field<RadioButton>(plc, "radioButton_Manual").Checked)
+                if (!PageDriver.Field<RadioButton>(plc, "radioButton_Manual").Checked)
                 {
-                    Field<RadioButton>(plc, "radioButton_Manual").PerformClick();
+                    PageDriver.Field<RadioButton>(plc, "radioButton_Manual").PerformClick();
                 }
             });
-            Click(plc, "button_AllStop");
+            PageDriver.Click(plc, "button_AllStop");
             Assert.True(Ui.WaitFor(delegate { return manual.Visible && FrmMain.LedInf.PlcInfoList[0].SwitchPointList.TrueForAll(p => p.SwitchpointStatus == SwitchpointStatusType.Close); }, 10000), "step 2");
-            Assert.True(Ui.WaitFor(delegate { return Field<Button>(manual, "button_RunWay1").Enabled; }, 10000), "step 3");
-            Click(manual, "button_RunWay1");
-            Assert.True(Ui.WaitFor(delegate { return Way(0).SwitchpointStatus == SwitchpointStatusType.Open && Field<Button>(manual, "crystalButton_StopWay1").Enabled; }, 10000), "step 4 " + Ui.Run(delegate { return Way(0).SwitchpointStatus + " " + Field<Button>(manual, "crystalButton_StopWay1").Enabled + " " + Field<Button>(manual, "button_RunWay1").Enabled + " " + manual.Visible; }));
-            Click(manual, "crystalButton_StopWay1");
-            Assert.True(Ui.WaitFor(delegate { return Way(0).SwitchpointStatus == SwitchpointStatusType.Close && Field<Button>(manual, "button_RunWay1").Enabled; }, 10000), "step 5");
+            Assert.True(Ui.WaitFor(delegate { return PageDriver.Field<Button>(manual, "button_RunWay1").Enabled; }, 10000), "step 3");
+            PageDriver.Click(manual, "button_RunWay1");
+            Assert.True(Ui.WaitFor(delegate { return Way(0).SwitchpointStatus == SwitchpointStatusType.Open && PageDriver.Field<Button>(manual, "crystalButton_StopWay1").Enabled; }, 10000), "step 4");
+            PageDriver.Click(manual, "crystalButton_StopWay1");
+            Assert.True(Ui.WaitFor(delegate { return Way(0).SwitchpointStatus == SwitchpointStatusType.Close && PageDriver.Field<Button>(manual, "button_RunWay1").Enabled; }, 10000), "step 5");
 
             // Custom: way 3 on today in 2 s and off in 3 s; the worker switches it.
-            UC_PLCControl_Schedual schedual = Ui.Run(delegate { return Field<UC_PLCControl_Schedual>(plc, "_schedualPLC"); });
-            Ui.Run(delegate { Field<RadioButton>(plc, "radioButton_CustomPLC").PerformClick(); });
-            Assert.True(Ui.WaitFor(delegate { return schedual.Visible && Field<PLCCustomOperInfo>(schedual, "_plcOperInfo") == StaticSysData.SysConfig.CustomPLCInfList[0] && StaticSysData.SysConfig.CustomPLCInfList[0].IsEnable; }, 10000), "step 6");
-            Ui.Post(delegate { Field<Button>(schedual, "crystalButton_Edit").PerformClick(); });
+            UC_PLCControl_Schedual schedual = Ui.Run(delegate { return PageDriver.Field<UC_PLCControl_Schedual>(plc, "_schedualPLC"); });
+            Ui.Run(delegate { PageDriver.Field<RadioButton>(plc, "radioButton_CustomPLC").PerformClick(); });
+            Assert.True(Ui.WaitFor(delegate { return schedual.Visible && PageDriver.Field<PLCCustomOperInfo>(schedual, "_plcOperInfo") == StaticSysData.SysConfig.CustomPLCInfList[0] && StaticSysData.SysConfig.CustomPLCInfList[0].IsEnable; }, 10000), "step 6");
+            PageDriver.Press(schedual, "crystalButton_Edit");
             Form_ConfigSchedualPLC editor = Ui.WaitForForm<Form_ConfigSchedualPLC>(5000);
             DateTime now = DateTime.Now;
             Ui.Run(delegate
             {
-                foreach (ListViewItem item in Field<ListView>(editor, "listView_Schedual").Items)
+                foreach (ListViewItem item in PageDriver.Field<ListView>(editor, "listView_Schedual").Items)
                 {
                     item.Selected = true;
                 }
-                Field<Button>(editor, "crystalButton_Delete").PerformClick();
-                Field<ComboBox>(editor, "comboBox_Way").SelectedIndex = 2;
-                Field<CheckBox[]>(editor, "_weekDayBoxes")[(int)now.DayOfWeek].Checked = true;
-                Field<DateTimePicker>(editor, "dateTimePicker_OpenTime").Value = now.AddSeconds(2);
-                Field<DateTimePicker>(editor, "dateTimePicker_CloseTime").Value = now.AddSeconds(3);
-                Field<Button>(editor, "crystalButton_Add").PerformClick();
-                Field<Button>(editor, "crystalButton_OK").PerformClick();
+                PageDriver.Field<Button>(editor, "crystalButton_Delete").PerformClick();
+                PageDriver.Field<ComboBox>(editor, "comboBox_Way").SelectedIndex = 2;
+                PageDriver.Field<CheckBox[]>(editor, "_weekDayBoxes")[(int)now.DayOfWeek].Checked = true;
+                PageDriver.Field<DateTimePicker>(editor, "dateTimePicker_OpenTime").Value = now.AddSeconds(2);
+                PageDriver.Field<DateTimePicker>(editor, "dateTimePicker_CloseTime").Value = now.AddSeconds(3);
+                PageDriver.Field<Button>(editor, "crystalButton_Add").PerformClick();
+                PageDriver.Field<Button>(editor, "crystalButton_OK").PerformClick();
             });
-            Assert.True(Ui.WaitFor(delegate { return Field<ListView>(schedual, "listView_SpecPLCControlList").Items.Count == 1; }, 2000), "step 7 " + Ui.Run(delegate { return editor.Visible + " " + editor.DialogResult + " " + Field<ListView>(editor, "listView_Schedual").Items.Count + " " + Field<ListView>(schedual, "listView_SpecPLCControlList").Items.Count + " " + StaticSysData.SysConfig.CustomPLCInfList[0].WayOperInfList.Count; }));
+            Assert.True(Ui.WaitFor(delegate { return PageDriver.Field<ListView>(schedual, "listView_SpecPLCControlList").Items.Count == 1; }, 2000), "step 7");
             Assert.True(Ui.WaitFor(delegate { return Way(2).SwitchpointStatus == SwitchpointStatusType.Open; }, 6000), "step 8");
             Assert.True(Ui.WaitFor(delegate { return Way(2).SwitchpointStatus == SwitchpointStatusType.Close; }, 6000), "step 9");
 
             // Notes on the board and on way 2.
-            Ui.Post(delegate { Field<Button>(plc, "crystalButton_SetNote").PerformClick(); });
+            PageDriver.Press(plc, "crystalButton_SetNote");
             Form_PLCRemarkSetting remark = Ui.WaitForForm<Form_PLCRemarkSetting>(5000);
             Ui.Run(delegate
             {
-                Field<TextBox>(remark, "textBox_PLCNote").Text = "hall";
-                Field<TextBox>(remark, "textBox_WayNote2").Text = "fans";
-                Field<Button>(remark, "crystalButton_OK").PerformClick();
+                PageDriver.Field<TextBox>(remark, "textBox_PLCNote").Text = "hall";
+                PageDriver.Field<TextBox>(remark, "textBox_WayNote2").Text = "fans";
+                PageDriver.Field<Button>(remark, "crystalButton_OK").PerformClick();
             });
             Assert.True(Ui.WaitFor(delegate { return "hall".Equals(list.Rows[0].Cells[3].Value); }, 2000), "step 10");
 
             // The board clock takes the computer's time and reads it back.
-            Click(plc, "btn_setPowerSysTime");
-            Click(plc, "btn_readPowerSysTime");
+            PageDriver.Click(plc, "btn_setPowerSysTime");
+            PageDriver.Click(plc, "btn_readPowerSysTime");
             DateTime setAt = DateTime.Now;
             Assert.True(Ui.WaitFor(delegate
             {
-                DateTime shown = Field<DateTimePicker>(plc, "dateTimePicker_PowerSysTime").Value;
+                DateTime shown = PageDriver.Field<DateTimePicker>(plc, "dateTimePicker_PowerSysTime").Value;
                 return Math.Abs((shown.TimeOfDay - setAt.TimeOfDay).TotalSeconds) < 5 && FrmMain.LedInf.PlcInfoList[0].hour == shown.Hour;
             }, 10000), "step 11");
 
             // Hardware auto: way 2 runs from 07:30:00 to 22:15:05.
-            UC_PLCControl_AutoControlByTimer auto = Ui.Run(delegate { return Field<UC_PLCControl_AutoControlByTimer>(plc, "_autoPLC"); });
-            Ui.Run(delegate { Field<RadioButton>(plc, "radioButton_Auto").PerformClick(); });
+            UC_PLCControl_AutoControlByTimer auto = Ui.Run(delegate { return PageDriver.Field<UC_PLCControl_AutoControlByTimer>(plc, "_autoPLC"); });
+            Ui.Run(delegate { PageDriver.Field<RadioButton>(plc, "radioButton_Auto").PerformClick(); });
             Assert.True(Ui.WaitFor(delegate { return auto.Visible && FrmMain.LedInf.PlcInfoList[0].workMode == WorkModeType.AutoMode; }, 10000), "step 12");
-            Assert.Equal("fans", Ui.Run(delegate { return Field<Label>(auto, "label_Notice2").Text; }));
+            Assert.Equal("fans", Ui.Run(delegate { return PageDriver.Field<Label>(auto, "label_Notice2").Text; }));
             Ui.Run(delegate
             {
-                Field<DateTimePicker>(auto, "dateTimePicker_Way2On").Value = new DateTime(2009, 1, 1, 7, 30, 0);
-                Field<DateTimePicker>(auto, "dateTimePicker_Way2Off").Value = new DateTime(2009, 1, 1, 22, 15, 5);
-                Field<Button>(auto, "crystalButton_ApplyAutoSet2").PerformClick();
+                PageDriver.Field<DateTimePicker>(auto, "dateTimePicker_Way2On").Value = new DateTime(2009, 1, 1, 7, 30, 0);
+                PageDriver.Field<DateTimePicker>(auto, "dateTimePicker_Way2Off").Value = new DateTime(2009, 1, 1, 22, 15, 5);
+                PageDriver.Field<Button>(auto, "crystalButton_ApplyAutoSet2").PerformClick();
             });
             Assert.True(Ui.WaitFor(delegate
             {
@@ -142,7 +131,7 @@ namespace LCT.Tests
         bool GetNextPLC(PLCCustomOperInfo schedule, DateTime now, out List<PLCOperation> operations, out DateTime time)
         {
             object[] args = new object[] { schedule, now, null, null };
-            bool found = (bool)typeof(FrmMain).GetMethod("GetNextPLC", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_client.Main, args);
+            bool found = (bool)PageDriver.Call(_client.Main, "GetNextPLC", args);
             operations = (List<PLCOperation>)args[2];
             time = (DateTime)args[3];
             return found;
@@ -205,20 +194,20 @@ namespace LCT.Tests
                 editor.ShowDialog();
             });
             Assert.NotNull(Ui.WaitForForm<Form_ConfigSchedualPLC>(5000));
-            CheckBox[] days = Ui.Run(delegate { return Field<CheckBox[]>(editor, "_weekDayBoxes"); });
+            CheckBox[] days = Ui.Run(delegate { return PageDriver.Field<CheckBox[]>(editor, "_weekDayBoxes"); });
             Func<int, DayOfWeek[], int, int, Form_Warn> add = delegate(int way, DayOfWeek[] weekDays, int openHour, int closeHour)
             {
                 Ui.Run(delegate
                 {
-                    Field<ComboBox>(editor, "comboBox_Way").SelectedIndex = way;
+                    PageDriver.Field<ComboBox>(editor, "comboBox_Way").SelectedIndex = way;
                     foreach (CheckBox box in days)
                     {
                         box.Checked = Array.IndexOf(weekDays, (DayOfWeek)Array.IndexOf(days, box)) >= 0;
                     }
-                    Field<DateTimePicker>(editor, "dateTimePicker_OpenTime").Value = new DateTime(2009, 1, 1, openHour, 0, 0);
-                    Field<DateTimePicker>(editor, "dateTimePicker_CloseTime").Value = new DateTime(2009, 1, 1, closeHour, 0, 0);
+                    PageDriver.Field<DateTimePicker>(editor, "dateTimePicker_OpenTime").Value = new DateTime(2009, 1, 1, openHour, 0, 0);
+                    PageDriver.Field<DateTimePicker>(editor, "dateTimePicker_CloseTime").Value = new DateTime(2009, 1, 1, closeHour, 0, 0);
                 });
-                Ui.Post(delegate { Field<Button>(editor, "crystalButton_Add").PerformClick(); });
+                PageDriver.Press(editor, "crystalButton_Add");
                 return Ui.WaitForForm<Form_Warn>(500);
             };
 
@@ -228,10 +217,10 @@ namespace LCT.Tests
             Assert.NotNull(warn);
             Ui.Run(delegate
             {
-                ListView conflicts = Field<ListView>(warn, "listView_SameList");
+                ListView conflicts = PageDriver.Field<ListView>(warn, "listView_SameList");
                 Assert.Single(conflicts.Items);
                 Assert.Equal(UC_PLCControl_Schedual.LangRes_WeekDay[(int)DayOfWeek.Monday], conflicts.Items[0].Text);
-                Field<Button>(warn, "crystalButton_OK").PerformClick();
+                PageDriver.Field<Button>(warn, "crystalButton_OK").PerformClick();
             });
             // The same times again on Tuesday repeat an entry; on another way they are free.
             Form_Warn again = add(0, new[] { DayOfWeek.Tuesday }, 11, 14);
@@ -239,7 +228,7 @@ namespace LCT.Tests
             Ui.Run(delegate { again.Close(); });
             Assert.Null(add(1, new[] { DayOfWeek.Monday }, 11, 14));
 
-            Ui.Run(delegate { Field<Button>(editor, "crystalButton_OK").PerformClick(); });
+            PageDriver.Click(editor, "crystalButton_OK");
             Assert.True(Ui.WaitFor(delegate { return !editor.Visible; }, 2000), "step 14");
             List<string> kept = new List<string>();
             foreach (PLCWayOperInfo wayOperInf in editor.PLCCustomSchedualInfo.WayOperInfList)

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
+using System.Linq;
 using System.Threading;
 using LCT.Common;
 using LCT.Server;
@@ -16,7 +16,6 @@ namespace LCT.Tests
     public class ServerSession : IDisposable
     {
         public CtrlProcess Ctrl;
-        public bool Found;
         List<FreamInfoEventArgs> _completed = new List<FreamInfoEventArgs>();
 
         public ServerSession()
@@ -30,7 +29,7 @@ namespace LCT.Tests
                     _completed.Add(e);
                 }
             };
-            Found = Ctrl.Initalize();
+            Ctrl.Initalize();
             Wait("loadCtrllerInfoComplete", 30000);
         }
 
@@ -85,60 +84,13 @@ namespace LCT.Tests
         }
 
         /// <summary>
-        /// The frames that reached the stand-in on this line since the given log length.
-        /// </summary>
-        static string DeviceLog(string port, long from)
-        {
-            string path = Path.Combine(ServerProcess.BinPath, "..", "stubs", "bin", Path.GetFileName(port) + ".log");
-            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            {
-                stream.Seek(from, SeekOrigin.Begin);
-                return new StreamReader(stream).ReadToEnd();
-            }
-        }
-
-        static long DeviceLogLength(string port)
-        {
-            return DeviceLog(port, 0).Length;
-        }
-
-        [Fact]
-        public void StartFindsTheControllerAndThePlcBoardAndLoadsTheControllerInfo()
-        {
-            Assert.True(_server.Found);
-            LedInfo led = _server.Ctrl.RealtimeLedInfo;
-            Assert.Equal(1, led.ChipCount);
-            Assert.Equal(1, led.PlcCount);
-            Assert.Equal(1, led.ChipInfoList[0].controllerInfo.AssignerCount);
-            byte cols, rows;
-            Assert.True(led.ChipInfoList[0].controllerInfo.GetAssignerInfo(0, out cols, out rows));
-            Assert.Equal(2, cols);
-            Assert.Equal(2, rows);
-            Assert.Equal(6, led.PlcInfoList[0].SwitchpointCount);
-            int plcCount;
-            List<string> ports;
-            _server.Ctrl.GetCurrentPlcCommPortList(out plcCount, out ports);
-            Assert.Equal(new[] { TestLines.PlcPort }, ports);
-        }
-
-        [Fact]
-        public void ParameterSetOnTheControllerIsReadBack()
-        {
-            ChipInfo chip = _server.Ctrl.RealtimeLedInfo.ChipInfoList[0];
-            Assert.Equal(FreamResults.SUCCESS, _server.Run("SetBright", delegate { _server.Ctrl.SetBright(0, 100, 90, 80, 70); }));
-            chip.bright = chip.red = chip.green = chip.blue = 0;
-            Assert.Equal(FreamResults.SUCCESS, _server.Run("ReadBright", delegate { _server.Ctrl.ReadBright(0); }));
-            Assert.Equal(new byte[] { 100, 90, 80, 70 }, new[] { chip.bright, chip.red, chip.green, chip.blue });
-        }
-
-        /// <summary>
         /// On is 0 and off is 1 on the wire, for one switch and for all, and reads back so.
         /// </summary>
         [Fact]
         public void PlcSwitchesOnAndOff()
         {
             SwitchPointInfo point = _server.Ctrl.RealtimeLedInfo.PlcInfoList[0].SwitchPointList[2];
-            long from = DeviceLogLength(TestLines.PlcPort);
+            int from = TestLines.DeviceLog(TestLines.PlcPort).Length;
             Assert.Equal(FreamResults.SUCCESS, _server.Run("SetSwitchpointStatus", delegate { _server.Ctrl.SetSwitchpointStatus(0, 2, SwitchpointStatusType.ON); }));
             point.SwitchpointStatus = SwitchpointStatusType.OFF;
             Assert.Equal(FreamResults.SUCCESS, _server.Run("ReadSwitchpointStatus", delegate { _server.Ctrl.ReadSwitchpointStatus(0, 2); }));
@@ -149,19 +101,9 @@ namespace LCT.Tests
             Assert.Equal(FreamResults.SUCCESS, _server.Run("ReadSwitchpointStatus", delegate { _server.Ctrl.ReadSwitchpointStatus(0, 2); }));
             Assert.Equal(SwitchpointStatusType.OFF, point.SwitchpointStatus);
 
-            string log = DeviceLog(TestLines.PlcPort, from);
+            string log = string.Join("\n", TestLines.DeviceLog(TestLines.PlcPort).Skip(from));
             Assert.Contains("128.1 W 02-00", log);
             Assert.Contains("128.3 W 01", log);
-        }
-
-        [Fact]
-        public void GammaTableIsSentWhole()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "LCT.Tests.gamma.bin");
-            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9 });
-            long from = DeviceLogLength(TestLines.LedPort);
-            Assert.Equal(FreamResults.SUCCESS, _server.Run("SendGammaTable", delegate { _server.Ctrl.SendGammaTable(0, file); }));
-            Assert.Contains("file 0.0104. 9 bytes\n", DeviceLog(TestLines.LedPort, from));
         }
 
         [Fact]

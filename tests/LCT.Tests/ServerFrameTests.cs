@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using LCT.Common;
 using LCT.Server;
 using Xunit;
@@ -98,11 +97,6 @@ namespace LCT.Tests
             Assert.Equal(5, led.PlcInfoList[0].SwitchpointCount);
         }
 
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-        }
-
         [Fact]
         public void CallsQueuePacksTheWorkerSendsAndParses()
         {
@@ -111,30 +105,30 @@ namespace LCT.Tests
             ctrl.RealtimeLedInfo.AddChip();
             ctrl.RealtimeLedInfo.AddPlc();
             ctrl.RealtimeLedInfo.PlcInfoList[0].SwitchpointCount = 2;
-            typeof(CtrlProcess).GetField("_bTerminate", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ctrl, false);
+            PageDriver.SetField(ctrl, "_bTerminate", false);
 
             ctrl.SetCtl(0, CtrlMode.black);
             ctrl.SendSenderFile(0, "sender.bin", 4);
             ctrl.SetAllSwitchpointStatus(0, SwitchpointStatusType.ON);
-            IList packs = (IList)Field(ctrl, "_freamPackList");
+            IList packs = PageDriver.Field<IList>(ctrl, "_freamPackList");
             Assert.Equal(3, packs.Count);
 
-            Assert.Equal(EqupType.CHIP, Field(packs[0], "equp"));
-            Assert.Equal(FreamStates.FREAM, Field(packs[0], "state"));
-            Assert.Equal(CommandGroups.CG_ADVANCE, Field(packs[0], "group"));
-            Assert.Equal((byte)1, Field(packs[0], "cmd"));
+            Assert.Equal(EqupType.CHIP, PageDriver.Field<object>(packs[0], "equp"));
+            Assert.Equal(FreamStates.FREAM, PageDriver.Field<object>(packs[0], "state"));
+            Assert.Equal(CommandGroups.CG_ADVANCE, PageDriver.Field<object>(packs[0], "group"));
+            Assert.Equal((byte)1, PageDriver.Field<object>(packs[0], "cmd"));
 
-            Assert.Equal(EqupType.CHIP, Field(packs[1], "equp"));
-            Assert.Equal(FreamStates.FILE, Field(packs[1], "state"));
-            Assert.Equal(CommandGroups.CG_FILE, Field(packs[1], "group"));
-            Assert.Equal((byte)1, Field(packs[1], "cmd"));
-            Assert.Equal(4, Field(packs[1], "fileOffSet"));
+            Assert.Equal(EqupType.CHIP, PageDriver.Field<object>(packs[1], "equp"));
+            Assert.Equal(FreamStates.FILE, PageDriver.Field<object>(packs[1], "state"));
+            Assert.Equal(CommandGroups.CG_FILE, PageDriver.Field<object>(packs[1], "group"));
+            Assert.Equal((byte)1, PageDriver.Field<object>(packs[1], "cmd"));
+            Assert.Equal(4, PageDriver.Field<object>(packs[1], "fileOffSet"));
 
             // The all-switches pack, sent as the worker sends it, switches the cached points on.
-            Assert.Equal(EqupType.PLC, Field(packs[2], "equp"));
+            Assert.Equal(EqupType.PLC, PageDriver.Field<object>(packs[2], "equp"));
             Plc plc = new Plc(ctrl.RealtimeLedInfo);
-            Assert.Equal(FreamResults.ACKOK, plc.Exchange((CommandGroups)Field(packs[2], "group"), (byte)Field(packs[2], "cmd"),
-                (bool)Field(packs[2], "bWrite"), (int)Field(packs[2], "length"), (byte[])Field(packs[2], "data"), 0x01, 0x01));
+            Assert.Equal(FreamResults.ACKOK, plc.Exchange(PageDriver.Field<CommandGroups>(packs[2], "group"), PageDriver.Field<byte>(packs[2], "cmd"),
+                PageDriver.Field<bool>(packs[2], "bWrite"), PageDriver.Field<int>(packs[2], "length"), PageDriver.Field<byte[]>(packs[2], "data"), 0x01, 0x01));
             Assert.Equal(SwitchpointStatusType.ON, ctrl.RealtimeLedInfo.PlcInfoList[0].SwitchPointList[1].SwitchpointStatus);
 
             // One handshake at a time; cancelling drops all but the head and frees the handshake.

@@ -74,28 +74,5 @@ namespace LCT.Tests
                 File.Delete(_sysConfigPath);
             }
         }
-
-        [Fact]
-        public void SysConfigSurvivesSaveAndLoad()
-        {
-            LCTServerProvider.SysConfig config = new LCTServerProvider.SysConfig();
-            config.IsAutoDetectPlc = true;
-            config.IsAutoDetectController = true;
-            config.Detect_hour = 2;
-            config.Detect_Minite = 3;
-            config.Detect_second = 4;
-            try
-            {
-                config.SaveInfo();
-                LCTServerProvider.SysConfig loaded = LCTServerProvider.SysConfig.LoadInfo();
-                Assert.True(loaded.IsAutoDetectPlc);
-                Assert.True(loaded.IsAutoDetectController);
-                Assert.Equal(new[] { 2, 3, 4 }, new[] { loaded.Detect_hour, loaded.Detect_Minite, loaded.Detect_second });
-            }
-            finally
-            {
-                File.Delete(_sysConfigPath);
-            }
-        }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using LCT.Common;
@@ -12,7 +11,8 @@ namespace LCT.Tests
 {
     /// <summary>
     /// The device stand-in's lines and the remoting port that tests/run gives the tests, written
-    /// into the server folder as the server reads them, so that no port is searched.
+    /// into the server folder as the server reads them, so that no port is searched; what the
+    /// stand-in logged of them, and the temporary files of the run.
     /// </summary>
     static class TestLines
     {
@@ -33,6 +33,27 @@ namespace LCT.Tests
             RemotingConfig remoting = new RemotingConfig();
             remoting.RemotingPort = RemotingPort;
             Write(LedInfo.STR_RMOTINGCONFIGFILEPATH, remoting);
+        }
+
+        /// <summary>
+        /// The lines of the stand-in's log of the given line, e.g. "12:00:00.000 led 0 4.7 W " for a
+        /// write of group 4, command 7 to controller 0.
+        /// </summary>
+        public static string[] DeviceLog(string port)
+        {
+            string log = Path.Combine(ServerProcess.BinPath, "..", "stubs", "bin", Path.GetFileName(port) + ".log");
+            using (FileStream stream = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                return new StreamReader(stream).ReadToEnd().TrimEnd('\n').Split('\n');
+            }
+        }
+
+        /// <summary>
+        /// A file in the temporary folder, named for these lines' run.
+        /// </summary>
+        public static string TempFile(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), "lct" + RemotingPort + "-" + name);
         }
 
         static void Write(string path, object value)
