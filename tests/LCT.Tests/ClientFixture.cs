@@ -448,6 +448,9 @@ namespace LCT.Tests
             {
                 StaticSysData.LoadInfo();
                 StaticSysData.SysConfig.InitNonSerialData();
+                // A new process starts with no LedInfo; a window closed before in this process may
+                // have left one from its last events.
+                FrmMain.LedInf = null;
                 Main = new FrmMain();
                 Main.Show();
             });

@@ -90,45 +90,6 @@ namespace LCT.Tests
         }
 
         [Fact]
-        public void ScannerStatusUpdateCountsFaultsAndReachedThresholds()
-        {
-            HardwareStatusManager manager = new HardwareStatusManager();
-            manager.AddHardware(Size(0, 1, 3));
-            manager.TemperThreshold.DimValue = 50;
-            manager.TemperThreshold.BrightoffValue = 60;
-            manager.TemperThreshold.PowerOffValue = 70;
-            manager.HumThreshold.AlarmValue = 50;
-            manager.HumThreshold.PowerOffValue = 80;
-
-            // The worker reports each board in one object, its readings valid or not.
-            ScannerStatusInfo board = new ScannerStatusInfo();
-            Action<int, WorkStatus, bool, float, bool, float> report = delegate(int row, WorkStatus status, bool temperatureValid, float temperature, bool humidityValid, float humidity)
-            {
-                board.row = row;
-                board.wkStatus = status;
-                board.ScanTemperature.IsValid = temperatureValid;
-                board.ScanTemperature.fValue = temperature;
-                board.ScanHumidity.IsValid = humidityValid;
-                board.ScanHumidity.fValue = humidity;
-                manager.SetHardwareScannerStatus(0, board);
-            };
-            report(0, WorkStatus.CRC_ERROR, true, 60, true, 49.5f);
-            report(1, WorkStatus.COMMUNICATION_ERROR, true, 55, true, 50);
-            report(2, WorkStatus.ERROR, false, 95, false, 95);
-
-            manager.UpdateScannerStatus();
-            Assert.Equal(2, manager.FaultScannerCount);
-            Assert.Equal(TemperatureAlarmLevel.BrightOff, manager.TemperAlarmLevel);
-            Assert.Equal(HumidityAlarmLevel.Alarm, manager.HumAlarmLevel);
-
-            report(0, WorkStatus.NORMAL, true, 40, true, 80);
-            manager.UpdateScannerStatus();
-            Assert.Equal(1, manager.FaultScannerCount);
-            Assert.Equal(TemperatureAlarmLevel.Dim, manager.TemperAlarmLevel);
-            Assert.Equal(HumidityAlarmLevel.PowerOff, manager.HumAlarmLevel);
-        }
-
-        [Fact]
         public void LedLocationFindsBoardsAndModulesAcrossControllers()
         {
             // Controller 0: 2x3 boards at x 100; controller 1: 1x2 boards right of it at x 164.

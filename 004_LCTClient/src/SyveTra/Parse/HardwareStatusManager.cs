@@ -4,18 +4,14 @@ namespace SyveTra.Parse
 {
     /// <summary>
     /// Keeps, for each controller in address order, its size and the last state of it, its
-    /// assigner and its scanner boards, and works out from the boards the faults and the
-    /// temperature and humidity alarm levels. Whatever it is given is copied, so callers may
-    /// reuse their objects. States for a controller it does not hold are dropped.
+    /// assigner and its scanner boards. Whatever it is given is copied, so callers may reuse
+    /// their objects. States for a controller it does not hold are dropped.
     /// </summary>
     public class HardwareStatusManager
     {
         private List<ControllerSizeInfo> _ctrllerSizeInfoList = new List<ControllerSizeInfo>();
         private List<ControllerStatusInfo> _ctrllerStatusList = new List<ControllerStatusInfo>();
         private LEDLocation _ledScreenLoc = new LEDLocation();
-        private TemperatureAlarmLevel _temperAlarmLevel = TemperatureAlarmLevel.Normal;
-        private HumidityAlarmLevel _humAlarmLevel = HumidityAlarmLevel.Normal;
-        private int _faultScannerCount = 0;
 
         /// <summary>
         /// Held while the controllers' states are changed or copied: the worker thread writes
@@ -47,25 +43,6 @@ namespace SyveTra.Parse
         public LEDLocation LedScreenLoc
         {
             get { return _ledScreenLoc; }
-        }
-
-        /// <summary>
-        /// As of the last UpdateScannerStatus: the boards in CRC_ERROR or ERROR, and the
-        /// highest temperature and humidity thresholds a valid board reading reached.
-        /// </summary>
-        public int FaultScannerCount
-        {
-            get { return _faultScannerCount; }
-        }
-
-        public TemperatureAlarmLevel TemperAlarmLevel
-        {
-            get { return _temperAlarmLevel; }
-        }
-
-        public HumidityAlarmLevel HumAlarmLevel
-        {
-            get { return _humAlarmLevel; }
         }
 
         /// <summary>
@@ -207,73 +184,11 @@ namespace SyveTra.Parse
         }
 
         /// <summary>
-        /// Counts the faulty boards and finds the highest temperature and humidity threshold
-        /// reached; a reading at a threshold has reached it.
+        /// Called when the worker has written every board of a refresh. The status views read
+        /// the states and the thresholds themselves, so nothing more is worked out here.
         /// </summary>
         public void UpdateScannerStatus()
         {
-            int faultCount = 0;
-            TemperatureAlarmLevel temperLevel = TemperatureAlarmLevel.Normal;
-            HumidityAlarmLevel humLevel = HumidityAlarmLevel.Normal;
-            foreach (ControllerStatusInfo statusInfo in GetCtrllerStatusListCopy())
-            {
-                foreach (ScannerStatusInfo scanner in statusInfo.ScannerStatusList)
-                {
-                    if (scanner.wkStatus == WorkStatus.CRC_ERROR || scanner.wkStatus == WorkStatus.ERROR)
-                    {
-                        faultCount++;
-                    }
-                    if (scanner.ScanTemperature.IsValid)
-                    {
-                        TemperatureAlarmLevel level = GetTemperatureLevel(scanner.ScanTemperature.fValue);
-                        if (level > temperLevel)
-                        {
-                            temperLevel = level;
-                        }
-                    }
-                    if (scanner.ScanHumidity.IsValid)
-                    {
-                        HumidityAlarmLevel level = GetHumidityLevel(scanner.ScanHumidity.fValue);
-                        if (level > humLevel)
-                        {
-                            humLevel = level;
-                        }
-                    }
-                }
-            }
-            _faultScannerCount = faultCount;
-            _temperAlarmLevel = temperLevel;
-            _humAlarmLevel = humLevel;
-        }
-
-        private TemperatureAlarmLevel GetTemperatureLevel(float temperature)
-        {
-            if (temperature >= TemperThreshold.PowerOffValue)
-            {
-                return TemperatureAlarmLevel.PowerOff;
-            }
-            if (temperature >= TemperThreshold.BrightoffValue)
-            {
-                return TemperatureAlarmLevel.BrightOff;
-            }
-            if (temperature >= TemperThreshold.DimValue)
-            {
-                return TemperatureAlarmLevel.Dim;
-            }
-            return TemperatureAlarmLevel.Normal;
-        }
-
-        private HumidityAlarmLevel GetHumidityLevel(float humidity)
-        {
-            if (humidity >= HumThreshold.PowerOffValue)
-            {
-                return HumidityAlarmLevel.PowerOff;
-            }
-            if (humidity >= HumThreshold.AlarmValue)
-            {
-                return HumidityAlarmLevel.Alarm;
-            }
-            return HumidityAlarmLevel.Normal;
         }
     }
 }

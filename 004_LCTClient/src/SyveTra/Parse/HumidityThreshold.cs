@@ -8,14 +8,4 @@ namespace SyveTra.Parse
         public float AlarmValue;
         public float PowerOffValue;
     }
-
-    /// <summary>
-    /// The highest humidity threshold a valid scanner reading has reached.
-    /// </summary>
-    public enum HumidityAlarmLevel
-    {
-        Normal,
-        Alarm,
-        PowerOff,
-    }
 }

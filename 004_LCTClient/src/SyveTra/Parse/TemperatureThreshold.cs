@@ -10,15 +10,4 @@ namespace SyveTra.Parse
         public float BrightoffValue;
         public float PowerOffValue;
     }
-
-    /// <summary>
-    /// The highest temperature threshold a valid scanner reading has reached.
-    /// </summary>
-    public enum TemperatureAlarmLevel
-    {
-        Normal,
-        Dim,
-        BrightOff,
-        PowerOff,
-    }
 }
