@@ -38,6 +38,10 @@ namespace LCT.Client
         private bool _bReadPointDistributeOK = false;
         private bool _bEnable = true;
         private Hashtable _hTable = new Hashtable();
+        /// <summary>
+        /// Each controller's own RGB gain, as it was before the detection gain was written.
+        /// </summary>
+        private List<byte[]> _ownCurrentPlus = new List<byte[]>();
 
         public Form_PointDetect()
         {
@@ -177,6 +181,7 @@ namespace LCT.Client
         }
 
         /// <summary>
+        /// <summary>
         /// Leaves point detection mode, restoring the controllers' own RGB gain if the detection
         /// changed it, and resumes the real-time reading.
         /// </summary>
@@ -190,7 +195,8 @@ namespace LCT.Client
                 FrmMain.ICtrler.SetPointDetectMode(chipInfo.addr, LCT.Common.PointDetectModeType.endDetect);
                 if (StaticSysData.SysConfig.isPlusSetted)
                 {
-                    FrmMain.ICtrler.SetRGBCurrentPlus(chipInfo.addr, chipInfo.redCurrentPlus, chipInfo.greenCurrentPlus, chipInfo.blueCurrentPlus);
+                    byte[] plus = _ownCurrentPlus[i];
+                    FrmMain.ICtrler.SetRGBCurrentPlus(chipInfo.addr, plus[0], plus[1], plus[2]);
                 }
             }
             FrmMain.SetRealTimeRefreshHoldOnMessage(FrmMain.RefreshHoldOnType.NoHoldOn);
@@ -300,9 +306,12 @@ namespace LCT.Client
             UpdateDetectButton();
             FrmMain.SetRealTimeRefreshHoldOnMessage(FrmMain.RefreshHoldOnType.PointStatus);
             label_Status.Text = GetText("BeginDetect", "正在进入点检模式......");
+            _ownCurrentPlus.Clear();
             for (int i = 0; i < FrmMain.LedInf.ChipCount; i++)
             {
-                byte addr = FrmMain.LedInf.ChipInfoList[i].addr;
+                LCT.Common.ChipInfo chipInfo = FrmMain.LedInf.ChipInfoList[i];
+                _ownCurrentPlus.Add(new byte[] { chipInfo.redCurrentPlus, chipInfo.greenCurrentPlus, chipInfo.blueCurrentPlus });
+                byte addr = chipInfo.addr;
                 if (StaticSysData.SysConfig.isPlusSetted)
                 {
                     FrmMain.ICtrler.SetRGBCurrentPlus(addr, StaticSysData.SysConfig.rPlusInPtDetect,

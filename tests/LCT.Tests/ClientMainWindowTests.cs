@@ -203,20 +203,30 @@ namespace LCT.Tests
         /// <summary>
         /// Job 4: point detection reads the point distribution table, then puts the controller in
         /// point detection mode, reads the point status of each of the 2x2 boards, leaves the mode
-        /// and lists the points found not lit (none on the stand-in).
+        /// and lists the points found not lit (none on the stand-in). With the detection gain
+        /// ticked, the gain is written before and the controller's own written back after.
         /// </summary>
         [Fact]
         public void PointDetectionReadsEveryBoardAndListsItsPoints()
         {
             FrmMain main = _client.Main;
             PageDriver.Click(main, "childButton_PointDetect");
+            object page = PageDriver.Field<object>(main, "_ucPointDetect");
+            CheckBox enable = PageDriver.Field<CheckBox>(page, "checkBox_EnableRGBPlus");
+            Ui.Run(delegate { enable.Checked = false; });
+            PageDriver.Toggle(enable);
+            PageDriver.SetValue(page, "numericUpDown_rPlus", 255);
+            PageDriver.SetValue(page, "numericUpDown_gPlus", 20);
+            PageDriver.SetValue(page, "numericUpDown_bPlus", 30);
             int logStart = TestLines.DeviceLog(TestLines.LedPort).Length;
-            PageDriver.Press(PageDriver.Field<object>(main, "_ucPointDetect"), "crystalButton_LedPointDetect");
+            PageDriver.Press(page, "crystalButton_LedPointDetect");
             Form_PointDetect detect = Ui.WaitForForm<Form_PointDetect>(10000);
             Assert.NotNull(detect);
             Button start = PageDriver.Field<Button>(detect, "btn_Detect");
             Label status = PageDriver.Field<Label>(detect, "label_Status");
             Assert.True(Ui.WaitFor(delegate { return start.Enabled; }, 10000), Ui.Run(delegate { return status.Text; }));
+            ChipInfo own = FrmMain.LedInf.ChipInfoList[0];
+            string ownPlus = BitConverter.ToString(new byte[] { own.redCurrentPlus, own.greenCurrentPlus, own.blueCurrentPlus });
 
             Ui.Run(delegate { start.PerformClick(); });
             Assert.True(Ui.WaitFor(delegate { return status.Text.StartsWith("点检完成"); }, 20000), Ui.Run(delegate { return status.Text; }));
@@ -225,9 +235,17 @@ namespace LCT.Tests
             PageDriver.Click(detect, "btn_Close");
             Assert.True(Ui.WaitFor(delegate { return !detect.Visible; }, 5000));
 
-            List<string> frames = new List<string>(TestLines.DeviceLog(TestLines.LedPort));
-            frames.RemoveRange(0, logStart);
-            Assert.Equal(4, frames.FindAll(delegate(string line) { return line.Contains(" led 0 3.14 R "); }).Count);
+            Func<string, List<string>> sent = delegate(string command)
+            {
+                List<string> frames = new List<string>(TestLines.DeviceLog(TestLines.LedPort));
+                frames.RemoveRange(0, logStart);
+                return frames.FindAll(delegate(string line) { return line.Contains(" led 0 " + command); })
+                    .ConvertAll(delegate(string line) { return line.Substring(line.IndexOf(command) + command.Length); });
+            };
+            Ui.WaitFor(delegate { return sent("5.3 W ").Count == 2; }, 5000);
+            Assert.Equal(new[] { "FF-14-1E", ownPlus }, sent("5.3 W "));
+            Assert.Equal(4, sent("3.14 R ").Count);
+            PageDriver.Toggle(enable);
         }
     }
 
