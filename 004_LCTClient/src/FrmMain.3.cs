@@ -61,7 +61,8 @@ namespace LCT.Client
                         _reConnectCountDownDlg.NotifyText = (string)ClostHashTable[("ServerClosed").ToLower()];
                     }
                     // Three-second countdown; the dialog is centred on the main window and kept on
-                    // top so it is not hidden behind it.
+                    // top so it is not hidden behind it. The close that follows asks nothing.
+                    _bQuitAsked = false;
                     _reConnectCountDownDlg.StartCountDown(3);
                     _reConnectCountDownDlg.Show();
                     _reConnectCountDownDlg.Left = this.Left + (this.Width - _reConnectCountDownDlg.Width) / 2;

@@ -362,7 +362,7 @@ namespace LCT.Client
             if (!ConnectToServer())
             {
                 // On failure the connection is torn down before the message is shown, and the
-                // window then closes instead of staying up without a service.
+                // window then closes, asking nothing, instead of staying up without a service.
                 DisconnectFromServer();
 
                 // 读取多语言资源
@@ -374,6 +374,7 @@ namespace LCT.Client
                 }
                 ShowCustomMessageBox(strMsg);
                 RecordErrorTrace("@@与服务重连失败!");
+                _bQuitAsked = false;
                 this.Close();
                 return;
             }

@@ -40,7 +40,11 @@ namespace LCT.Tests
                             IntPtr handle = invoker.Handle;
                             _invoker = invoker;
                             ready.Set();
-                            Application.Run();
+                            // Application.Exit, as the client's countdown calls it, ends a loop.
+                            while (true)
+                            {
+                                Application.Run();
+                            }
                         });
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.IsBackground = true;

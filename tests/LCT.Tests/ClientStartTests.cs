@@ -53,5 +53,19 @@ namespace LCT.Tests
                 }, 5000));
             }
         }
+
+        /// <summary>
+        /// When the server exits, the window counts down and closes, asking nothing of a server
+        /// that is gone.
+        /// </summary>
+        [Fact]
+        public void ServerExitClosesTheWindowWithoutAsking()
+        {
+            using (ClientFixture client = new ClientFixture())
+            {
+                FrmMain.ICtrler.NotifyServerClose();
+                Assert.True(Ui.WaitFor(delegate { return client.Main.IsDisposed; }, 10000));
+            }
+        }
     }
 }
