@@ -134,6 +134,7 @@ namespace LCT.Client
         public void ReloadLanguage()
         {
             MultiLanguageUtils.ReadLanguageResource(FrmMain.GetLanguageFileName(), "TabControl_PointDetect_Info", ref _hTable);
+            MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
         }
 
         /// <summary>

@@ -29,6 +29,7 @@ namespace LCT.Client
         /// </summary>
         public void ReloadLanguage()
         {
+            MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
             //加载控制卡状态相关语言资源
             Hashtable hs;
             // Keys are looked up in lower case, so only entries stored under lower-case keys

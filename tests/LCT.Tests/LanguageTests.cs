@@ -1,7 +1,11 @@
 using System;
+using System.Collections;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Nova.Control.ToolBar;
 using LCT.Client;
+using LCT.Common;
 using Xunit;
 
 namespace LCT.Tests
@@ -30,8 +34,40 @@ namespace LCT.Tests
         }
 
         /// <summary>
+        /// The server's operation names (its Sync helpers send at once and report none) whose
+        /// message still shows the bare name.
+        /// </summary>
+        static string BareOperationNames(FrmMain main)
+        {
+            FrmMain.ServerOperator.hsCtrllerProcess = PageDriver.Field<Hashtable>(main, "_ctrlProcessTable");
+            string bare = "";
+            int count = 0;
+            foreach (string file in Directory.GetFiles(Path.Combine(ServerProcess.BinPath, "..", "001_LCT"), "*.cs", SearchOption.AllDirectories))
+            {
+                foreach (Match name in Regex.Matches(File.ReadAllText(file), "(?:freamInfoStr = |Pack\\(.*|EventArgs\\(\\S+, )\"((?!Sync)\\w+)\""))
+                {
+                    string info = name.Groups[1].Value;
+                    bare += FrmMain.ServerOperator.GetTransferInfo(0, info, FreamResults.ok).Contains(info) ? info + " " : "";
+                    count++;
+                }
+            }
+            Assert.True(count > 100);
+            return bare;
+        }
+
+        static string ChineseTexts(Control control)
+        {
+            string texts = Regex.IsMatch(control.Text, "\\p{IsCJKUnifiedIdeographs}") ? control.Text : "";
+            foreach (Control child in control.Controls)
+            {
+                texts += ChineseTexts(child);
+            }
+            return texts;
+        }
+
+        /// <summary>
         /// Texts of the main window, the power page, a page that a logon adds, and the LED test,
-        /// log settings dialogs, and the weekdays of the schedule.
+        /// log settings dialogs, the weekdays of the schedule, and the operations without a text.
         /// </summary>
         static string[] Texts(FrmMain main)
         {
@@ -68,7 +104,7 @@ namespace LCT.Tests
             Form_DeleteLogFileSetting logSettings = Ui.WaitForForm<Form_DeleteLogFileSetting>(5000);
             string logSettingsTitle = closedTitle(logSettings);
             Assert.True(Ui.WaitFor(delegate { return !logSettings.Visible; }, 2000));
-            return (string.Join("|", texts) + "|" + ledTestTitle + "|" + logSettingsTitle + "|" + UC_PLCControl_Schedual.LangRes_WeekDay[(int)DayOfWeek.Monday]).Split('|');
+            return (string.Join("|", texts) + "|" + ledTestTitle + "|" + logSettingsTitle + "|" + UC_PLCControl_Schedual.LangRes_WeekDay[(int)DayOfWeek.Monday] + "|" + BareOperationNames(main)).Split('|');
         }
 
         [Fact]
@@ -88,14 +124,20 @@ namespace LCT.Tests
                     Assert.Equal(new[]
                     {
                         "System", "Advanced user logoff", "Monitor", "Clear", "System parameters", "Start all", "Way 1:", "Set", "Edit",
-                        "Screen test tool", "Log settings", "Monday"
+                        "Screen test tool", "Log settings", "Monday", ""
                     }, Texts(client.Main));
+                    // The refresh bar of the monitor pages and the point detection page.
+                    Assert.Equal("", Ui.Run(delegate
+                    {
+                        return ChineseTexts(PageDriver.Field<Panel>(PageDriver.Field<UC_ViewStatus>(client.Main, "_ucViewStatus"), "panel_RefreshInfo"))
+                            + ChineseTexts(PageDriver.Field<UC_PointDetect>(client.Main, "_ucPointDetect"));
+                    }));
 
                     ChooseLanguage(client.Main, "zh-CN");
                     Assert.Equal(new[]
                     {
                         "系统", "退出高级用户", "监控", "清空", "系统参数", "全部启动", "第一路:", "设置", "编辑",
-                        "显示屏调试工具", "日志设置", "星期一"
+                        "显示屏调试工具", "日志设置", "星期一", ""
                     }, Texts(client.Main));
                 }
             }
