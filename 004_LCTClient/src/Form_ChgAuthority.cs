@@ -312,7 +312,7 @@ namespace LCT.Client
             // 
             // dateTimePicker_date
             // 
-            this.dateTimePicker_date.Format = DateTimePickerFormat.Custom;
+            this.dateTimePicker_date.Format = DateTimePickerFormat.Short;
             this.dateTimePicker_date.Location = new Point(106, 68);
             this.dateTimePicker_date.Name = "dateTimePicker_date";
             this.dateTimePicker_date.Size = new Size(168, 21);

@@ -116,6 +116,13 @@ namespace LCT.Client
         {
             // Language texts are applied at Load, after the constructor has filled the controls.
             MultiLanguageUtils.UpdateLanguage(FrmMain.GetLanguageFileName(), this);
+            // Centred on the test window here rather than after Load, so that the dialog can be
+            // moved wholly onto the screen when that window is at the screen's edge.
+            this.StartPosition = FormStartPosition.Manual;
+            this.CenterToParent();
+            Rectangle workingArea = Screen.GetWorkingArea(this);
+            this.Location = new Point(Math.Max(workingArea.X, Math.Min(this.Left, workingArea.Right - this.Width)),
+                                      Math.Max(workingArea.Y, Math.Min(this.Top, workingArea.Bottom - this.Height)));
         }
     }
 }

@@ -126,6 +126,24 @@ namespace LCT.Tests
             PageDriver.Press(newPassword, "crystalButton_OK");
             Assert.Equal("密码更改成功!", PageDriver.AnswerMessageBox(8000));
             Assert.True(Ui.WaitFor(delegate { return ControllerPasswordIs(Password("xy9")); }, 5000));
+            // A new period: the date picked shows in the field, is read back on the system
+            // information, and the administrator logs on again.
+            Ui.Run(delegate
+            {
+                DateTimePicker date = PageDriver.Field<DateTimePicker>(change, "dateTimePicker_date");
+                date.Value = new DateTime(2033, 8, 20);
+                Assert.Equal(date.Value.ToShortDateString(), date.Text);
+            });
+            PageDriver.Press(change, "crystalButton_OK");
+            Assert.Equal("授权更改成功!", PageDriver.AnswerMessageBox(8000));
+            Assert.Equal(new byte[] { 0x55, 0x33, 0x08, 0x20, 0x00 }, LicenceFile());
+            DataGridView info = Ui.Run(delegate { return PageDriver.Field<DataGridView>(PageDriver.Field<object>(_client.Main, "_ucHdInfo"), "dataGridView_HdInfo"); });
+            Assert.True(Ui.WaitFor(delegate { return PageDriver.Rows(info).Any(row => row.Contains("|2033-08-20|")); }, 10000));
+            PageDriver.TypeText(_client.Main, "admin");
+            logon = Ui.WaitForForm<Form_InputUnivalPassword>(5000);
+            Ui.Run(delegate { PageDriver.Field<TextBox>(logon, "textBox_UnivalPassword").Text = "xy9"; });
+            PageDriver.Press(logon, "crystalButton_ok");
+            Assert.Same(change, Ui.WaitForForm<Form_ChgAuthority>(5000));
             Ui.Run(delegate { PageDriver.Field<RadioButton>(change, "radioButton_personant").Checked = true; });
             PageDriver.Press(change, "crystalButton_OK");
             Assert.Equal("授权更改成功!", PageDriver.AnswerMessageBox(8000));

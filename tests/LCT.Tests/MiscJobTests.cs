@@ -33,9 +33,11 @@ namespace LCT.Tests
             LEDDispTest test = Ui.Run(delegate { return PageDriver.Field<LEDDispTest>(ledTest, "ledDispTest_Test"); });
             Form_TestDisp picture = Ui.Run(delegate { return PageDriver.Field<Form_TestDisp>(test, "_testDispFrm"); });
 
-            // Red over the stand-in's 1024 x 768 screen; the arrow key steps to green.
+            // The tool's controls fit its window; red over the stand-in's 1024 x 768 screen; the
+            // arrow key steps to green.
             Ui.Run(delegate
             {
+                Assert.All(test.Controls.Cast<Control>(), delegate(Control part) { Assert.True(ledTest.ClientRectangle.Contains(part.Bounds)); });
                 PageDriver.Field<Button>(test, "crystalButton_Red").PerformClick();
                 Assert.True(picture.Visible);
                 Assert.Equal(TestType.Red, picture.CurTestType);
@@ -46,11 +48,12 @@ namespace LCT.Tests
                 Assert.Equal(TestType.Green, picture.CurTestType);
             });
 
-            // The advanced settings drive the moving stripes.
+            // The advanced settings open on the screen and drive the moving stripes.
             PageDriver.Press(test, "crystalButton_SetPara");
             Form_TestSetPara settings = Ui.WaitForForm<Form_TestSetPara>(5000);
             Ui.Run(delegate
             {
+                Assert.True(Screen.GetWorkingArea(settings).Contains(settings.Bounds));
                 PageDriver.Field<NumericUpDown>(settings, "numericUpDown_lineWidth").Value = 3;
                 PageDriver.Field<NumericUpDown>(settings, "numericUpDown_lineSped").Value = 20;
                 settings.Close();

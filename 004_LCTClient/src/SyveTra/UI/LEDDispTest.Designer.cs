@@ -501,7 +501,7 @@ namespace SyveTra.UI
             // LEDDispTest
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Size = new System.Drawing.Size(571, 181);
             this.Controls.Add(this.crystalButton_Stop);
             this.Controls.Add(this.crystalButton_SetPara);
