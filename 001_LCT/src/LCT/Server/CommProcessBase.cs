@@ -530,15 +530,19 @@ int fileLenExOffset)
 
         protected void SetCmdFream(CommandGroups group, byte cmd, byte addr, bool bWrite, int datalen, byte[] data)
         {
-            _nStep = 0;
-            Array.Clear(_recvData, 0, _RECVDATABUF_SIZE);
-            _fream.ClearFream();
-            _fream.group = group;
-            _fream.cmd = cmd;
-            _fream.addr = addr;
-            _fream.bWrite = bWrite;
-            SetOrder(group, cmd, addr, bWrite, datalen, data, ref _fream.data, out _fream.length);
-            _fream.state = FreamStates.FreamClear;
+            // Waits for the worker to finish any write still in progress before the frame is replaced.
+            lock (this)
+            {
+                _nStep = 0;
+                Array.Clear(_recvData, 0, _RECVDATABUF_SIZE);
+                _fream.ClearFream();
+                _fream.group = group;
+                _fream.cmd = cmd;
+                _fream.addr = addr;
+                _fream.bWrite = bWrite;
+                SetOrder(group, cmd, addr, bWrite, datalen, data, ref _fream.data, out _fream.length);
+                _fream.state = FreamStates.FreamClear;
+            }
         }
         /// <summary>
         /// Frame layout: 55 AA, addr, group, cmd, 01 for write or 00 for read, data length
