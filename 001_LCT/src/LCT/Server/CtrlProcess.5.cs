@@ -227,8 +227,8 @@ namespace LCT.Server
 						}
 
 						// The head is removed only after it has been processed, and under the same
-						// lock producers use. An exception above skips this step, so the same pack
-						// is tried again on the next pass.
+						// lock producers use. An exception above skips this step, and the handler
+						// below drops the pack instead.
 						lock (_listMux)
 						{
 							//删除命令链表第一个元素
@@ -242,6 +242,11 @@ namespace LCT.Server
 				}
 				catch (Exception)
 				{
+					lock (_listMux)
+					{
+						if (_freamPackList.Count > 0) _freamPackList.RemoveAt(0);
+					}
+					Thread.Sleep(10);
 				}
 			}
 		}
