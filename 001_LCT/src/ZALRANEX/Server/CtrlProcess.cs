@@ -966,9 +966,9 @@ namespace LCT.Server
             string mcuFile = LedInfo.STR_MCU_FILE;
             string interruptFile = LedInfo.STR_MCUINTERRUPT_FILE;
 
-            // The result of ParseMcuHex is ignored. If parsing fails, the code checks and sends
-            // whatever the output files hold, and only CacuFileCode can stop the download.
-            ParseMcuHex(mcuProgramFile, mcuFile, interruptFile);
+            // If parsing fails, the download stops before the board is touched.
+            if (!ParseMcuHex(mcuProgramFile, mcuFile, interruptFile))
+                return FreamResults.RES_CacuFileCodeFailed;
 
             int mcuFileCode, mcuFileLenExOffset;
             // Both file codes are computed before the board is reset. A file problem therefore
