@@ -77,9 +77,8 @@ namespace LCT.Common
         public static string ByteArrayToHexString(byte[] data, int index, int count)
         {
             StringBuilder sb = new StringBuilder(count * 3);
-            // The loop runs from index to count, so count is treated as an end position rather
-            // than a length.
-            for (int i = index; i < count; i++)
+            // The loop runs over count bytes starting at index.
+            for (int i = index; i < index + count; i++)
             {
                 byte b = data[i];
                 sb.Append(Convert.ToString(b, 16).PadLeft(2, '0').PadRight(3, ' '));
