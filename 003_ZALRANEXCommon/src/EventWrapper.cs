@@ -26,15 +26,22 @@ namespace LCT.Common
         }
         public void BroadCasting(object sender, FreamInfoEventArgs e)
         {
-            // With no subscriber the delegate is null and the call throws; that exception, and any
-            // thrown by a handler, is swallowed, and one failing handler stops the handlers after
-            // it in the chain.
-            try
+            // With no subscriber there is nothing to call; an exception thrown by a handler is
+            // swallowed, and the handlers after it in the chain still receive the event.
+            TransactEventHandler handler = this.m_TransactEventHandler;
+            if (handler == null)
             {
-                this.m_TransactEventHandler(sender, e);
+                return;
             }
-            catch (Exception)
+            foreach (TransactEventHandler single in handler.GetInvocationList())
             {
+                try
+                {
+                    single(sender, e);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
         /// <summary>
