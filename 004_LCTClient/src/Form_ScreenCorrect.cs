@@ -222,8 +222,7 @@ namespace LCT.Client
             }
             else
             {
-                delegateUpdateScreenFrm m = new delegateUpdateScreenFrm(UpdateScreenFrm);
-                this.Invoke(m, show);
+                this.Invoke((MethodInvoker)delegate { UpdateScreenFrm(show, width, height); });
             }
         }
         public void SetDisplaySectionRGB(int BegModCol, int BegModRow, int EndModCol, int EndModRow, int Red, int Green, int Blue)
