@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LCT.Client
@@ -27,9 +28,14 @@ namespace LCT.Client
                 return;
             }
 
-            // Re-raises TextChanged, which parses "0" and saves it; an emptied field therefore
+            // Empty or partly typed numbers are left alone until the entry becomes valid.
+            if (textBox_PowerVoltage.Text.All(c => char.IsDigit(c) || char.IsWhiteSpace(c) || c == '-' || c == '+' || c == '.' || c == ','))
+                return;
+
+            // Re-raises TextChanged, which parses "0" and saves it; a non-numeric entry therefore
             // stores zero at once.
             textBox_PowerVoltage.Text = "0";
+            textBox_PowerVoltage.SelectionStart = textBox_PowerVoltage.Text.Length;
 
         }
 

@@ -180,6 +180,13 @@ namespace LCT.Tests
                 });
                 Assert.Equal(4.0f, config.PowerAlarmVoltage);
                 Assert.Equal(4.0f, PageDriver.Field<float>(UC_ViewStatus._ViewPower, "_powerAlarmVoltage"));
+                Assert.Equal("", Ui.Run(delegate
+                {
+                    TextBox voltage = PageDriver.Field<TextBox>(PageDriver.Field<object>(PageDriver.Field<object>(main, "_ucMonitorSet"), "uC_PowerSetting"), "textBox_PowerVoltage");
+                    voltage.Text = "";
+                    return voltage.Text;
+                }));
+                Assert.Equal(4.0f, config.PowerAlarmVoltage);
 
                 Assert.True(PageDriver.Refresh(main));
                 DataGridView fans = PageDriver.Field<DataGridView>(UC_ViewStatus._ViewFan, "dataGridView_Fan");
