@@ -35,9 +35,10 @@ namespace LCT.Client
             try
             {
                 IFormatter formatter = new BinaryFormatter();
-                Stream stream = new FileStream(_configPath, FileMode.Open, FileAccess.Read, FileShare.Read);
-                _configChips = (UserConfigChips)formatter.Deserialize(stream);
-                stream.Close();
+                using (Stream stream = new FileStream(_configPath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    _configChips = (UserConfigChips)formatter.Deserialize(stream);
+                }
                 if (_configChips.UserChipInfoList == null)
                 {
                     _configChips.UserChipInfoList = new List<ChipInfo>();
