@@ -362,7 +362,7 @@ namespace LCT.Server
                         lock (_beginTransEventCountMutex)
                         {
                             _beginTransEventCount--;
-                            c -= handler;
+                            _beginTransact -= handler;
                         }
                         Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnBeginTransact");
                     }
@@ -449,7 +449,7 @@ namespace LCT.Server
                         lock (_completeTransEventCountMutex)
                         {
                             _completeTransEventCount--;
-                            d -= handler;
+                            _completeTransact -= handler;
                         }
                         Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnCompleteTransact");
                     }
@@ -479,10 +479,10 @@ namespace LCT.Server
         /// </summary>
         private void OnBeginTransact(object sender, FreamInfoEventArgs e)
         {
-            if (c != null)
+            if (_beginTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = c.GetInvocationList();
+                Delegate[] invokedDelegates = _beginTransact.GetInvocationList();
                 int index = 0;
 
                 lock (_beginTransEventCountMutex)
@@ -558,7 +558,7 @@ namespace LCT.Server
                                 lock (_beginTransEventCountMutex)
                                 {
                                     _beginTransEventCount--;
-                                    c -= handler;
+                                    _beginTransact -= handler;
                                 }
                                 Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnBeginTransact");
                             }
@@ -578,10 +578,10 @@ namespace LCT.Server
         /// </summary>
         private void OnCompleteTransact(object sender, FreamInfoEventArgs e)
         {
-            if (d != null)
+            if (_completeTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = d.GetInvocationList();
+                Delegate[] invokedDelegates = _completeTransact.GetInvocationList();
                 int index = 0;
 
                 lock (_completeTransEventCountMutex)
@@ -657,7 +657,7 @@ namespace LCT.Server
                                 lock (_completeTransEventCountMutex)
                                 {
                                     _completeTransEventCount--;
-                                    d -= handler;
+                                    _completeTransact -= handler;
                                 }
                                 Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnCompleteTransact");
                             }
@@ -676,10 +676,10 @@ namespace LCT.Server
         /// </summary>
         private void AnsyOnBeginTransact(object sender, FreamInfoEventArgs e)
         {
-            if (c != null)
+            if (_beginTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = c.GetInvocationList();
+                Delegate[] invokedDelegates = _beginTransact.GetInvocationList();
                 int index = 1;
 
                 foreach (Delegate del in invokedDelegates)
@@ -691,7 +691,7 @@ namespace LCT.Server
                     }
                     catch
                     {
-                        c -= handler;
+                        _beginTransact -= handler;
                     }
 
                     index++;
@@ -705,10 +705,10 @@ namespace LCT.Server
         /// </summary>
         private void AnsyOnCompleteTransact(object sender, FreamInfoEventArgs e)
         {
-            if (d != null)
+            if (_completeTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = d.GetInvocationList();
+                Delegate[] invokedDelegates = _completeTransact.GetInvocationList();
                 int index = 1;
 
                 foreach (Delegate del in invokedDelegates)
@@ -720,7 +720,7 @@ namespace LCT.Server
                     }
                     catch
                     {
-                        d -= handler;
+                        _completeTransact -= handler;
                     }
 
                     index++;

@@ -40,10 +40,10 @@ namespace LCT.Server
         private FreamPack _downLoadMcuPack;
 
         /// <summary>
-        /// Backing delegates of BeginTransact (c) and CompleteTransact (d).
+        /// Backing delegates of BeginTransact and CompleteTransact.
         /// </summary>
-        private TransactEventHandler c;
-        private TransactEventHandler d;
+        private TransactEventHandler _beginTransact;
+        private TransactEventHandler _completeTransact;
         private object _beginTransEventCountMutex = new object();
         private object _completeTransEventCountMutex = new object();
         private int _beginTransEventCount;
@@ -172,14 +172,14 @@ namespace LCT.Server
             {
                 lock (_beginTransEventCountMutex)
                 {
-                    c += value;
+                    _beginTransact += value;
                 }
             }
             remove
             {
                 lock (_beginTransEventCountMutex)
                 {
-                    c -= value;
+                    _beginTransact -= value;
                 }
             }
         }
@@ -190,14 +190,14 @@ namespace LCT.Server
             {
                 lock (_completeTransEventCountMutex)
                 {
-                    d += value;
+                    _completeTransact += value;
                 }
             }
             remove
             {
                 lock (_completeTransEventCountMutex)
                 {
-                    d -= value;
+                    _completeTransact -= value;
                 }
             }
         }
