@@ -109,7 +109,7 @@ namespace LCT.Server
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
             pack.data[0] = assignNo;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadAssignerBrightness";
 
             //加入队列
@@ -149,7 +149,7 @@ namespace LCT.Server
             pack.bWrite = false;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadPortEncruptRandomCode";
 
             //加入队列
@@ -203,7 +203,7 @@ namespace LCT.Server
             pack.bWrite = false;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadEncrypetWorkMode";
 
             //加入队列
@@ -249,7 +249,7 @@ namespace LCT.Server
                     pack.data[4] = 1;
                     break;
             }
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "SendValidCode";
 
             //加入队列
@@ -284,7 +284,7 @@ namespace LCT.Server
             pack.data[2] = scannerRowNoOfAssigner;
             // The point-status timeout differs from TIMEOUT_CMD; keep it if the payload or command
             // changes.
-            pack.cmdTimeout = (long) LedInfo.TIMEOUT_FILE_READPOINTSTATUSOFSCANNER;
+            pack.cmdTimeout = LedInfo.TIMEOUT_FILE_READPOINTSTATUSOFSCANNER;
             pack.freamInfoStr = "ReadPointStatusOfScanner";
 
             //加入队列
@@ -314,7 +314,7 @@ namespace LCT.Server
             pack.bWrite = false;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadHardwareIdentificationType";
 
             //加入队列
@@ -342,7 +342,7 @@ namespace LCT.Server
             pack.bWrite = false;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadFieldRate";
 
             //加入队列
@@ -370,7 +370,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.data[0] = (byte)ctrl;
             // The byte sent is the enum value itself; the switch only picks the log label, so a
             // mode outside these three is still sent but with no freamInfoStr.
@@ -410,7 +410,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadCtl";
 
             //加入队列
@@ -437,7 +437,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.data[0] = (byte)coefEnable;
             // As with SetCtl, the enum value is sent as is and the switch only names the frame for
             // logging.
@@ -474,7 +474,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadEnableCoefs";
 
             //加入队列
@@ -501,7 +501,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
 
             // The self-test code packs the level in the high nibble and the pattern in the low
             // one: controllers 1 to 3, assigners 0x10 to 0x12, scanners 0x20 to 0x22. A value
@@ -584,7 +584,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "SaveParasToFlash";
 
             //加入队列
@@ -611,7 +611,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 4;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.data[0] = assignerNo;
 
             // Only Normal (0) and Refuse (1) write data[1]; any other value leaves that byte as
@@ -657,7 +657,7 @@ namespace LCT.Server
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
             pack.data[0] = assignerNo;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadAssignerConnect";
 
             //加入队列
@@ -685,7 +685,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 7;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             // MaxLux and MinLux are each sent big-endian in two bytes, for example MaxLux 1000
             // gives 0x03, 0xE8; values over 65535 lose their high bits.
             pack.data[0] = (byte)(brightTheashold.MaxLux >> 8);
@@ -721,7 +721,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadBrightTheashold";
 
             //加入队列
@@ -750,7 +750,7 @@ namespace LCT.Server
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
             pack.data[0] = (byte)maxWidth;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "SetMaxWidth";
 
             //加入队列
@@ -772,7 +772,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadMaxWidth";
 
             //加入队列
@@ -799,7 +799,7 @@ namespace LCT.Server
             pack.length = 0;
             // Uses the long-operation timeout because the device stores its parameters to flash as
             // part of this reset.
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD_LONGOPER;//将参数存入flash所需时间
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD_LONGOPER;//将参数存入flash所需时间
             pack.freamInfoStr = "ReturnInitSetting";
 
             //加入队列
@@ -840,7 +840,7 @@ namespace LCT.Server
                     break;
 
             }
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "SetPointDetectMode";
 
             //加入队列
@@ -869,7 +869,7 @@ namespace LCT.Server
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
             pack.data[0] = assignerNo;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadAssignerTemperature";
 
             //加入队列
@@ -897,7 +897,7 @@ namespace LCT.Server
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
             pack.data[0] = (byte)mode;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "SetVirtualMode";
 
             //加入队列
@@ -918,7 +918,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadVirtualMode";
 
             //加入队列
@@ -945,7 +945,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.data[0] = (byte)coefMode;
             pack.freamInfoStr = "SetCoefsMode";
 
@@ -968,7 +968,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadCoefsMode";
 
             //加入队列
@@ -994,7 +994,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 1;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.data[0] = (byte)grayScale;
             pack.freamInfoStr = "SetCurrentGrayScale";
 
@@ -1024,7 +1024,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 16;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             // The password bytes are copied into the frame, so changing the caller's array
             // afterwards does not alter the queued frame.
             Array.Copy(password,0,pack.data,0,16);
@@ -1052,7 +1052,7 @@ namespace LCT.Server
             pack.addr = addr;
             pack.state = FreamStates.NeedGenerateAndSend;
             pack.length = 0;
-            pack.cmdTimeout = (long)LedInfo.TIMEOUT_CMD;
+            pack.cmdTimeout = LedInfo.TIMEOUT_CMD;
             pack.freamInfoStr = "ReadAuthorizePassword";
 
             //加入队列
