@@ -556,9 +556,9 @@ int fileLenExOffset)
             short revise = 0;
             freamData[n++] = 0x55;
             freamData[n++] = 0xAA;
-            freamData[n++] = (byte)(addr);
+            freamData[n++] = addr;
             freamData[n++] = (byte)(group);
-            freamData[n++] = (byte)(cmd);
+            freamData[n++] = cmd;
             if (bWrite) freamData[n++] = 0x01;
             else freamData[n++] = 0x00;
             freamData[n++] = (byte)(datalen >> 8);

@@ -786,7 +786,7 @@ namespace LCT.Server
                             string str = String.Concat("", reader.ReadChar(), reader.ReadChar());
                             byte data = Byte.Parse(str, System.Globalization.NumberStyles.HexNumber);
 
-                            totalCrc += (byte)data;
+                            totalCrc += data;
                             fileTemp.WriteByte(data);
                         }
 
