@@ -16,8 +16,7 @@ namespace LCT.Common
         {
             // Packed BCD: high nibble is tens, low nibble is units, e.g. 0x42 gives 42. Nibbles
             // above 9 are not rejected, so 0x1A gives 20.
-            int result = ((data >> 4) & 0x0f) * 10 + (data & 0x0f);
-            return result;
+            return ((data >> 4) & 0x0f) * 10 + (data & 0x0f);
         }
 
         /// <summary>
@@ -29,8 +28,7 @@ namespace LCT.Common
         {
             // Only 0..99 round-trip; e.g. 57 gives 0x57. For 100 or more the tens value overflows
             // the high nibble and the byte cast truncates.
-            byte result = (byte)((data / 10 << 4) + (data % 10));
-            return result;
+            return (byte)((data / 10 << 4) + (data % 10));
         }
 
         /// <summary>

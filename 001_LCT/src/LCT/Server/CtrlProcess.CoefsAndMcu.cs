@@ -600,9 +600,8 @@ namespace LCT.Server
 
             // The handshake sends a fixed 8-byte payload. The board is expected to recognise it,
             // and it must not be changed on its own.
-            FreamResults eResult = _chipProcess.SendCommand(fream.group, fream.cmd, fream.addr,
+            return _chipProcess.SendCommand(fream.group, fream.cmd, fream.addr,
                                 fream.bWrite, fream.length, fream.data, fream.cmdTimeout);
-            return eResult;
         }
 
         private FreamResults SyncSendMcuFile(byte addr, string filePath, int fileCode, int fileLenExOffset)
@@ -622,10 +621,9 @@ namespace LCT.Server
             // SendFileCrc sends the file starting at the MCU file offset, along with the code and
             // length computed earlier by CacuFileCode for that same offset. All three must come
             // from the same file and offset.
-            FreamResults result = _chipProcess.SendFileCrc(fream.group, fream.cmd, fream.addr,
+            return _chipProcess.SendFileCrc(fream.group, fream.cmd, fream.addr,
                                                        fream.filePath, fream.cmdTimeout, fream.fileTimeout, fream.fileOffSet,
                                                        fileCode, fileLenExOffset);
-            return result;
 
         }
 
@@ -645,11 +643,9 @@ namespace LCT.Server
 
             // The interrupt file uses its own offset and timeout, and the code and length must
             // come from CacuFileCode with MCU_INTERRUPUT_OFFSET.
-            FreamResults result = _chipProcess.SendFileCrc(fream.group, fream.cmd, fream.addr,
+            return _chipProcess.SendFileCrc(fream.group, fream.cmd, fream.addr,
                                                         fream.filePath, fream.cmdTimeout, fream.fileTimeout, fream.fileOffSet,
                                                         fileCode, fileLenExOffset);
-
-            return result;
         }
 
         private FreamResults SyncDownloadEnd(byte addr)
@@ -665,10 +661,8 @@ namespace LCT.Server
             fream.cmdTimeout = LedInfo.TIMEOUT_DOWNLOADMCUPROCEND;
             fream.freamInfoStr = "SyncDownloadEnd";
 
-            FreamResults eResult = _chipProcess.SendCommand(fream.group, fream.cmd, fream.addr,
+            return _chipProcess.SendCommand(fream.group, fream.cmd, fream.addr,
                                 fream.bWrite, fream.length, fream.data, fream.cmdTimeout);
-
-            return eResult;
         }
         #endregion //StartDown
 
@@ -994,8 +988,7 @@ namespace LCT.Server
             if (eResult != FreamResults.RES_Ok)
                 return eResult;
 
-            eResult = FreamResults.RES_Ok;
-            return eResult;
+            return FreamResults.RES_Ok;
         }
         #endregion  //StartMcuDownProc
 

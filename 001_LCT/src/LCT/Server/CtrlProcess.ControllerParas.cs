@@ -691,8 +691,7 @@ namespace LCT.Server
             fp.cmdTimeout = LedInfo.TIMEOUT_CMD;
             fp.freamInfoStr = "SyncReadControllerInfo";
 
-            FreamResults fr = _chipProcess.SendCommand(fp.group, fp.cmd, fp.addr, fp.bWrite, fp.length, fp.data, fp.cmdTimeout);
-            return fr;
+            return _chipProcess.SendCommand(fp.group, fp.cmd, fp.addr, fp.bWrite, fp.length, fp.data, fp.cmdTimeout);
         }
 
         public void SetAssignerInfo(byte addr, byte assignNo, byte scanCols, byte scanRows)
@@ -772,8 +771,7 @@ namespace LCT.Server
             fp.cmdTimeout = LedInfo.TIMEOUT_CMD;
             fp.freamInfoStr = "SyncReadAssignerInfo";
 
-            FreamResults fr = _chipProcess.SendCommand(fp.group, fp.cmd, fp.addr, fp.bWrite, fp.length, fp.data, fp.cmdTimeout);
-            return fr;
+            return _chipProcess.SendCommand(fp.group, fp.cmd, fp.addr, fp.bWrite, fp.length, fp.data, fp.cmdTimeout);
         }
 
         /// <summary>

@@ -73,11 +73,9 @@ namespace LCT.Server
             freamPack.freamInfoStr = "SyncReadSwitchPointCount";
             freamPack.PlcIndex = index;
 
-            FreamResults res = _plcProcessList[index].SendPlcCommand(
+            return _plcProcessList[index].SendPlcCommand(
                     index, freamPack.group, freamPack.cmd, freamPack.addr, freamPack.bWrite,
                     freamPack.length, freamPack.data, freamPack.cmdTimeout);
-
-            return res;
 
         }
 
