@@ -862,13 +862,13 @@ namespace LCT.Server
         private bool FindPlc(List<CommInfo> plcList)
         {
             int i = 0;
-            bool err = true;
+            bool bAllFound = true;
 
             foreach (CommInfo plc in plcList)
             {
                 if (!FindPlc(plc.portName, CommInfo.baud, CommInfo.parity, CommInfo.databit, CommInfo.stopbit))
                 {
-                    err = false;
+                    bAllFound = false;
                 }
                 else
                 {
@@ -876,7 +876,7 @@ namespace LCT.Server
                 }
             }
 
-            return err;
+            return bAllFound;
         }
 
         /// <summary>
@@ -1081,13 +1081,13 @@ namespace LCT.Server
         private bool HandShakePlcOpened()
         {
             int i = 0;
-            bool err = true;
+            bool bAllAnswered = true;
 
             foreach (PLCProcess plc in _plcProcessList)
             {
                 if(!HandShakePlcOpened((byte)i))
                 {
-                    err = false;
+                    bAllAnswered = false;
                 }
                 else
                 {
@@ -1095,7 +1095,7 @@ namespace LCT.Server
                 }
             }
 
-            return err;
+            return bAllAnswered;
         }
         /// <summary>
         /// Returns true only when every opened PLC answers and a fresh scan of all ports finds no
