@@ -2546,7 +2546,7 @@ namespace LCT.Server
                     if (this.ParseAck(_ack) == FreamResults.SUCCESS)
                     {
                         ChipInfo info = _ledInfo.ChipInfoList[_fream.addr];
-                        byte addr = _fream.data[8];
+                        byte assignerNo = _fream.data[8];
                         byte[] buf = new byte[32];
                         Array.Copy(_fream.data, 9, buf, 0, 32);
                         int[] coordinateArray = new int[16];
@@ -2559,7 +2559,7 @@ namespace LCT.Server
                             coordinateArray[j] = (buf[index * 2] << 8) + buf[index * 2 + 1];
                             index++;
                         }
-                        info.controllerInfo.SetAssignerNetPortStartColumnRowCoordinate(addr, coordinateArray);
+                        info.controllerInfo.SetAssignerNetPortStartColumnRowCoordinate(assignerNo, coordinateArray);
                     }
                     _fream.ResetFreamState(this.ParseAck(_ack));
                     break;
@@ -2772,10 +2772,10 @@ namespace LCT.Server
                     if (this.ParseAck(_ack) == FreamResults.SUCCESS)
                     {
                         ChipInfo info = _ledInfo.ChipInfoList[_fream.addr];
-                        byte addr = _fream.data[8];
-                        byte[] coordinateArray = new byte[16];
-                        Array.Copy(_fream.data, 9, coordinateArray, 0, 16);
-                        info.controllerInfo.SetAssignerNetPortModulesCount(addr, coordinateArray);
+                        byte assignerNo = _fream.data[8];
+                        byte[] modulesCountArray = new byte[16];
+                        Array.Copy(_fream.data, 9, modulesCountArray, 0, 16);
+                        info.controllerInfo.SetAssignerNetPortModulesCount(assignerNo, modulesCountArray);
                     }
                     _fream.ResetFreamState(this.ParseAck(_ack));
                     break;
@@ -4302,9 +4302,9 @@ namespace LCT.Server
                         // The first two payload bytes give a big-endian row count, which must
                         // equal the cached row count for the column.
                         int count = (_recvData[0] << 8) + _recvData[1];
-                        byte addr = _fream.data[8];
+                        byte assignerNo = _fream.data[8];
                         byte portNo = _fream.data[9];
-                        byte rowNum = info.controllerInfo.GetRowCountInScannerCol(addr, portNo);
+                        byte rowNum = info.controllerInfo.GetRowCountInScannerCol(assignerNo, portNo);
                         if (count != rowNum)
                         {
                             _fream.ResetFreamState(FreamResults.READ_LEN_NOT_MATCH);
@@ -4321,7 +4321,7 @@ namespace LCT.Server
                             // bytes with 16 rows gives (66 - 2) / 16 = 4 bytes per row. A count of
                             // 0 skips the division and stores nothing.
                             lenvalue = (nDataLen - 2) / count;
-                            info.controllerInfo.SetScannerSensors(addr, portNo, _recvData, (byte)lenvalue);
+                            info.controllerInfo.SetScannerSensors(assignerNo, portNo, _recvData, (byte)lenvalue);
                         }
                         _fream.ResetFreamState(FreamResults.SUCCESS);
                     }
@@ -4382,15 +4382,15 @@ namespace LCT.Server
                             _fream.ResetFreamState(FreamResults.REVISE_ERR);
                             return;
                         }
-                        byte addr = _fream.data[8];
+                        byte assignerNo = _fream.data[8];
                         byte portNo = _fream.data[9];
-                        byte rowNum = info.controllerInfo.GetRowCountInScannerCol(addr, portNo);
+                        byte rowNum = info.controllerInfo.GetRowCountInScannerCol(assignerNo, portNo);
                         if (nDataLen != rowNum)
                         {
                             _fream.ResetFreamState(FreamResults.READ_LEN_NOT_MATCH);
                             return;
                         }
-                        info.controllerInfo.SetScannerHumity(addr, portNo, _recvData);
+                        info.controllerInfo.SetScannerHumity(assignerNo, portNo, _recvData);
                         _fream.ResetFreamState(FreamResults.SUCCESS);
                     }
                     else
