@@ -6728,8 +6728,8 @@ namespace LCT.Server
                     if (this.ParseAck(_ack) != FreamResults.SUCCESS)
                     {
                         _fream.ResetFreamState(this.ParseAck(_ack));
-                        ChipInfo chipInfo1 = _ledInfo.ChipInfoList[_fream.addr];
-                        chipInfo1.SystemType = ControlSystemType.AssignerSystem;
+                        ChipInfo chipInfo = _ledInfo.ChipInfoList[_fream.addr];
+                        chipInfo.SystemType = ControlSystemType.AssignerSystem;
                         return;
                     }
                     break;
@@ -6743,8 +6743,8 @@ namespace LCT.Server
                     if (dataLen != readLen)
                     {
                         _fream.ResetFreamState(FreamResults.READ_LEN_NOT_MATCH);
-                        ChipInfo chipInfo1 = _ledInfo.ChipInfoList[_fream.addr];
-                        chipInfo1.SystemType = ControlSystemType.AssignerSystem;
+                        ChipInfo chipInfo = _ledInfo.ChipInfoList[_fream.addr];
+                        chipInfo.SystemType = ControlSystemType.AssignerSystem;
                     }
                     _nStep++;
                     break;
@@ -6762,8 +6762,8 @@ namespace LCT.Server
                     if (!this.ReviseOk(_recvData, dataLen))
                     {
                         _fream.ResetFreamState(FreamResults.REVISE_ERR);
-                        ChipInfo chipInfo1 = _ledInfo.ChipInfoList[_fream.addr];
-                        chipInfo1.SystemType = ControlSystemType.AssignerSystem;
+                        ChipInfo chipInfo = _ledInfo.ChipInfoList[_fream.addr];
+                        chipInfo.SystemType = ControlSystemType.AssignerSystem;
                         return;
                     }
                     ChipInfo info = _ledInfo.ChipInfoList[_fream.addr];
