@@ -572,7 +572,8 @@ namespace LCT.Server
 
         /// <summary>
         /// Calls each complete-transaction subscriber one after another. Its failures are tracked
-        /// in the complete-side fields, the same way as OnBeginTransact, and removal acts on d.
+        /// in the complete-side fields, the same way as OnBeginTransact, and removal acts on
+        /// _completeTransact.
         /// </summary>
         private void OnCompleteTransact(object sender, FreamInfoEventArgs e)
         {
