@@ -26,7 +26,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x13;
+            fp.cmd = (byte)ADVCommands.CP_LAST8MAPPINGSTARTPOS;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -63,7 +63,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x13;
+            fp.cmd = (byte)ADVCommands.CP_LAST8MAPPINGSTARTPOS;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -94,7 +94,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x14;
+            fp.cmd = (byte)ADVCommands.CP_AUTOLOADPROGRAMAFTERPOWEROFF;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -124,7 +124,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x14;
+            fp.cmd = (byte)ADVCommands.CP_AUTOLOADPROGRAMAFTERPOWEROFF;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -169,7 +169,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x15;
+            fp.cmd = (byte)ADVCommands.CP_ASSIGNERNETPORTSTARTCOLUMNROWCOORDINATE;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -199,7 +199,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x15;
+            fp.cmd = (byte)ADVCommands.CP_ASSIGNERNETPORTSTARTCOLUMNROWCOORDINATE;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -237,7 +237,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x17;
+            fp.cmd = (byte)ADVCommands.CP_ASSIGNERNETPORTMODULESCOUNT;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -267,7 +267,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDCTRL;
-            fp.cmd = 0x17;
+            fp.cmd = (byte)ADVCommands.CP_ASSIGNERNETPORTMODULESCOUNT;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -295,7 +295,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x01;
+            fp.cmd = (byte)BASICCommands.CP_POS;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -328,7 +328,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x01;
+            fp.cmd = (byte)BASICCommands.CP_POS;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -354,7 +354,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x02;
+            fp.cmd = (byte)BASICCommands.CP_SIZE;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -386,7 +386,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x02;
+            fp.cmd = (byte)BASICCommands.CP_SIZE;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -422,7 +422,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x03;
+            fp.cmd = (byte)BASICCommands.CP_RGBPLUS;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -452,7 +452,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x03;
+            fp.cmd = (byte)BASICCommands.CP_RGBPLUS;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -479,7 +479,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x04;
+            fp.cmd = (byte)BASICCommands.CP_BRIGHT;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -511,7 +511,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x04;
+            fp.cmd = (byte)BASICCommands.CP_BRIGHT;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -542,7 +542,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x05;
+            fp.cmd = (byte)BASICCommands.CP_TIMEPARAS;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -596,7 +596,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x05;
+            fp.cmd = (byte)BASICCommands.CP_TIMEPARAS;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -623,7 +623,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x06;
+            fp.cmd = (byte)BASICCommands.CP_SCRINFO;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -659,7 +659,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x06;
+            fp.cmd = (byte)BASICCommands.CP_SCRINFO;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -683,7 +683,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x06;
+            fp.cmd = (byte)BASICCommands.CP_SCRINFO;
             fp.addr = addr;
             fp.bWrite = false;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -707,7 +707,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x07;
+            fp.cmd = (byte)BASICCommands.CP_ASSIGNERINFO;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -737,7 +737,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x07;
+            fp.cmd = (byte)BASICCommands.CP_ASSIGNERINFO;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -762,7 +762,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x07;
+            fp.cmd = (byte)BASICCommands.CP_ASSIGNERINFO;
             fp.addr = addr;
             fp.bWrite = false;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -791,7 +791,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x08;
+            fp.cmd = (byte)BASICCommands.CP_MCUTIME;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -821,7 +821,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x08;
+            fp.cmd = (byte)BASICCommands.CP_MCUTIME;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -848,7 +848,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x09;
+            fp.cmd = (byte)BASICCommands.CP_RECONFIG;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -896,7 +896,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x0A;
+            fp.cmd = (byte)BASICCommands.CP_BRIGHTADJUSTTYPE;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -938,7 +938,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x0A;
+            fp.cmd = (byte)BASICCommands.CP_BRIGHTADJUSTTYPE;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -965,7 +965,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.MANUALTEST;
-            fp.cmd = 0x0c;
+            fp.cmd = (byte)BASICCommands.CP_FPGAOVER;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -995,7 +995,7 @@ namespace LCT.Server
             // Screen correction lives in the extended test group, so command 1 here is not the
             // same as the position command 1 in the manual test group.
             fp.group = CommandGroups.EXTENDMANUALTEST;
-            fp.cmd = 0x01;
+            fp.cmd = (byte)CORRECTIONCommands.CP_SCREENCORRECTION;
             fp.bWrite = true;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
@@ -1034,7 +1034,7 @@ namespace LCT.Server
 
             fp.equp = EqupType.CONTROL;
             fp.group = CommandGroups.EXTENDMANUALTEST;
-            fp.cmd = 0x01;
+            fp.cmd = (byte)CORRECTIONCommands.CP_SCREENCORRECTION;
             fp.bWrite = false;
             fp.addr = addr;
             fp.state = FreamStates.TARGADRR_NONE;
