@@ -31,7 +31,7 @@ namespace LCT.Server
             // The read and the write for one parameter share a command number, and bWrite is the
             // only thing that tells them apart. Each Set/Read pair in this region must keep
             // matching cmd values.
-            packReadScannerCascade.cmd = 2;
+            packReadScannerCascade.cmd = (byte)AdvParaCommands.CP_SCANNERCASCADE;
             packReadScannerCascade.bWrite = false;
             packReadScannerCascade.addr = addr;
             // New frames always enter the list in the Waiting state.
@@ -66,7 +66,7 @@ namespace LCT.Server
             FreamPack packSetWithload = new FreamPack();
             packSetWithload.equp = EqupType.led;
             packSetWithload.group = CommandGroups.AssignFont;
-            packSetWithload.cmd = 3;
+            packSetWithload.cmd = (byte)AdvParaCommands.CP_WITHLOAD;
             packSetWithload.bWrite = true;
             packSetWithload.addr = addr;
             packSetWithload.state = FreamStates.Waiting;
@@ -101,7 +101,7 @@ namespace LCT.Server
             FreamPack packReadWithload = new FreamPack();
             packReadWithload.equp = EqupType.led;
             packReadWithload.group = CommandGroups.AssignFont;
-            packReadWithload.cmd = 3;
+            packReadWithload.cmd = (byte)AdvParaCommands.CP_WITHLOAD;
             packReadWithload.bWrite = false;
             packReadWithload.addr = addr;
             packReadWithload.state = FreamStates.Waiting;
@@ -131,7 +131,7 @@ namespace LCT.Server
             FreamPack packSet60HzRefresh = new FreamPack();
             packSet60HzRefresh.equp = EqupType.led;
             packSet60HzRefresh.group = CommandGroups.AssignFont;
-            packSet60HzRefresh.cmd = 4;
+            packSet60HzRefresh.cmd = (byte)AdvParaCommands.CP_60HZREFRESH;
             packSet60HzRefresh.bWrite = true;
             packSet60HzRefresh.addr = addr;
             packSet60HzRefresh.state = FreamStates.Waiting;
@@ -162,7 +162,7 @@ namespace LCT.Server
             FreamPack packRead60HzRefresh = new FreamPack();
             packRead60HzRefresh.equp = EqupType.led;
             packRead60HzRefresh.group = CommandGroups.AssignFont;
-            packRead60HzRefresh.cmd = 4;
+            packRead60HzRefresh.cmd = (byte)AdvParaCommands.CP_60HZREFRESH;
             packRead60HzRefresh.bWrite = false;
             packRead60HzRefresh.addr = addr;
             packRead60HzRefresh.state = FreamStates.Waiting;
@@ -195,7 +195,7 @@ namespace LCT.Server
             FreamPack packSetSubfield = new FreamPack();
             packSetSubfield.equp = EqupType.led;
             packSetSubfield.group = CommandGroups.AssignFont;
-            packSetSubfield.cmd = 5;
+            packSetSubfield.cmd = (byte)AdvParaCommands.CP_SUBFIELD;
             packSetSubfield.bWrite = true;
             packSetSubfield.addr = addr;
             packSetSubfield.state = FreamStates.Waiting;
@@ -229,7 +229,7 @@ namespace LCT.Server
             FreamPack packReadSubfield = new FreamPack();
             packReadSubfield.equp = EqupType.led;
             packReadSubfield.group = CommandGroups.AssignFont;
-            packReadSubfield.cmd = 5;
+            packReadSubfield.cmd = (byte)AdvParaCommands.CP_SUBFIELD;
             packReadSubfield.bWrite = false;
             packReadSubfield.addr = addr;
             packReadSubfield.state = FreamStates.Waiting;
@@ -259,7 +259,7 @@ namespace LCT.Server
             FreamPack packSetDecodeType = new FreamPack();
             packSetDecodeType.equp = EqupType.led;
             packSetDecodeType.group = CommandGroups.AssignFont;
-            packSetDecodeType.cmd = 6;
+            packSetDecodeType.cmd = (byte)AdvParaCommands.CP_DECODINGTYPE;
             packSetDecodeType.bWrite = true;
             packSetDecodeType.addr = addr;
             packSetDecodeType.state = FreamStates.Waiting;
@@ -291,7 +291,7 @@ namespace LCT.Server
             FreamPack packReadDecodeType = new FreamPack();
             packReadDecodeType.equp = EqupType.led;
             packReadDecodeType.group = CommandGroups.AssignFont;
-            packReadDecodeType.cmd = 6;
+            packReadDecodeType.cmd = (byte)AdvParaCommands.CP_DECODINGTYPE;
             packReadDecodeType.bWrite = false;
             packReadDecodeType.addr = addr;
             packReadDecodeType.state = FreamStates.Waiting;
@@ -321,7 +321,7 @@ namespace LCT.Server
             FreamPack packSetPointCountInDistribute = new FreamPack();
             packSetPointCountInDistribute.equp = EqupType.led;
             packSetPointCountInDistribute.group = CommandGroups.AssignFont;
-            packSetPointCountInDistribute.cmd = 7;
+            packSetPointCountInDistribute.cmd = (byte)AdvParaCommands.CP_POINTCOUNTINDISTRIBUTE;
             packSetPointCountInDistribute.bWrite = true;
             packSetPointCountInDistribute.addr = addr;
             packSetPointCountInDistribute.state = FreamStates.Waiting;
@@ -352,7 +352,7 @@ namespace LCT.Server
             FreamPack packReadPointCountInDistribute = new FreamPack();
             packReadPointCountInDistribute.equp = EqupType.led;
             packReadPointCountInDistribute.group = CommandGroups.AssignFont;
-            packReadPointCountInDistribute.cmd = 7;
+            packReadPointCountInDistribute.cmd = (byte)AdvParaCommands.CP_POINTCOUNTINDISTRIBUTE;
             packReadPointCountInDistribute.bWrite = false;
             packReadPointCountInDistribute.addr = addr;
             packReadPointCountInDistribute.state = FreamStates.Waiting;
@@ -382,7 +382,7 @@ namespace LCT.Server
             FreamPack packSetPointInterval = new FreamPack();
             packSetPointInterval.equp = EqupType.led;
             packSetPointInterval.group = CommandGroups.AssignFont;
-            packSetPointInterval.cmd = 8;
+            packSetPointInterval.cmd = (byte)AdvParaCommands.CP_POINTINTERVAL;
             packSetPointInterval.bWrite = true;
             packSetPointInterval.addr = addr;
             packSetPointInterval.state = FreamStates.Waiting;
@@ -413,7 +413,7 @@ namespace LCT.Server
             FreamPack packReadPointInterval = new FreamPack();
             packReadPointInterval.equp = EqupType.led;
             packReadPointInterval.group = CommandGroups.AssignFont;
-            packReadPointInterval.cmd = 8;
+            packReadPointInterval.cmd = (byte)AdvParaCommands.CP_POINTINTERVAL;
             packReadPointInterval.bWrite = false;
             packReadPointInterval.addr = addr;
             packReadPointInterval.state = FreamStates.Waiting;
@@ -453,7 +453,7 @@ namespace LCT.Server
             FreamPack packSetScanlinePara = new FreamPack();
             packSetScanlinePara.equp = EqupType.led;
             packSetScanlinePara.group = CommandGroups.AssignFont;
-            packSetScanlinePara.cmd = 9;
+            packSetScanlinePara.cmd = (byte)AdvParaCommands.CP_SCANLINEPARA;
             packSetScanlinePara.bWrite = true;
             packSetScanlinePara.addr = addr;
             packSetScanlinePara.state = FreamStates.Waiting;
@@ -492,7 +492,7 @@ namespace LCT.Server
             FreamPack packReadScanlinePara = new FreamPack();
             packReadScanlinePara.equp = EqupType.led;
             packReadScanlinePara.group = CommandGroups.AssignFont;
-            packReadScanlinePara.cmd = 9;
+            packReadScanlinePara.cmd = (byte)AdvParaCommands.CP_SCANLINEPARA;
             packReadScanlinePara.bWrite = false;
             packReadScanlinePara.addr = addr;
             packReadScanlinePara.state = FreamStates.Waiting;
@@ -522,7 +522,7 @@ namespace LCT.Server
             FreamPack packSetChipType = new FreamPack();
             packSetChipType.equp = EqupType.led;
             packSetChipType.group = CommandGroups.AssignFont;
-            packSetChipType.cmd = 10;
+            packSetChipType.cmd = (byte)AdvParaCommands.CP_CHIPTYPE;
             packSetChipType.bWrite = true;
             packSetChipType.addr = addr;
             packSetChipType.state = FreamStates.Waiting;
@@ -554,7 +554,7 @@ namespace LCT.Server
             FreamPack packReadChipType = new FreamPack();
             packReadChipType.equp = EqupType.led;
             packReadChipType.group = CommandGroups.AssignFont;
-            packReadChipType.cmd = 10;
+            packReadChipType.cmd = (byte)AdvParaCommands.CP_CHIPTYPE;
             packReadChipType.bWrite = false;
             packReadChipType.addr = addr;
             packReadChipType.state = FreamStates.Waiting;
@@ -584,7 +584,7 @@ namespace LCT.Server
             FreamPack packSetScanType = new FreamPack();
             packSetScanType.equp = EqupType.led;
             packSetScanType.group = CommandGroups.AssignFont;
-            packSetScanType.cmd = 11;
+            packSetScanType.cmd = (byte)AdvParaCommands.CP_SCANTYPE;
             packSetScanType.bWrite = true;
             packSetScanType.addr = addr;
             packSetScanType.state = FreamStates.Waiting;
@@ -615,7 +615,7 @@ namespace LCT.Server
             FreamPack packReadScanType = new FreamPack();
             packReadScanType.equp = EqupType.led;
             packReadScanType.group = CommandGroups.AssignFont;
-            packReadScanType.cmd = 11;
+            packReadScanType.cmd = (byte)AdvParaCommands.CP_SCANTYPE;
             packReadScanType.bWrite = false;
             packReadScanType.addr = addr;
             packReadScanType.state = FreamStates.Waiting;
@@ -645,7 +645,7 @@ namespace LCT.Server
             FreamPack packSetDataGroupType = new FreamPack();
             packSetDataGroupType.equp = EqupType.led;
             packSetDataGroupType.group = CommandGroups.AssignFont;
-            packSetDataGroupType.cmd = 12;
+            packSetDataGroupType.cmd = (byte)AdvParaCommands.CP_DATAGROUPINMOD;
             packSetDataGroupType.bWrite = true;
             packSetDataGroupType.addr = addr;
             packSetDataGroupType.state = FreamStates.Waiting;
@@ -676,7 +676,7 @@ namespace LCT.Server
             FreamPack packReadDataGroupType = new FreamPack();
             packReadDataGroupType.equp = EqupType.led;
             packReadDataGroupType.group = CommandGroups.AssignFont;
-            packReadDataGroupType.cmd = 12;
+            packReadDataGroupType.cmd = (byte)AdvParaCommands.CP_DATAGROUPINMOD;
             packReadDataGroupType.bWrite = false;
             packReadDataGroupType.addr = addr;
             packReadDataGroupType.state = FreamStates.Waiting;
@@ -706,7 +706,7 @@ namespace LCT.Server
             FreamPack packSetLightTimePerField = new FreamPack();
             packSetLightTimePerField.equp = EqupType.led;
             packSetLightTimePerField.group = CommandGroups.AssignFont;
-            packSetLightTimePerField.cmd = 13;
+            packSetLightTimePerField.cmd = (byte)AdvParaCommands.CP_LIGHTTIMEPERFIELD;
             packSetLightTimePerField.bWrite = true;
             packSetLightTimePerField.addr = addr;
             packSetLightTimePerField.state = FreamStates.Waiting;
@@ -737,7 +737,7 @@ namespace LCT.Server
             FreamPack packReadLightTimePerField = new FreamPack();
             packReadLightTimePerField.equp = EqupType.led;
             packReadLightTimePerField.group = CommandGroups.AssignFont;
-            packReadLightTimePerField.cmd = 13;
+            packReadLightTimePerField.cmd = (byte)AdvParaCommands.CP_LIGHTTIMEPERFIELD;
             packReadLightTimePerField.bWrite = false;
             packReadLightTimePerField.addr = addr;
             packReadLightTimePerField.state = FreamStates.Waiting;
@@ -767,7 +767,7 @@ namespace LCT.Server
             FreamPack packSetScanInterval = new FreamPack();
             packSetScanInterval.equp = EqupType.led;
             packSetScanInterval.group = CommandGroups.AssignFont;
-            packSetScanInterval.cmd = 14;
+            packSetScanInterval.cmd = (byte)AdvParaCommands.CP_SCANINTERVAL;
             packSetScanInterval.bWrite = true;
             packSetScanInterval.addr = addr;
             packSetScanInterval.state = FreamStates.Waiting;
@@ -798,7 +798,7 @@ namespace LCT.Server
             FreamPack packReadScanInterval = new FreamPack();
             packReadScanInterval.equp = EqupType.led;
             packReadScanInterval.group = CommandGroups.AssignFont;
-            packReadScanInterval.cmd = 14;
+            packReadScanInterval.cmd = (byte)AdvParaCommands.CP_SCANINTERVAL;
             packReadScanInterval.bWrite = false;
             packReadScanInterval.addr = addr;
             packReadScanInterval.state = FreamStates.Waiting;
@@ -828,7 +828,7 @@ namespace LCT.Server
             FreamPack packSetGroupInterval = new FreamPack();
             packSetGroupInterval.equp = EqupType.led;
             packSetGroupInterval.group = CommandGroups.AssignFont;
-            packSetGroupInterval.cmd = 15;
+            packSetGroupInterval.cmd = (byte)AdvParaCommands.CP_GROUPINTERVAL;
             packSetGroupInterval.bWrite = true;
             packSetGroupInterval.addr = addr;
             packSetGroupInterval.state = FreamStates.Waiting;
@@ -859,7 +859,7 @@ namespace LCT.Server
             FreamPack packReadGroupInterval = new FreamPack();
             packReadGroupInterval.equp = EqupType.led;
             packReadGroupInterval.group = CommandGroups.AssignFont;
-            packReadGroupInterval.cmd = 15;
+            packReadGroupInterval.cmd = (byte)AdvParaCommands.CP_GROUPINTERVAL;
             packReadGroupInterval.bWrite = false;
             packReadGroupInterval.addr = addr;
             packReadGroupInterval.state = FreamStates.Waiting;
@@ -889,7 +889,7 @@ namespace LCT.Server
             FreamPack packSetTableInterval = new FreamPack();
             packSetTableInterval.equp = EqupType.led;
             packSetTableInterval.group = CommandGroups.AssignFont;
-            packSetTableInterval.cmd = 16;
+            packSetTableInterval.cmd = (byte)AdvParaCommands.CP_TABLEINTERVAL;
             packSetTableInterval.bWrite = true;
             packSetTableInterval.addr = addr;
             packSetTableInterval.state = FreamStates.Waiting;
@@ -920,7 +920,7 @@ namespace LCT.Server
             FreamPack packReadTableInterval = new FreamPack();
             packReadTableInterval.equp = EqupType.led;
             packReadTableInterval.group = CommandGroups.AssignFont;
-            packReadTableInterval.cmd = 16;
+            packReadTableInterval.cmd = (byte)AdvParaCommands.CP_TABLEINTERVAL;
             packReadTableInterval.bWrite = false;
             packReadTableInterval.addr = addr;
             packReadTableInterval.state = FreamStates.Waiting;
@@ -950,7 +950,7 @@ namespace LCT.Server
             FreamPack packSetScanLineStringTotalLength = new FreamPack();
             packSetScanLineStringTotalLength.equp = EqupType.led;
             packSetScanLineStringTotalLength.group = CommandGroups.AssignFont;
-            packSetScanLineStringTotalLength.cmd = 17;
+            packSetScanLineStringTotalLength.cmd = (byte)AdvParaCommands.CP_SCANLINESTRINGTOTALLENGTH;
             packSetScanLineStringTotalLength.bWrite = true;
             packSetScanLineStringTotalLength.addr = addr;
             packSetScanLineStringTotalLength.state = FreamStates.Waiting;
@@ -981,7 +981,7 @@ namespace LCT.Server
             FreamPack packReadScanLineStringTotalLength = new FreamPack();
             packReadScanLineStringTotalLength.equp = EqupType.led;
             packReadScanLineStringTotalLength.group = CommandGroups.AssignFont;
-            packReadScanLineStringTotalLength.cmd = 17;
+            packReadScanLineStringTotalLength.cmd = (byte)AdvParaCommands.CP_SCANLINESTRINGTOTALLENGTH;
             packReadScanLineStringTotalLength.bWrite = false;
             packReadScanLineStringTotalLength.addr = addr;
             packReadScanLineStringTotalLength.state = FreamStates.Waiting;
@@ -1011,7 +1011,7 @@ namespace LCT.Server
             FreamPack packSetOutletMode = new FreamPack();
             packSetOutletMode.equp = EqupType.led;
             packSetOutletMode.group = CommandGroups.AssignFont;
-            packSetOutletMode.cmd = 18;
+            packSetOutletMode.cmd = (byte)AdvParaCommands.CP_OUTLETMODE;
             packSetOutletMode.bWrite = true;
             packSetOutletMode.addr = addr;
             packSetOutletMode.state = FreamStates.Waiting;
@@ -1042,7 +1042,7 @@ namespace LCT.Server
             FreamPack packReadOutletMode = new FreamPack();
             packReadOutletMode.equp = EqupType.led;
             packReadOutletMode.group = CommandGroups.AssignFont;
-            packReadOutletMode.cmd = 18;
+            packReadOutletMode.cmd = (byte)AdvParaCommands.CP_OUTLETMODE;
             packReadOutletMode.bWrite = false;
             packReadOutletMode.addr = addr;
             packReadOutletMode.state = FreamStates.Waiting;
@@ -1072,7 +1072,7 @@ namespace LCT.Server
             packReadControlSystemType.equp = EqupType.led;
             packReadControlSystemType.group = CommandGroups.AssignFont;
             // This command has a read form only. The region defines no matching setter for cmd 19.
-            packReadControlSystemType.cmd = 19;
+            packReadControlSystemType.cmd = (byte)AdvParaCommands.CP_SYSTEMTYPE;
             packReadControlSystemType.bWrite = false;
             packReadControlSystemType.addr = addr;
             packReadControlSystemType.state = FreamStates.Waiting;
