@@ -177,7 +177,7 @@ namespace LCT.Server
 
 								// A cmd of 0xff means a handshake with all PLCs, and PlcIndex is
 								// not checked for it.
-								if (_freamPackList[0].cmd == 0xff)//握手
+								if (_freamPackList[0].cmd == (byte)PLCCommands.CP_PLCHANDSHAKE)//握手
 								{
 									if (HandShakePlc()) _freamRes = FreamResults.SUCCESS;
 									else _freamRes = FreamResults.COMMUNICATION_ERROR;
