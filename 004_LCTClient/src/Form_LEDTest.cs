@@ -28,7 +28,7 @@ namespace LCT.Client
             ledDispTest_Test.ReloadLanguage(FrmMain.GetLanguageFileName());
             // The controller stays null from InitializeComponent until here, so the tool has none
             // before Load runs.
-            ledDispTest_Test.ICtrler = (IController)FrmMain.ServerOperator.ICtrler;
+            ledDispTest_Test.ICtrler = FrmMain.ServerOperator.ICtrler;
         }
 
         private void FormLEDTest_FormClosing(object sender, FormClosingEventArgs e)
