@@ -364,8 +364,8 @@ namespace LCT.Client
                     // This is the number of whole modules across the block. The block width comes
                     // from SetDisplaySection as a multiple of pixColsInMod, so there is no
                     // remainder.
-                    xArrayNumber = (int)xlength / xLengthP;
-                    yArrayNumber = (int)ylength / yLengthP;
+                    xArrayNumber = xlength / xLengthP;
+                    yArrayNumber = ylength / yLengthP;
                     // This picks the pixel near the centre of each module, rounding half up. For a
                     // 16-pixel module, 16 / 2.0 + 0.5 = 8.5, which truncates to 8. For a 15-pixel
                     // module it is 8.0, so also 8.
