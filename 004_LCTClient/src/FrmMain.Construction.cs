@@ -251,8 +251,7 @@ namespace LCT.Client
                 // handle is gone, is swallowed so the communication thread keeps running.
                 try
                 {
-                    BeginTransUpdateDelegate btDelegate = this._beginClipTransUpdate;
-                    this.Invoke(btDelegate, addr, info, needTime);
+                    this.Invoke(this._beginClipTransUpdate, addr, info, needTime);
 
                 }
                 catch

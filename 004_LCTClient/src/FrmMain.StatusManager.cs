@@ -890,8 +890,7 @@ namespace LCT.Client
         private LedInfo CreateTestLedInfo()
         {
             // Returns an empty LedInfo.
-            LedInfo ledInf = new LedInfo();
-            return ledInf;
+            return new LedInfo();
         }
         /// <summary>
         /// 判断控制器结构信息是否异常

@@ -691,8 +691,7 @@ namespace LCT.Client
 
         private void SetMainOperListHeight(int height)
         {
-            TableLayoutRowStyleCollection tempCountSty = this.tableLayoutPanel_Form.RowStyles;
-            tempCountSty[2].Height = height;
+            this.tableLayoutPanel_Form.RowStyles[2].Height = height;
         }
         #endregion
 
