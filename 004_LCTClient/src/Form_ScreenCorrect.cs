@@ -374,12 +374,12 @@ namespace LCT.Client
                     xPosition = 0;
                     yPosition = 0;
 
-                    for (int number1 = 0; number1 < yArrayNumber; number1++)
+                    for (int modRow = 0; modRow < yArrayNumber; modRow++)
                     {
-                        for (int number2 = 0; number2 < xArrayNumber; number2++)
+                        for (int modCol = 0; modCol < xArrayNumber; modCol++)
                         {
-                            xPosition = xPositionBegin + xLengthP * number2;
-                            yPosition = yPositionBegin + yLengthP * number1;
+                            xPosition = xPositionBegin + xLengthP * modCol;
+                            yPosition = yPositionBegin + yLengthP * modRow;
                             index = (yPosition * xlength + xPosition) * 4;
                             data[index] = color.B;
                             data[index + 1] = color.G;
