@@ -754,8 +754,8 @@ namespace LCT.Client
         #endregion
         private bool IsHasPowerServerInRunning()
         {
-            Process[] strm = Process.GetProcessesByName("PowerServerProvider");
-            if (strm.Length > 0)
+            Process[] processes = Process.GetProcessesByName("PowerServerProvider");
+            if (processes.Length > 0)
             {
                 return true;
             }
