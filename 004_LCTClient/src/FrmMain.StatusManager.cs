@@ -62,8 +62,8 @@ namespace LCT.Client
                             bCtrllerValue = false;
 
                             AssignerConnectType emType;
-                            int timeout;
-                            LedInf.ChipInfoList[iChip].controllerInfo.GetAssignerConnect(0, out emType, out timeout);
+                            int last8StartRowNo;
+                            LedInf.ChipInfoList[iChip].controllerInfo.GetAssignerConnect(0, out emType, out last8StartRowNo);
                             workStatusType workStatus;
                             LedInf.ChipInfoList[iChip].controllerInfo.GetAssignerStatus(0, out workStatus);
                             //通讯成功时
@@ -320,13 +320,13 @@ namespace LCT.Client
                                 {
                                     HdwareStatusManager.SetHardwareCtrllerStatus(iChip, WorkStatus.NORMAL);
                                 }
-                                bool Value = false;
+                                bool bTempValid = false;
                                 float fTemperature = 0;
-                                // When refresh is off, Value and fTemperature stay false and 0, so
+                                // When refresh is off, bTempValid and fTemperature stay false and 0, so
                                 // the manager receives an invalid temperature.
                                 if (StaticSysData.SysConfig.bRefreshTempInScnner)//判断是否刷新控制板温度
-                                    LedInf.ChipInfoList[iChip].controllerInfo.GetAssignerTemperature(0, out Value, out fTemperature);
-                                HdwareStatusManager.SetAssignerTemperature(iChip, Value, fTemperature);
+                                    LedInf.ChipInfoList[iChip].controllerInfo.GetAssignerTemperature(0, out bTempValid, out fTemperature);
+                                HdwareStatusManager.SetAssignerTemperature(iChip, bTempValid, fTemperature);
 
                             }
 
@@ -941,9 +941,9 @@ namespace LCT.Client
                     for (byte j = 0; j < ledInf.ChipInfoList[iChip].controllerInfo.AssignerCount; j++)
                     {
                         sr.WriteLine("---------------分配器" + j.ToString());
-                        byte assInChip, scanerInCnt;
-                        ledInf.ChipInfoList[iChip].controllerInfo.GetAssignerInfo(j, out assInChip, out scanerInCnt);
-                        sr.WriteLine("                    控制板列数--" + assInChip.ToString() + ",控制板行数" + scanerInCnt.ToString());
+                        byte colInCnt, rowInCnt;
+                        ledInf.ChipInfoList[iChip].controllerInfo.GetAssignerInfo(j, out colInCnt, out rowInCnt);
+                        sr.WriteLine("                    控制板列数--" + colInCnt.ToString() + ",控制板行数" + rowInCnt.ToString());
                     }
                 }
                 sr.Close();
