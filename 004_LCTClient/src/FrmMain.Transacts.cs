@@ -582,35 +582,35 @@ namespace LCT.Client
         private void OnHardwareConfigChanged(object sender, EventArgs e)
         {
             // Rebuilds the per-scanner maintenance list to match the hardware: the sum over all
-            // chips of assigner count times scanner channels.
+            // chips of scanner columns times scanner rows.
             if (!IsHasChips())
                 return;
 
-            int nAssignerCount = 0;
+            int nScannerCnt = 0;
 
-            byte byScannerChannel;
-            byte byAssignerCount;
+            byte byScannerRows;
+            byte byScannerCols;
             for (int i = 0; i < ServerOperator.LedInf.ChipCount; i++)
             {
-                byScannerChannel = 0;
-                byAssignerCount = 0;
-                // Only assigner index 0 is read for each chip; e.g. 2 assigners with 8 channels
+                byScannerRows = 0;
+                byScannerCols = 0;
+                // Only assigner index 0 is read for each chip; e.g. 2 columns with 8 rows
                 // add 16 entries.
-                ServerOperator.LedInf.ChipInfoList[i].controllerInfo.GetAssignerInfo(0, out byAssignerCount, out byScannerChannel);
-                nAssignerCount += byAssignerCount * byScannerChannel;
+                ServerOperator.LedInf.ChipInfoList[i].controllerInfo.GetAssignerInfo(0, out byScannerCols, out byScannerRows);
+                nScannerCnt += byScannerCols * byScannerRows;
             }
 
             int nRemoveCount; 
             // Trim the excess from the end or append new entries, so that the list length equals
-            // nAssignerCount; all entries are then reset, including those kept.
-            if (_ScannerMaintainList.Count > nAssignerCount)
+            // nScannerCnt; all entries are then reset, including those kept.
+            if (_ScannerMaintainList.Count > nScannerCnt)
             {
-                nRemoveCount = _ScannerMaintainList.Count - nAssignerCount;
-                _ScannerMaintainList.RemoveRange(nAssignerCount, nRemoveCount);
+                nRemoveCount = _ScannerMaintainList.Count - nScannerCnt;
+                _ScannerMaintainList.RemoveRange(nScannerCnt, nRemoveCount);
             }
             else
             {
-                nRemoveCount = nAssignerCount - _ScannerMaintainList.Count;
+                nRemoveCount = nScannerCnt - _ScannerMaintainList.Count;
                 for (int i = 0; i < nRemoveCount; i++)
                 {
                     _ScannerMaintainList.Add(new ScannerErrorMaintainInfo());
