@@ -1516,7 +1516,7 @@ namespace LCT.Client
         }
 
         //取出COEF
-        private bool  GetCoefsFromList(int listRowIndex, ref ushort[] _CoefArray)
+        private bool  GetCoefsFromList(int listRowIndex, ref ushort[] coefArray)
         {
             //判断合法性
             if (listRowIndex < 0 || listRowIndex >= dataGridView_SelectedPart.Rows.Count)
@@ -1524,8 +1524,8 @@ namespace LCT.Client
                 return false;
             }
 
-            // Fills the nine-entry array for one grid row. The parameter hides the field of the
-            // same name, and callers pass that field. It returns false only for a row index
+            // Fills the nine-entry array for one grid row. Callers pass the _CoefArray field.
+            // It returns false only for a row index
             // outside the grid; an empty or non-numeric cell makes Convert.ToSingle throw.
             float temp;
             //逐个取出RAM_GRID的系数
@@ -1537,31 +1537,31 @@ namespace LCT.Client
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[4].Value);
                 // Each value is multiplied by 4095 and truncated by the cast, so 1.0 becomes 4095
                 // and 0.5 becomes 2047.
-                _CoefArray[0] = (ushort)(temp * 4095);
+                coefArray[0] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[8].Value);
-                _CoefArray[1] = (ushort)(temp * 4095);
+                coefArray[1] = (ushort)(temp * 4095);
                 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[12].Value);
-                _CoefArray[2] = (ushort)(temp * 4095);
+                coefArray[2] = (ushort)(temp * 4095);
                 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[5].Value);
-                _CoefArray[3] = (ushort)(temp * 4095);
+                coefArray[3] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[9].Value);
-                _CoefArray[4] = (ushort)(temp * 4095);
+                coefArray[4] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[13].Value);
-                _CoefArray[5] = (ushort)(temp * 4095);
+                coefArray[5] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[6].Value);
-                _CoefArray[6] = (ushort)(temp * 4095);
+                coefArray[6] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[10].Value);
-                _CoefArray[7] = (ushort)(temp * 4095);
+                coefArray[7] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[14].Value);
-                _CoefArray[8] = (ushort)(temp * 4095);
+                coefArray[8] = (ushort)(temp * 4095);
 
             }
             else if (_curSoftType == CorrectSoftType.OtherBright)
@@ -1569,25 +1569,25 @@ namespace LCT.Client
                 // Brightness rows fill only entries 0, 4 and 8, from R, G and B. The six others
                 // are zero, the same layout the only-light option writes.
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[4].Value);
-                _CoefArray[0] = (ushort)(temp * 4095);
+                coefArray[0] = (ushort)(temp * 4095);
                     
-                _CoefArray[1] = 0;
+                coefArray[1] = 0;
                 
-                _CoefArray[2] = 0;
+                coefArray[2] = 0;
                 
-                _CoefArray[3] = 0;
+                coefArray[3] = 0;
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[5].Value);
-                _CoefArray[4] = (ushort)(temp * 4095);
+                coefArray[4] = (ushort)(temp * 4095);
 
-                _CoefArray[5] = 0;
+                coefArray[5] = 0;
 
-                _CoefArray[6] = 0;
+                coefArray[6] = 0;
 
-                _CoefArray[7] = 0;
+                coefArray[7] = 0;
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[6].Value);
-                _CoefArray[8] = (ushort)(temp * 4095);
+                coefArray[8] = (ushort)(temp * 4095);
 
             }
             else
@@ -1596,37 +1596,37 @@ namespace LCT.Client
                 // take the three *LedRed values, 3-5 the *LedGrn values and 6-8 the *LedBlu
                 // values. Entries 0, 4 and 8 are the same-colour pairs.
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[4].Value);
-                _CoefArray[0] = (ushort)(temp * 4095);
+                coefArray[0] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[7].Value);
-                _CoefArray[1] = (ushort)(temp * 4095);
+                coefArray[1] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[10].Value);
-                _CoefArray[2] = (ushort)(temp * 4095);
+                coefArray[2] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[5].Value);
-                _CoefArray[3] = (ushort)(temp * 4095);
+                coefArray[3] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[8].Value);
-                _CoefArray[4] = (ushort)(temp * 4095);
+                coefArray[4] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[11].Value);
-                _CoefArray[5] = (ushort)(temp * 4095);
+                coefArray[5] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[6].Value);
-                _CoefArray[6] = (ushort)(temp * 4095);
+                coefArray[6] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[9].Value);
-                _CoefArray[7] = (ushort)(temp * 4095);
+                coefArray[7] = (ushort)(temp * 4095);
 
                 temp = Convert.ToSingle(dataGridView_SelectedPart.Rows[listRowIndex].Cells[12].Value);
-                _CoefArray[8] = (ushort)(temp * 4095);
+                coefArray[8] = (ushort)(temp * 4095);
             }
             return true;
         }
 
         //获取某坐标像素点的系数
-        private bool GetPointCoef(int ledCol, int ledRow, ref ushort[] _CoefArray)
+        private bool GetPointCoef(int ledCol, int ledRow, ref ushort[] coefArray)
         {
             // Linear search over every grid row for the one whose screen pixel equals (ledCol,
             // ledRow); the first match wins. Any exception ends the search with false.
@@ -1661,7 +1661,7 @@ namespace LCT.Client
                     int ledFirstPixelRow = (ushort)(modRow * FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod + pixelRow);
                     if (ledCol == ledFirstPixelCol && ledRow == ledFirstPixelRow)
                     {
-                        GetCoefsFromList(i, ref _CoefArray);
+                        GetCoefsFromList(i, ref coefArray);
                         return true;
                     }
                 }
@@ -1674,7 +1674,7 @@ namespace LCT.Client
         }
 
         //获取偏移某坐标像素点的系数
-        private bool GetPointCoefAtExtractPosition(int ItemIndex, int pixelLedColNO, int pixelLEDRowNO, ref ushort[] _CoefArray)
+        private bool GetPointCoefAtExtractPosition(int ItemIndex, int pixelLedColNO, int pixelLEDRowNO, ref ushort[] coefArray)
         {
             // Unlike GetPointCoef, this tests only the row at ItemIndex and returns false if that
             // row is not the requested pixel.
@@ -1707,7 +1707,7 @@ namespace LCT.Client
                 int ledFirstPixelRow = (ushort)(modRow * FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod + pixelRow);
                 if (pixelLedColNO == ledFirstPixelCol && pixelLEDRowNO == ledFirstPixelRow)
                 {
-                    GetCoefsFromList(ItemIndex, ref _CoefArray);
+                    GetCoefsFromList(ItemIndex, ref coefArray);
                     return true;
                 }
             }
