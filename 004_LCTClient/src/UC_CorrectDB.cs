@@ -1097,7 +1097,7 @@ namespace LCT.Client
             int totalCount = (_DBStopCol - _DBStartCol + 1) * (_DBStopRow - _DBStartRow + 1) * pixelColCount * pixelRowCount;
             // This is the pixel count of one pixel row across all module columns of the zone, not
             // the count inside one module. With 3 module columns of 4 pixels it is 12.
-            int oneModulePointCount = (_DBStopCol - _DBStartCol + 1) * pixelColCount;
+            int zonePixelColCount = (_DBStopCol - _DBStartCol + 1) * pixelColCount;
             int modColCount = _DBStopCol - _DBStartCol + 1;
             int modCol = 0;
             int modRow = 0;
@@ -1111,12 +1111,12 @@ namespace LCT.Client
             {
                 // Walks the zone in screen order: one pixel row runs across every module column of
                 // the zone before the next pixel row starts. Take 4x2-pixel modules and a 3x2
-                // module zone starting at (0,0). Then oneModulePointCount is 12 and totalCount is
+                // module zone starting at (0,0). Then zonePixelColCount is 12 and totalCount is
                 // 48, and i = 17 gives pixelCol 1, modCol 1, pixelRow 1, modRow 0.
                 modCol = _DBStartCol + i / pixelColCount % modColCount;
-                modRow = _DBStartRow + i / (oneModulePointCount * pixelRowCount);
+                modRow = _DBStartRow + i / (zonePixelColCount * pixelRowCount);
                 pixelCol = i % pixelColCount;
-                pixelRow = (i / oneModulePointCount) % pixelRowCount;
+                pixelRow = (i / zonePixelColCount) % pixelRowCount;
                 pixelKey = GetPixelKey(modCol, modRow, pixelCol, pixelRow);
                 bool isContained = _coefLocDic.ContainsKey(pixelKey);
                 if (!isContained)
