@@ -2159,24 +2159,24 @@ namespace LCT.Client
                     FrmMain.ICtrler.SetScreenCorrection(FrmMain.LedInf.ChipInfoList[i].addr, true);
                 }
 
-                string temp2 = "当前共有控制板个数:";
-                string temp3 = "正在保存系数到控制板:";
+                string scannerCntInfo = "当前共有控制板个数:";
+                string savingInfo = "正在保存系数到控制板:";
                 if (FrmMain._infoTable != null)
                 {
                     string name = "DBCoef_TotalScannerCnt".ToLower();
                     if (FrmMain._infoTable.Contains(name))
                     {
-                        temp2 = (string)FrmMain._infoTable[name];
+                        scannerCntInfo = (string)FrmMain._infoTable[name];
                     }
 
                     string name2 = "DBCoef_SavingScanner".ToLower();
                     if (FrmMain._infoTable.Contains(name2))
                     {
-                        temp3 = (string)FrmMain._infoTable[name2];
+                        savingInfo = (string)FrmMain._infoTable[name2];
                     }
                 }
-                label_ScannerCnt.Text = temp2 + UC_ManualCorrect._CoefScanZoneList.Count.ToString();
-                label_SendDetailInfo.Text = temp3 + (_curCorrectZone + 1).ToString();
+                label_ScannerCnt.Text = scannerCntInfo + UC_ManualCorrect._CoefScanZoneList.Count.ToString();
+                label_SendDetailInfo.Text = savingInfo + (_curCorrectZone + 1).ToString();
 
                 // Only the first board is saved here; UpdataCoefs saves the rest.
                 FrmMain.ICtrler.SaveCoefsAsCustom(UC_ManualCorrect._CoefScanZoneList[0].LocInf.ControlerAddr,
