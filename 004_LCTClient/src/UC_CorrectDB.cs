@@ -1118,8 +1118,7 @@ namespace LCT.Client
                 pixelCol = i % pixelColCount;
                 pixelRow = (i / zonePixelColCount) % pixelRowCount;
                 pixelKey = GetPixelKey(modCol, modRow, pixelCol, pixelRow);
-                bool isContained = _coefLocDic.ContainsKey(pixelKey);
-                if (!isContained)
+                if (!_coefLocDic.ContainsKey(pixelKey))
                 {
                     string sPixelKey = "ModuleCol:" + modCol + ",ModuleRow:" + modRow + ",PixelCol:" + pixelCol + ",PixelRow:" + pixelRow;
                     frm.AddList(index.ToString() + "——" + sPixelKey);
