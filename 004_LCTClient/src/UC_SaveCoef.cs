@@ -417,7 +417,7 @@ namespace LCT.Client
                     for (int j = 0;j < 9;j ++)
                     {                    
                         u16Data1 = fs.ReadByte();
-                        u16Data2 = (int)(fs.ReadByte());
+                        u16Data2 = fs.ReadByte();
                         u16Data2 = u16Data2 << 8;
                         // Each coefficient is two bytes with the low byte first. The bytes 0x34
                         // then 0x12 give 0x34 + (0x12 << 8) = 0x1234 = 4660. Nine values per pixel
