@@ -790,13 +790,13 @@ namespace LCT.Client
             // chip's, or saving is refused. If the size cannot be read, this check is skipped.
             if (File.Exists(this.textBox_savePath.Text))
             {
-                SyveTra.Files.SaveCoefAsDB saveDBPath = new SyveTra.Files.SaveCoefAsDB(this.textBox_savePath.Text);
+                SyveTra.Files.SaveCoefAsDB existingCoefDB = new SyveTra.Files.SaveCoefAsDB(this.textBox_savePath.Text);
                 // 判断数据库中的灯板与当前系统中的灯板大小信息是否一致，不一致则需要重新建库
-                byte pixColsInMod1 = 0, pixRowsInMod1 = 0;
-                int ctrlCols = 0, ctrlRows = 0;
-                if (saveDBPath.GetModuleSize(ref pixColsInMod1, ref pixRowsInMod1, ref ctrlCols, ref ctrlRows))
+                byte dbPixColsInMod = 0, dbPixRowsInMod = 0;
+                int dbModCols = 0, dbModRows = 0;
+                if (existingCoefDB.GetModuleSize(ref dbPixColsInMod, ref dbPixRowsInMod, ref dbModCols, ref dbModRows))
                 {
-                    if ((pixColsInMod1 != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod) || (pixRowsInMod1 != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod))
+                    if ((dbPixColsInMod != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod) || (dbPixRowsInMod != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod))
                     {
                         string InfoStr1 = "数据库的灯板大小信息与当前的系统灯板大小信息不符合，请重新选择数据库!";
                         if (FrmMain._infoTable != null)
