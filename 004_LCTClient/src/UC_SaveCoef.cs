@@ -708,25 +708,25 @@ namespace LCT.Client
             SaveFileDialog saveFileDlg = new SaveFileDialog();
 
             saveFileDlg.AddExtension = true;
-            string str1 = "数据库文件";
+            string fileTypeName = "数据库文件";
             if (FrmMain._infoTable != null)
             {
                 if (FrmMain._infoTable.Contains("DataBaseFile".ToLower()))
                 {
-                    str1 = (string)(FrmMain._infoTable["DataBaseFile".ToLower()]);
+                    fileTypeName = (string)(FrmMain._infoTable["DataBaseFile".ToLower()]);
                 }
             }
-            saveFileDlg.Filter = str1+"(*.mdb)|*.mdb";
+            saveFileDlg.Filter = fileTypeName+"(*.mdb)|*.mdb";
 
-            string str2 = "选择数据库文件存储路径";
+            string dialogTitle = "选择数据库文件存储路径";
             if (FrmMain._infoTable != null)
             {
                 if (FrmMain._infoTable.Contains("SelectSavePath".ToLower()))
                 {
-                    str2 = (string)(FrmMain._infoTable["SelectSavePath".ToLower()]);
+                    dialogTitle = (string)(FrmMain._infoTable["SelectSavePath".ToLower()]);
                 }
             }
-            saveFileDlg.Title = str2;
+            saveFileDlg.Title = dialogTitle;
             saveFileDlg.FileName = StaticSysData.SysConfig.CoefSavePath;
             // No overwrite prompt here. An existing file is handled when saving starts, through
             // the rebuild dialog.
