@@ -389,9 +389,9 @@ namespace LCT.Client
                     row.Cells[2].Value = names[j];    // plc的端口
                     row.Cells[3].Value = StaticSysData.SysConfig.PLCNoteInfList[j].PLCNote;
 
-                    PLCInfo led = FrmMain.LedInf.PlcInfoList[j];
+                    PLCInfo plc = FrmMain.LedInf.PlcInfoList[j];
                     PLCCustomOperInfo curCtrInf = StaticSysData.SysConfig.CustomPLCInfList[j];
-                    if (led.workMode == WorkModeType.AutoMode)
+                    if (plc.workMode == WorkModeType.AutoMode)
                     {
                         row.Cells[1].Value = _PowerMode[1];
                         // Hardware auto mode clears the software-schedule flag, so an auto board
