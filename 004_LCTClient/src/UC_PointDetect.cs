@@ -199,36 +199,36 @@ namespace LCT.Client
                 GroupType group;
                 LEDType ledtype;
 
-                bool bret = false;
+                bool isCascade = false;
                 // Only FlexFPC and ConnectorCascade pass true to the group conversion.
                 if (ledChipInfo.ScannerCascade == Common.ScannerCascadeType.FlexFPC
                     || ledChipInfo.ScannerCascade == Common.ScannerCascadeType.ConnectorCascade)
                 {
-                    bret = true;
+                    isCascade = true;
                 }
                 else
                 {
-                    bret = false;
+                    isCascade = false;
                 }
 
-                group = TypeConvertor.DataGroupTypeToGroupType(ledChipInfo.Datagroup, bret);
+                group = TypeConvertor.DataGroupTypeToGroupType(ledChipInfo.Datagroup, isCascade);
                 ledtype = TypeConvertor.ScanTypeToLEDType(ledChipInfo.scan);
 
                 // The start point comes from the first entry plus PointInterval, split by module
                 // width into column and row. For example, entry 10 with interval 64 and width 32
                 // gives 74, which is (10, 2). With zero points, pointList[0] throws and the catch
                 // returns false without a message.
-                Point _point = new Point((pointList[0] + ledChipInfo.PointInterval) % ledChipInfo.controllerInfo.pixColsInMod,
+                Point secondScanStart = new Point((pointList[0] + ledChipInfo.PointInterval) % ledChipInfo.controllerInfo.pixColsInMod,
                                          (pointList[0] + ledChipInfo.PointInterval) / ledChipInfo.controllerInfo.pixColsInMod);
 
                 if (false == StaticSysData.SysConfig.PointDistrbtColls.
                     SetModuleDistributeInfo((int)ledChipInfo.controllerInfo.pixColsInMod,
                                             (int)ledChipInfo.controllerInfo.pixRowsInMod,
                                             group,
-                                            ledtype, pointList, _point))
+                                            ledtype, pointList, secondScanStart))
                 {
 
-                    string strMsg1 = "@@@@@@@@第二次扫描起始点:(" + _point.X + "," + _point.Y + ")";
+                    string strMsg1 = "@@@@@@@@第二次扫描起始点:(" + secondScanStart.X + "," + secondScanStart.Y + ")";
                     System.Diagnostics.Trace.WriteLine(strMsg1);
 
                     strMsg1 = "@@@@@@@@走线点个数:" + PointCountInDistribute;
