@@ -683,8 +683,7 @@ namespace LCT.Client
 
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string fileName = openFileDialog1.FileName;
-                this.textBox_selectDB.Text = fileName;
+                this.textBox_selectDB.Text = openFileDialog1.FileName;
             }
         }
 
