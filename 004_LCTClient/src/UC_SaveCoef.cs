@@ -417,7 +417,7 @@ namespace LCT.Client
                     for (int j = 0;j < 9;j ++)
                     {                    
                         u16Data1 = fs.ReadByte();
-                        u16Data2 = (int)(fs.ReadByte());
+                        u16Data2 = fs.ReadByte();
                         u16Data2 = u16Data2 << 8;
                         // Each coefficient is two bytes with the low byte first. The bytes 0x34
                         // then 0x12 give 0x34 + (0x12 << 8) = 0x1234 = 4660. Nine values per pixel
@@ -708,25 +708,25 @@ namespace LCT.Client
             SaveFileDialog saveFileDlg = new SaveFileDialog();
 
             saveFileDlg.AddExtension = true;
-            string str1 = "数据库文件";
+            string fileTypeName = "数据库文件";
             if (FrmMain._infoTable != null)
             {
                 if (FrmMain._infoTable.Contains("DataBaseFile".ToLower()))
                 {
-                    str1 = (string)(FrmMain._infoTable["DataBaseFile".ToLower()]);
+                    fileTypeName = (string)(FrmMain._infoTable["DataBaseFile".ToLower()]);
                 }
             }
-            saveFileDlg.Filter = str1+"(*.mdb)|*.mdb";
+            saveFileDlg.Filter = fileTypeName+"(*.mdb)|*.mdb";
 
-            string str2 = "选择数据库文件存储路径";
+            string dialogTitle = "选择数据库文件存储路径";
             if (FrmMain._infoTable != null)
             {
                 if (FrmMain._infoTable.Contains("SelectSavePath".ToLower()))
                 {
-                    str2 = (string)(FrmMain._infoTable["SelectSavePath".ToLower()]);
+                    dialogTitle = (string)(FrmMain._infoTable["SelectSavePath".ToLower()]);
                 }
             }
-            saveFileDlg.Title = str2;
+            saveFileDlg.Title = dialogTitle;
             saveFileDlg.FileName = StaticSysData.SysConfig.CoefSavePath;
             // No overwrite prompt here. An existing file is handled when saving starts, through
             // the rebuild dialog.
@@ -790,13 +790,13 @@ namespace LCT.Client
             // chip's, or saving is refused. If the size cannot be read, this check is skipped.
             if (File.Exists(this.textBox_savePath.Text))
             {
-                SyveTra.Files.SaveCoefAsDB saveDBPath = new SyveTra.Files.SaveCoefAsDB(this.textBox_savePath.Text);
+                SyveTra.Files.SaveCoefAsDB existingCoefDB = new SyveTra.Files.SaveCoefAsDB(this.textBox_savePath.Text);
                 // 判断数据库中的灯板与当前系统中的灯板大小信息是否一致，不一致则需要重新建库
-                byte pixColsInMod1 = 0, pixRowsInMod1 = 0;
-                int ctrlCols = 0, ctrlRows = 0;
-                if (saveDBPath.GetModuleSize(ref pixColsInMod1, ref pixRowsInMod1, ref ctrlCols, ref ctrlRows))
+                byte dbPixColsInMod = 0, dbPixRowsInMod = 0;
+                int dbModCols = 0, dbModRows = 0;
+                if (existingCoefDB.GetModuleSize(ref dbPixColsInMod, ref dbPixRowsInMod, ref dbModCols, ref dbModRows))
                 {
-                    if ((pixColsInMod1 != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod) || (pixRowsInMod1 != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod))
+                    if ((dbPixColsInMod != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixColsInMod) || (dbPixRowsInMod != FrmMain.LedInf.ChipInfoList[0].controllerInfo.pixRowsInMod))
                     {
                         string InfoStr1 = "数据库的灯板大小信息与当前的系统灯板大小信息不符合，请重新选择数据库!";
                         if (FrmMain._infoTable != null)
