@@ -219,7 +219,7 @@ namespace LCT.Client
                 // gives 74, which is (10, 2). With zero points, pointList[0] throws and the catch
                 // returns false without a message.
                 Point secondScanStart = new Point((pointList[0] + ledChipInfo.PointInterval) % ledChipInfo.controllerInfo.pixColsInMod,
-                                         (pointList[0] + ledChipInfo.PointInterval) / ledChipInfo.controllerInfo.pixColsInMod);
+                                                  (pointList[0] + ledChipInfo.PointInterval) / ledChipInfo.controllerInfo.pixColsInMod);
 
                 if (false == StaticSysData.SysConfig.PointDistrbtColls.
                     SetModuleDistributeInfo((int)ledChipInfo.controllerInfo.pixColsInMod,
