@@ -181,7 +181,6 @@ namespace LCT.Client
         }
 
         /// <summary>
-        /// <summary>
         /// Leaves point detection mode, restoring the controllers' own RGB gain if the detection
         /// changed it, and resumes the real-time reading.
         /// </summary>
