@@ -692,11 +692,10 @@ namespace LCT.Server
             pack.data[1] = (byte)(brightTheashold.MaxLux);
             pack.data[2] = (byte)(brightTheashold.MinLux >> 8);
             pack.data[3] = (byte)(brightTheashold.MinLux);
-            // MaxBright, MinBright and ThrasholdCount are truncated to one byte each, so 256 is
-            // sent as 0.
-            pack.data[4] = (byte)brightTheashold.MaxBright;
-            pack.data[5] = (byte)brightTheashold.MinBright;
-            pack.data[6] = (byte)brightTheashold.ThrasholdCount;
+            // MaxBright, MinBright and ThrasholdCount are one byte each.
+            pack.data[4] = brightTheashold.MaxBright;
+            pack.data[5] = brightTheashold.MinBright;
+            pack.data[6] = brightTheashold.ThrasholdCount;
             pack.freamInfoStr = "SetBrightTheashold";
             //加入队列
             lock (_listMux)
