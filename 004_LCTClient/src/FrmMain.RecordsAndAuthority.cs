@@ -330,8 +330,8 @@ namespace LCT.Client
             if (this.Height < HeightMinSize && this.WindowState != FormWindowState.Minimized)
             {
                 curChgSmallTimes++;
-                // The restart only happens once the counter is above the limit. With a limit of 3,
-                // the fourth consecutive shrink closes the window and starts the restart tool.
+                // The restart only happens once the counter is above the limit. With a limit of 5,
+                // the sixth consecutive shrink closes the window and starts the restart tool.
                 if (curChgSmallTimes > MAX_CHGSMALL_TIMES)
                 {
                     RecordErrorTrace("@@窗口高度连续" + curChgSmallTimes + "次被修改," +
