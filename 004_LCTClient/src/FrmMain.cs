@@ -691,8 +691,7 @@ namespace LCT.Client
 
         private void SetMainOperListHeight(int height)
         {
-            TableLayoutRowStyleCollection tempCountSty = this.tableLayoutPanel_Form.RowStyles;
-            tempCountSty[2].Height = height;
+            this.tableLayoutPanel_Form.RowStyles[2].Height = height;
         }
         #endregion
 
@@ -755,8 +754,8 @@ namespace LCT.Client
         #endregion
         private bool IsHasPowerServerInRunning()
         {
-            Process[] strm = Process.GetProcessesByName("PowerServerProvider");
-            if (strm.Length > 0)
+            Process[] processes = Process.GetProcessesByName("PowerServerProvider");
+            if (processes.Length > 0)
             {
                 return true;
             }

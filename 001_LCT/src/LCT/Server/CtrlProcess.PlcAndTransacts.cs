@@ -73,11 +73,9 @@ namespace LCT.Server
             freamPack.freamInfoStr = "SyncReadSwitchPointCount";
             freamPack.PlcIndex = index;
 
-            FreamResults res = _plcProcessList[index].SendPlcCommand(
+            return _plcProcessList[index].SendPlcCommand(
                     index, freamPack.group, freamPack.cmd, freamPack.addr, freamPack.bWrite,
                     freamPack.length, freamPack.data, freamPack.cmdTimeout);
-
-            return res;
 
         }
 
@@ -362,7 +360,7 @@ namespace LCT.Server
                         lock (_beginTransEventCountMutex)
                         {
                             _beginTransEventCount--;
-                            c -= handler;
+                            _beginTransact -= handler;
                         }
                         Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnBeginTransact");
                     }
@@ -449,7 +447,7 @@ namespace LCT.Server
                         lock (_completeTransEventCountMutex)
                         {
                             _completeTransEventCount--;
-                            d -= handler;
+                            _completeTransact -= handler;
                         }
                         Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnCompleteTransact");
                     }
@@ -479,10 +477,10 @@ namespace LCT.Server
         /// </summary>
         private void OnBeginTransact(object sender, FreamInfoEventArgs e)
         {
-            if (c != null)
+            if (_beginTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = c.GetInvocationList();
+                Delegate[] invokedDelegates = _beginTransact.GetInvocationList();
                 int index = 0;
 
                 lock (_beginTransEventCountMutex)
@@ -558,7 +556,7 @@ namespace LCT.Server
                                 lock (_beginTransEventCountMutex)
                                 {
                                     _beginTransEventCount--;
-                                    c -= handler;
+                                    _beginTransact -= handler;
                                 }
                                 Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnBeginTransact");
                             }
@@ -574,14 +572,15 @@ namespace LCT.Server
 
         /// <summary>
         /// Calls each complete-transaction subscriber one after another. Its failures are tracked
-        /// in the complete-side fields, the same way as OnBeginTransact, and removal acts on d.
+        /// in the complete-side fields, the same way as OnBeginTransact, and removal acts on
+        /// _completeTransact.
         /// </summary>
         private void OnCompleteTransact(object sender, FreamInfoEventArgs e)
         {
-            if (d != null)
+            if (_completeTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = d.GetInvocationList();
+                Delegate[] invokedDelegates = _completeTransact.GetInvocationList();
                 int index = 0;
 
                 lock (_completeTransEventCountMutex)
@@ -657,7 +656,7 @@ namespace LCT.Server
                                 lock (_completeTransEventCountMutex)
                                 {
                                     _completeTransEventCount--;
-                                    d -= handler;
+                                    _completeTransact -= handler;
                                 }
                                 Trace.WriteLine("@@@@@@@@@@@@@@@@@@@@移除一个事件订阅者：OnCompleteTransact");
                             }
@@ -676,10 +675,10 @@ namespace LCT.Server
         /// </summary>
         private void AnsyOnBeginTransact(object sender, FreamInfoEventArgs e)
         {
-            if (c != null)
+            if (_beginTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = c.GetInvocationList();
+                Delegate[] invokedDelegates = _beginTransact.GetInvocationList();
                 int index = 1;
 
                 foreach (Delegate del in invokedDelegates)
@@ -691,7 +690,7 @@ namespace LCT.Server
                     }
                     catch
                     {
-                        c -= handler;
+                        _beginTransact -= handler;
                     }
 
                     index++;
@@ -705,10 +704,10 @@ namespace LCT.Server
         /// </summary>
         private void AnsyOnCompleteTransact(object sender, FreamInfoEventArgs e)
         {
-            if (d != null)
+            if (_completeTransact != null)
             {
                 TransactEventHandler handler = null;
-                Delegate[] invokedDelegates = d.GetInvocationList();
+                Delegate[] invokedDelegates = _completeTransact.GetInvocationList();
                 int index = 1;
 
                 foreach (Delegate del in invokedDelegates)
@@ -720,7 +719,7 @@ namespace LCT.Server
                     }
                     catch
                     {
-                        d -= handler;
+                        _completeTransact -= handler;
                     }
 
                     index++;
@@ -864,13 +863,13 @@ namespace LCT.Server
         private bool FindPlc(List<CommInfo> plcList)
         {
             int i = 0;
-            bool err = true;
+            bool bAllFound = true;
 
             foreach (CommInfo plc in plcList)
             {
                 if (!FindPlc(plc.portName, CommInfo.baud, CommInfo.parity, CommInfo.databit, CommInfo.stopbit))
                 {
-                    err = false;
+                    bAllFound = false;
                 }
                 else
                 {
@@ -878,7 +877,7 @@ namespace LCT.Server
                 }
             }
 
-            return err;
+            return bAllFound;
         }
 
         /// <summary>
@@ -1083,13 +1082,13 @@ namespace LCT.Server
         private bool HandShakePlcOpened()
         {
             int i = 0;
-            bool err = true;
+            bool bAllAnswered = true;
 
             foreach (PLCProcess plc in _plcProcessList)
             {
                 if(!HandShakePlcOpened((byte)i))
                 {
-                    err = false;
+                    bAllAnswered = false;
                 }
                 else
                 {
@@ -1097,7 +1096,7 @@ namespace LCT.Server
                 }
             }
 
-            return err;
+            return bAllAnswered;
         }
         /// <summary>
         /// Returns true only when every opened PLC answers and a fresh scan of all ports finds no
