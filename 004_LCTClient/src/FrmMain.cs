@@ -368,9 +368,9 @@ namespace LCT.Client
         public void RunWhenStart(bool autoRun, string name, string path)
         {
             RegistryKey folder = Registry.LocalMachine;
-            RegistryKey reg = folder.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
             try
             {
+                RegistryKey reg = folder.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 if (autoRun)
                 {
                     reg.SetValue(name, path);

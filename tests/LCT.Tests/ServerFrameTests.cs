@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using LCT.Common;
 using LCT.Server;
@@ -142,18 +143,53 @@ namespace LCT.Tests
         }
 
         [Fact]
-        public void FailingCompleteSubscriberIsDroppedAfterFiveErrors()
+        public void TableReadsEndWithCannotCreateFileWhenTheFileCannotBeMade()
+        {
+            // A folder where a table file goes keeps the file from being created.
+            string[] files = { LedInfo.STR_POINTCOES_FILE, LedInfo.STR_POINTDISTRIBUTETABLE_FILE };
+            foreach (string file in files)
+            {
+                File.Delete(file);
+                Directory.CreateDirectory(file);
+            }
+            try
+            {
+                Chip chip = new Chip(OneChip());
+                chip.Request(CommandGroups.FILEHANDLE, 6, 0, false, 1, 1, 0, 0, 1, 1);
+                Assert.Equal(FreamResults.CANNNOT_CREATE_FILE, chip.Reply(0x01, 0x01, 0x00, 0x00, 0x00, 18));
+                chip = new Chip(OneChip());
+                chip.Request(CommandGroups.FILEHANDLE, 9, 0, false);
+                Assert.Equal(FreamResults.CANNNOT_CREATE_FILE, chip.Reply(0x01, 0x01, 0x00, 0x00, 0x08, 0x00));
+            }
+            finally
+            {
+                foreach (string file in files)
+                {
+                    Directory.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
+        public void FailingSubscriberIsDroppedAfterFiveErrorsAndTheOthersStillGetEachEvent()
         {
             CtrlProcess ctrl = new CtrlProcess();
-            int good = 0, bad = 0;
+            int good = 0, bad = 0, last = 0, begun = 0;
             ctrl.CompleteTransact += (s, e) => good++;
             ctrl.CompleteTransact += (s, e) => { bad++; throw new InvalidOperationException(); };
+            ctrl.CompleteTransact += (s, e) => { throw new InvalidOperationException(); };
+            ctrl.CompleteTransact += (s, e) => last++;
+            ctrl.BeginTransact += (s, e) => { throw new InvalidOperationException(); };
+            ctrl.BeginTransact += (s, e) => { throw new InvalidOperationException(); };
+            ctrl.BeginTransact += (s, e) => begun++;
             for (int i = 0; i < 7; i++)
             {
-                ctrl.NotifyServerClose();
+                ctrl.CancelAllCmds();
             }
             Assert.Equal(7, good);
             Assert.Equal(5, bad);
+            Assert.Equal(7, last);
+            Assert.Equal(7, begun);
         }
     }
 }

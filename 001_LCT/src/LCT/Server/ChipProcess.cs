@@ -190,8 +190,8 @@ namespace LCT.Server
                         // Closes any stream left from an earlier read before its path is opened
                         // again with FileMode.Create.
                         this.ClearReadFileRes();
-                        _bReadFileOpend = true;
                         _fsRead = new FileStream(LedInfo.STR_POINTCOES_FILE, FileMode.Create, FileAccess.Write, FileShare.None);
+                        _bReadFileOpend = true;
 
                         // The checksum restarts for each table so sums from an earlier read do not
                         // carry over.
@@ -314,8 +314,8 @@ namespace LCT.Server
 
                     try
                     {
-                        _bReadFileOpend = true;
                         _fsRead = new FileStream(LedInfo.STR_POINTDISTRIBUTETABLE_FILE, FileMode.Create, FileAccess.Write, FileShare.None);
+                        _bReadFileOpend = true;
                     }
                     catch (Exception)
                     {

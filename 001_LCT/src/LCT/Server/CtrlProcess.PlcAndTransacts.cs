@@ -543,7 +543,8 @@ namespace LCT.Server
 
                             Trace.WriteLine(">>>>>>>>>>OnBeginTransact: 事件订阅者查询轮次" + _beginEventTime);
 
-                            break;
+                            index++;
+                            continue;
                         }
                         Trace.WriteLine(">>>>>>>>>>OnBeginTransact: 事件订阅者"+index+"发生错误,错误次数：" + _errBeginTransactCount);
                         Trace.WriteLine(">>>>>>>>>>OnBeginTransact错误信息：" + ex.Message);
@@ -642,7 +643,8 @@ namespace LCT.Server
 
                             Trace.WriteLine(">>>>>>>>>>OnCompleteTransact: 事件订阅者查询轮次" + _completeEventTime);
 
-                            break;
+                            index++;
+                            continue;
                         }
 
                         Trace.WriteLine(">>>>>>>>>>OnCompleteTransact: 事件订阅者"+index+"发生错误,错误次数：" + _errCompleteTransactCount);
